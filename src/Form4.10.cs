@@ -10,7 +10,6 @@ namespace NorlaNix
     using System.IO.Ports;
     using System.Net;
     using System.Globalization;
-    using FsuipcClient;
     using System.Net.Mail;
     using System.Reflection;
     using System.Management;

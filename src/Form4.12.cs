@@ -3626,7 +3626,7 @@ namespace NorlaNix
 						if (throttle >= 0.02 && speedidleSet)
 						{
 							speedidleSet = false;
-							speedidle = 0.0;
+							speedidle = 0;
 							altidle = 0.0;
 						}
 						// Overspeed and stall each add one waypoint when they begin and raise the

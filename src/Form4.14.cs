@@ -1,4 +1,3 @@
-using IWshRuntimeLibrary;
 using Microsoft.FlightSimulator.SimConnect;
 using Microsoft.Win32;
 using PdfSharp;

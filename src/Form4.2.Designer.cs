@@ -19,9 +19,6 @@ using Screen = System.Windows.Forms.Screen;
 using SelectionMode = System.Windows.Forms.SelectionMode;
 using Timer = System.Windows.Forms.Timer;
 using Rectangle = System.Drawing.Rectangle;
-using static NorlaNix.FileStamp;
-using static NorlaNix.MapGen;
-using static NorlaNix.TouchDown;
 using System.Collections.Specialized;
 
 namespace NorlaNix

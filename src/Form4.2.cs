@@ -16,34 +16,6 @@ namespace NorlaNix
 {
     public partial class Form4 : Form
     {
-        double latRwO;          //approach tresh rw
-        double lonRwO;
-        string rw;
-        string rw2;
-        string rwd;
-        string rwAname;
-        string rwname;                  //considering only aircraft in the approach rw
-        string rwnameOposite;           //considering the approach rw name and the TODA aircraft is getting, the odd runway
-        bool apprRw;
-        int countFindIcao = 0;
-        int elevTakeoff;
-        int elevLand;
-        string surfaceRw;
-        double endLat;
-        double endLon;
-        double latRwTrs;
-        double lonRwTrs;
-        bool searchDep = new bool();
-        char C = new char();
-        bool landingchart = false;
-        int at;
-        string runwayname;
-        public static string icaoDep = "";
-        public static double lon;
-        public static double lat;
-        public static int tdInfo = 0;
-        public static int treshold = 0;
-        public static double alternateElev;
 
         void Form4_FormClosed(object sender, FormClosedEventArgs e)
         {

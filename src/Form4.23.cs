@@ -6,8 +6,6 @@ using System.Media;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using NorlaNix;
-using FsUipcWrapper;
-using FsUipcWrapperForManagedLang;
 using Microsoft.FlightSimulator.SimConnect;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;

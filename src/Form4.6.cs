@@ -1,12 +1,9 @@
 using System;
 using System.Windows.Forms;
-using FsuipcClient;
-using IoDevice;
 using System.Speech.Synthesis;
 using System.Collections.Generic;
 using Microsoft.FlightSimulator.SimConnect;
 using System.Management;
-using TaskbarStates;
 using System.Linq;
 
 namespace NorlaNix

@@ -218,11 +218,11 @@ public partial class Form4 : Form {
             // either side. The raw QNH is stored times 16 and is divided by 16 here.
             if (qnhAltimeter - qnhAtis < 2 && qnhAltimeter - qnhAtis > -2) {
                 kollmanlanding = "Correct";
-                QNHlanding = Math.Round(MainForm.QNH.Value / 16);
+                QNHlanding = Math.Round(MainForm.QNH.Value / 16.0);
                 QNHatcL = Convert.ToInt32(Math.Round(qnhAtis));
             } else {
                 kollmanlanding = "Incorrect";
-                QNHlanding = Math.Round(MainForm.QNH.Value / 16);
+                QNHlanding = Math.Round(MainForm.QNH.Value / 16.0);
                 QNHatcL = Convert.ToInt32(Math.Round(qnhAtis));
             }
         }

@@ -1041,7 +1041,7 @@ namespace NorlaNix
         /// Looked up once when the form is created. OpenForms returns null if no open form has that
         /// name at that moment.
         /// </summary>
-        private Form f = Application.OpenForms["MainForm"];
+        private MainForm f = (MainForm)Application.OpenForms["MainForm"];
 
         private int maxGrossW = 0;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Diagnostics;
 using System.IO;
-using FsxQuickChangeLogBook;
 using NorlaNix.Properties;
 using System.Management;
 using System.Speech.Synthesis;

@@ -2,7 +2,6 @@ using System.Drawing.Imaging;
 using System.Management;
 using System.Speech.Synthesis;
 using System.Windows.Forms;
-using NorlaNix.wwgpx;
 
 namespace NorlaNix
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using FS_FlightPlan;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using System.IO;
@@ -25,7 +24,7 @@ namespace NorlaNix
         //connection with database
         String connectionstring = $"Data Source={currenthPath}pilotlogbook.db; Version =3;";
 
-        Form f = Application.OpenForms["MainForm"];
+        MainForm f = (MainForm)Application.OpenForms["MainForm"];
         Form10 obj = new Form10();
 
         string loadingMetar = "Loading Metar.....";
@@ -58,10 +57,6 @@ namespace NorlaNix
         private const int WM_USER_SIMCONNECT = 0x0402;
 
         int elevSC = 11;
-        enum DEFINITIONS
-        {
-            Struct1,
-        }
 
         string DepName = MainForm.DepName;
         string DesName = MainForm.DesName;

@@ -25,7 +25,6 @@ using PdfSharp.Pdf;
 using Microsoft.FlightSimulator.SimConnect;
 
 using System.Data.SQLite;
-using PdfSharp.Forms;
 using System.Security.Policy;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 using System.Security.Cryptography;

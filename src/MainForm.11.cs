@@ -23,9 +23,6 @@ using System.Security.AccessControl;
 using System.Security.Cryptography;
 using static System.Windows.Forms.LinkLabel;
 using System.Drawing.Text;
-using AxWMPLib;
-using fsuipc;
-using me.damko.dot;
 
 namespace NorlaNix
 {
@@ -52,9 +49,7 @@ namespace NorlaNix
         private SimConnect w_simconnect = null;
         private SimConnect simconnect = null;
 
-        String connectionstring;
  
-        double ribbonOn;
 
 
 
@@ -121,7 +116,6 @@ namespace NorlaNix
         }
 
        
-        public double gforce;
         /// <summary>
         /// Any SimConnect exception closes the whole connection, not just the request that failed.
         /// </summary>
@@ -162,12 +156,6 @@ namespace NorlaNix
         }
 
 
-        public static bool onRw;
-        public static double gForce;
-        public static string nameAircraft;
-        public static string[] countName = new string[48000];
-        public static string[] countCity = new string[48000];
-        public static string[] countIcao = new string[48000];
         /// <summary>
         /// Tidies a station name for a label by dropping everything from the first "(" on. Empty
         /// input or a name that cannot be cut yields "NA". A null input throws inside the try and
@@ -563,7 +551,6 @@ namespace NorlaNix
 
         }
 
-        public static bool restore4;
         private void btnAnlysis_Click(object sender, EventArgs e)
         {
             Buttonlog("flightanalysis");

@@ -7,8 +7,6 @@ using System.Speech.Synthesis;
 using System.Windows.Forms.VisualStyles;
 
 using FSUIPC;
-using RetrieveMetarFsq;
-using SimConnectManagement;
 
 using Microsoft.FlightSimulator.SimConnect;
 

@@ -17,44 +17,13 @@ namespace NorlaNix
     {
 
         public System.Windows.Forms.Label lblDist;
-        private System.Windows.Forms.Label lblDestAirport;
         public System.Windows.Forms.Label lblDistkm;
-        public double distDest;
-
-        private int i;
-        private string FlightPlan;
-        private string number;
-        private string error;
-        public double longiDep;
-        public double latitDep;
-        public double longiDes;
-        public double latitDes;
-
-        private int memcountWaypoint = 0;
-
-        public static FSUIPC.Offset<double> fuelFlow1 = new FSUIPC.Offset<double>(0x931B);
-        public static FSUIPC.Offset<double> fuelFlow2 = new FSUIPC.Offset<double>(0x932B);
-        public static FSUIPC.Offset<double> fuelFlow3 = new FSUIPC.Offset<double>(0x933B);
-        public static FSUIPC.Offset<double> fuelFlow4 = new FSUIPC.Offset<double>(0x934B);
-        public static string gateFlightPlan = "";
-        public static bool findwaypoints = false;
-        public static string NorlaNixPath;
-        public static string flightrules = "";
-        public static string version;
-        public static string simversion;
-        public static double dist;
-        public static string flightplan;
 
 
 
-        public static double[] latWayPoint;
-        public static double[] lonWayPoint;
-        public static double[] disWayPoint;
-        public static double[] disMemWayPoint;
-        public static bool[] boolWayPoint;
-        public static string [] nameWayPoint;
-        public static string [] typeWayPoint;
-        public static int countWayPoint = 0;
+
+
+
 
         //Find number of Waypoints/////////////////////////////////////////////////////
         public void countWPoint(string file)

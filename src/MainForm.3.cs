@@ -50,84 +50,15 @@ namespace NorlaNix {
         private Label lblEmptyKilo;
         private Label lblPayLoad;
         private Label lblPayLoadKilo;
-        public string cruisealt = "";
-        public double course = 0;
-        public double backcourse = 0;
         private Label lblFuelWeight;
         private Label lblFuelWeightKilo;
         private Label lblGrossWeight;
         private Label lblGrossWeightKilo;
-        public int crsAlt;
-        public string icaoDes;
-        public string icaoDep;
 
-        Offset<byte> ships = new Offset<byte>(0x0EAC);
-        Offset<int> maxL = new Offset<int>(0x0B74);
-        Offset<int> maxLT = new Offset<int>(0x0778);
-        Offset<int> maxLaux = new Offset<int>(0x088C);
-        Offset<int> maxC = new Offset<int>(0x0B78);
-        Offset<int> maxC2 = new Offset<int>(0x1248);
-        Offset<int> maxR = new Offset<int>(0x0B7C);
-        Offset<int> maxRT = new Offset<int>(0x077C);
-        Offset<int> maxRaux = new Offset<int>(0x0890);
-        Offset<int> tankLeftCapacity = new Offset<int>(0x0AFC);
-        Offset<int> tankCenterCapacity = new Offset<int>(0x0AF8);
 
-        Offset<int> FuelL = new Offset<int>(0x0B94);
-        Offset<int> FuelLT = new Offset<int>(0x0B34);
-        Offset<int> FuelLaux = new Offset<int>(0x0B58);
-        Offset<int> FuelC = new Offset<int>(0x0B98);
-        Offset<int> FuelC2 = new Offset<int>(0x0B3C);
-        Offset<int> FuelR = new Offset<int>(0x0B9C);
-        Offset<int> FuelRT = new Offset<int>(0x0B38);
-        Offset<int> FuelRaux = new Offset<int>(0x0B5C);
-        public static Offset<string> icaoNear = new Offset<string>(0x3370, 8);
-        public static Offset<string> Pathexe = new Offset<string>(0x93E0, 256);
-        public static Offset<byte> airlin = new Offset<byte>(0x0EA8);
-        public static Offset<byte> genera = new Offset<byte>(0x32D3);
-        public static Offset<short> FuelWpG = new Offset<short>(0x0AF4);
-        public static Offset<int> FueltotalCapGal = new Offset<int>(0x1274);
-        public static Offset<int> Fueltotal = new Offset<int>(0x126C);
 
-        public static Offset<int> MaxGrossW = new Offset<int>(0xAF8);
-        public static Offset<int> EmptyW = new Offset<int>(0xAF0);
-        public static Offset<int> Payload = new Offset<int>(0xAFC);
-        public static Offset<string> flightpla = new Offset<string>(0xD01C, 255);
-        double payloadGAL = 0;
-        double payloadKILO = 0;
 
-        public static double fuelWpG = 0;
-        public static string simversion = "";
-        public static double fueltotalgal = 0;
-        public static double payLoad = 0;
-        public static string pathfsexe = "";
-        public double longiDep = 0;
-        public double latitDep = 0;
-        public double longiDes = 0;
-        public double latitDes = 0;
-        private string number = "";
-        private string ICAO;
-        private string thousend;
-        public static string DepName;
-        public static string DesName;
-        public static string DepCity;
-        public static string DesCity;
-        public static string DepCountry;
-        public static string DesCountry;
-        public static double elevDes = 0;
-        public static double elevDep = 0;
-        public static double magvarDes = 0;
-        public static double magvarDep = 0;
-        public static string currentName = "";
-        public static string currentCity = "";
-        public static string currentCountry = "";
 
-        public static string[] countName = new string[0];
-        public static string[] countCity = new string[0];
-        public static string[] countCtry = new string[0];
-        public static string[] countIcao = new string[0];
-        public static double[] countMagv = new double[0];
-        public static int[] countElev = new int[0];
 
 		public bool FindLonLat_FS9(string file)
 		{

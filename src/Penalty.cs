@@ -1,4 +1,3 @@
-using SimConnectMSFS;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;

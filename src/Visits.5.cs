@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace NorlaNix
 {
-    public class Visits : Form
+    public partial class Visits : Form
     {
         /// <summary>
         /// Static, so every form reads and writes one shared value; starts empty.

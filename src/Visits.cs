@@ -13,9 +13,6 @@ namespace NorlaNix
     /// </summary>
     public partial class Visits : Form
     {
-        public static string icaoVisit;
-        public static bool FormVisits;
-        public static bool formOpen;
 
         private SQLiteConnection connection;
 
