@@ -33,6 +33,8 @@ namespace NorlaNix
                     using (StreamReader sr = new StreamReader(filename)) {
                         while (!sr.EndOfStream & !flag) {
                             B = 0;
+                            // Rows are stored from 1, the first sample the drawing below reads.
+                            D++;
                             point = sr.ReadLine();
                             count = point.Length;
                             // Records the position of every comma in the row, in order. r is set
@@ -77,18 +79,17 @@ namespace NorlaNix
                             Form4.HDG[D] = Convert.ToInt32(point.Substring(text[19] + 1, (text[20] - (text[19] + 1))));
                             Form4.CRS[D] = Convert.ToInt32(point.Substring(text[20] + 1, (text[21] - (text[20] + 1))));
                             r = 0;
-                            D++;
 
                         }
 
                     }
                     // D is the number of rows read. It sets the bitmap width: one pixel column per
-                    // sample, 825 pixels high.
+                    // sample after the startpoint margin, 825 pixels high. The picture box shows
+                    // that bitmap, which the loop below draws on.
                     Form4.counterFlightChart = D;
-                    imagechart = new Bitmap(Form4.counterFlightChart, 825);
-                    PBFlightChart.Image = new Bitmap(Form4.counterFlightChart, 825);
-                    PBFlightChart.Image = new Bitmap(Form4.counterFlightChart, 825);
                     startpoint = 10;
+                    imagechart = new Bitmap(Form4.counterFlightChart + startpoint + 1, 825);
+                    PBFlightChart.Image = imagechart;
                     A = 1;
                     // Altitude is plotted at 16.666666 ft per pixel below altpoint. For example,
                     // 5000 ft is drawn 300 px above altpoint.

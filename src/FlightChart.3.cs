@@ -1621,6 +1621,7 @@ namespace NorlaNix
                     GC.Collect();
                     // Signals other code that the chart files are written.
                     Form4.flightchartfinished = true;
+                    closepermitted = true;
 
                 }
             }

@@ -152,8 +152,8 @@ namespace NorlaNix
     private int fuelBmem = 0;
     private double altvar = 0.0;
     /// <summary>
-    /// All full-chart images share the same 1400 × 825 size. Code that copies between them assumes
-    /// equal dimensions, so all of them must be changed together.
+    /// All full-chart images start at the same 1400 × 825 size; FlightChart_Load then gives
+    /// imagechart its full 65000 px width, one column per frame.
     /// </summary>
     private Image textchart = (Image) new System.Drawing.Bitmap(1400, 825);
     private Image FChart = (Image) new System.Drawing.Bitmap(1400, 825);
@@ -209,8 +209,8 @@ namespace NorlaNix
     public Pen line15Pen = new Pen(Color.LightGray, 1f);
     private int A = 1290;
     /// <summary>
-    /// Stays false until the chart is finished. While it is false, Form_FormClosing refuses every
-    /// close request.
+    /// Stays false until the chart is finished or the flight analysis has closed (timerFormOpen).
+    /// While it is false, Form_FormClosing refuses every close request.
     /// </summary>
     private bool closepermitted = false;
     private Form4 form4Instance = (Form4) null;

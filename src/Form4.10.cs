@@ -361,7 +361,7 @@ namespace NorlaNix
             MainForm.Vsi.Value = 0;
             MainForm.Att.Value = 0;
             MainForm.Alt.Value = 0;
-            MainForm.Heading.Value = 0;
+            MainForm.HDgF.Value = 0;
             MainForm.Asi.Value = 0;
 
             MainForm.failOccur = false;

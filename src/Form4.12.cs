@@ -873,6 +873,7 @@ namespace NorlaNix
 							hide.Enabled = false;
 							analyzerStop = true;
 							timerLimits.Interval = 1000;
+							timerLimits.Start();
 							timerChart.Stop();
 							timerFlightChart.Stop();
 							timerWayPoint.Stop();

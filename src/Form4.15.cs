@@ -91,8 +91,8 @@ namespace NorlaNix
 				{
 					minPitc[q] = Math.Round((double)MainForm.Pitch2.Value * (360.0 / constante)) * -1.0;
 				}
-				// The check uses the magnitude, but the signed bank value is what gets stored.
-				if (Math.Abs(bank) > maxBanking[q])
+				// The check compares magnitudes, and the signed bank value is what gets stored.
+				if (Math.Abs(bank) > Math.Abs(maxBanking[q]))
 				{
 					maxBanking[q] = bank;
 				}

@@ -937,7 +937,7 @@ public partial class Form4 : Form
 									{
 										var tbs = TakingScreenshot();
 
-										tbs.Save("temp//screenshot1.jpg", ImageFormat.Jpeg);
+										tbs.Save("temp\\screenshot1.jpg", ImageFormat.Jpeg);
 
 									}
 									catch
@@ -1170,7 +1170,7 @@ public partial class Form4 : Form
 									{
 										var tbs = TakingScreenshot();
 
-										tbs.Save("temp//screenshot5.jpg", ImageFormat.Jpeg);
+										tbs.Save("temp\\screenshot5.jpg", ImageFormat.Jpeg);
 
 									}
 									catch

@@ -93,6 +93,7 @@ namespace NorlaNix
                         timerAnalyzer.Start();
                         timerAnalyzer.Interval = 250;
                         warningLimits = false;
+                        analyzerStop = false;
                         button1.Enabled = true;
                         button2.Enabled = true;
                         hide.Enabled = true;

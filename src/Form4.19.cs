@@ -296,14 +296,14 @@ namespace NorlaNix
 
 
 
-            // TypeWayPoint values "custom" and "IVN" match none of these tests and fall through to
-            // other.png, as does "OTHER".
+            // TypeWayPoint values "IVN" and "OTHER" match none of these tests and fall through to
+            // other.png.
             if (TypeWayPoint == "VOR") TypeIconKml = "<href>" + MainForm.NorlaNixPath + "\\GE\\vor.png</href>";
             else if (TypeWayPoint == "NDB") TypeIconKml = "<href>" + MainForm.NorlaNixPath + "\\GE\\ndb.png</href>";
             else if (TypeWayPoint == "VORNDB") TypeIconKml = "<href>" + MainForm.NorlaNixPath + "\\GE\\vorndb.png</href>";
             else if (TypeWayPoint == "Airport") TypeIconKml = "<href>" + MainForm.NorlaNixPath + "\\GE\\airport.png</href>";
             else if (TypeWayPoint == "Intersection") TypeIconKml = "<href>" + MainForm.NorlaNixPath + "\\GE\\intersection.png</href>";
-            else if (TypeWayPoint == "USER") TypeIconKml = "<href>" + MainForm.NorlaNixPath + "\\GE\\custom.png</href>";
+            else if (TypeWayPoint == "custom") TypeIconKml = "<href>" + MainForm.NorlaNixPath + "\\GE\\custom.png</href>";
 
             else TypeIconKml = "<href>" + MainForm.NorlaNixPath + "\\GE\\other.png</href>";
 

@@ -765,9 +765,9 @@ namespace NorlaNix
                         }
                         catch { }
                     }
-                    // The flat arrays are sized to the point count, and points are copied into
-                    // them row by row in stored order. indextw is set to the same count.
-                    indextw = sizeofarray = count;
+                    // The flat arrays are sized one above the point count, and points are copied
+                    // into them row by row in stored order from index 1. indextw is set to that size.
+                    indextw = sizeofarray = count + 1;
 
                     twName = new string[sizeofarray];
                     twLat = new double[sizeofarray];
@@ -779,7 +779,7 @@ namespace NorlaNix
                     i = 0;
                     y = 0;
                     count = 0;
-                    while (!(count >= sizeofarray))
+                    while (!(count >= sizeofarray - 1))
                     {
                         try
                         {

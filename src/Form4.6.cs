@@ -908,42 +908,14 @@ namespace NorlaNix
         //Extension end runway possible to use once connected to flightsim
         public void Extended(double Lat, double Lon, double distance, double bearing)
         {
-            // This is the great-circle destination point from a start, a bearing and a distance in
-            // metres. For example, 3000 m / 6378001 is about 0.00047 rad, or about 0.027 degrees
-            // of arc.
-            double radius = 6378001.0; // <- varies on earth surface (6353 -- 6378), this is an approximation
-            double pointA_lat = Lat * 0.0174532925199433; // degrees to radian conversion
-            double pointA_lon = Lon * 0.0174532925199433; // degrees to radian conversion
-            double tc = bearing * 0.0174532925199433; // tracking course to radian
-                                                      // Latitude of point B
-            double Lat2 = Math.Asin(Math.Sin(pointA_lat) * Math.Cos(distance / radius) +
-                           Math.Cos(pointA_lat) * Math.Sin(distance / radius) * Math.Cos(tc));
-            // Longitude of point B
-            double Lon2 = pointA_lon + Math.Atan2(Math.Sin(tc) * Math.Sin(distance / radius) * Math.Cos(pointA_lat),
-                                       Math.Cos(distance / radius) - Math.Sin(pointA_lat) * Math.Sin(Lat2));
-            // Back to degrees
-            extEndLat = Lat2 * 57.29577951308232;
-            extEndLon = Lon2 * 57.29577951308232;
+            (extEndLat, extEndLon) = ExtendPoint(Lat, Lon, distance, bearing);
         }
 
         public void ExtendedRw(double Lat, double Lon, double distance, double bearing)
         {
             // This uses a slightly different radius from Extended, so the same distance gives a
             // marginally different offset.
-            double radius = 6376500.0; // earth radius, value in meters
-            double pointA_lat = Lat * 0.0174532925199433; // degrees to radian conversion
-            double pointA_lon = Lon * 0.0174532925199433; // degrees to radian conversion
-            double tc = bearing * 0.0174532925199433; // tracking course to radian
-                                                      // Latitude of point B
-            double Lat2 = Math.Asin(Math.Sin(pointA_lat) * Math.Cos(distance / radius) +
-                           Math.Cos(pointA_lat) * Math.Sin(distance / radius) * Math.Cos(tc));
-            // Longitude of point B
-            double Lon2 = pointA_lon + Math.Atan2(Math.Sin(tc) * Math.Sin(distance / radius) * Math.Cos(pointA_lat),
-                                       Math.Cos(distance / radius) - Math.Sin(pointA_lat) * Math.Sin(Lat2));
-            // Back to degrees
-            extRwLat = Lat2 * 57.29577951308232;
-            extRwLon = Lon2 * 57.29577951308232;
-
+            (extRwLat, extRwLon) = ExtendPoint(Lat, Lon, distance, bearing, 6376500.0); // earth radius, value in meters
         }
     }
 }

@@ -24,6 +24,7 @@ namespace NorlaNix
             panel1.Visible = true;
             lblProgres.Text = "PDF genereren...";
             PDFreport();
+            filenameFC = "Flight Reports\\" + filenamerapport;
         }
         static void ManageLogFiles()
         {

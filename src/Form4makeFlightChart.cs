@@ -777,7 +777,7 @@ namespace NorlaNix
                 short fsTotalZuluDaysInYear = System.BitConverter.ToInt16(MainForm.fsLocalDateTime.Value, 8);
                 DateTime fsLocalDate = new DateTime(fsTotalZuluDaysInYear, 1, 1, MainForm.fsLocalDateTime.Value[0], MainForm.fsLocalDateTime.Value[1], MainForm.fsLocalDateTime.Value[2]);
 
-                DateTime globalDate = new DateTime(fsTotalZuluDaysInYear, 1, 1, MainForm.fsZuluDateTime.Value[0], MainForm.fsLocalDateTime.Value[1], MainForm.fsLocalDateTime.Value[2]);
+                DateTime globalDate = new DateTime(fsTotalZuluDaysInYear, 1, 1, MainForm.fsZuluDateTime.Value[0], MainForm.fsZuluDateTime.Value[1], MainForm.fsLocalDateTime.Value[2]);
                 short day = System.BitConverter.ToInt16(MainForm.fsLocalDateTime.Value, 6);
                 // Day 1 maps to 1 January, so day - 1 days are added. For example, day 32 gives 1
                 // February.

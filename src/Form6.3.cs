@@ -421,7 +421,7 @@ namespace NorlaNix
                         {
                             PictureBox pb1 = new PictureBox();
                             Bitmap bmp = new Bitmap("Flight Reports\\Pictures\\notfound.jpg");
-                            Image checkSize = ReadBitmapFromFile(fileName);
+                            Image checkSize = bmp;
                             Bitmap resized = new Bitmap(bmp, new Size(checkSize.Width, 165));
                             imgChartPB = resized;
                             imgChartPB = resized;
@@ -546,7 +546,7 @@ namespace NorlaNix
                         {
                             PictureBox pb1 = new PictureBox();
                             Bitmap bmp = new Bitmap("Flight Reports\\Pictures\\notfound.jpg");
-                            Image checkSize = ReadBitmapFromFile(fileName);
+                            Image checkSize = bmp;
                             Bitmap resized = new Bitmap(bmp, new Size(checkSize.Width, 165));
                             imgChartPB = resized;
                             imgChartPB = resized;
@@ -722,7 +722,7 @@ namespace NorlaNix
 
                 {
                     MainForm.backup = true;
-                    if (MainForm.backup == false)
+                    if (MainForm.backup == true)
                     {
                         try
                         {

@@ -158,8 +158,7 @@ namespace NorlaNix
                             // The picture sits in the Pictures subfolder under the same name, with
                             // "pdf" swapped for "png". For "123.pdf" that is "Flight
                             // Reports\Pictures\123.png".
-                            pdf = "Flight Reports\\Pictures\\" + pdfd;
-                            pdfd = pdf.Remove(pdf.Length - 3);
+                            pdfd = "Flight Reports\\Pictures\\" + pdfd.Remove(pdfd.Length - 3);
                             pdfd += "png";
                             
                             // When a picture exists, it is shown at 90x90 and the wind labels are
@@ -187,8 +186,7 @@ namespace NorlaNix
                             }
                             else
                             {
-                                // pdf now points into the Pictures folder. So this opens a PDF
-                                // stored there, and only that one.
+                                // pdf still names the report in Flight Reports, found above.
                                 if (System.IO.File.Exists(pdf))
                                 {
                                     System.Diagnostics.Process.Start(@pdf);
@@ -867,7 +865,7 @@ namespace NorlaNix
                 // A name that contains a comma is cut short.
                 item = item.Split(',')[0];
             }
-                filterLogbook("Countrydep", apo(item));
+                filterLogbook("Countrydep", item);
             lblFilter.Text = "Country Departure : " + visits;
             
             // Focus moves away from the box, so scrolling the wheel does not change the selection
@@ -901,7 +899,7 @@ namespace NorlaNix
                 visits = item;
                 item = item.Split(',')[0];
             }
-                filterLogbook("Countrydes", apo(item));
+                filterLogbook("Countrydes", item);
             lblFilter.Text = "Country Destination : " + visits;
             
             this.ActiveControl = btnMostVisit;

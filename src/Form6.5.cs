@@ -36,7 +36,7 @@ namespace NorlaNix
                 filter = filter.Split(',')[0];
                 filter = filter.Trim();
             }
-            filterLogbook("Citydep", apo(filter));
+            filterLogbook("Citydep", filter);
             // Removes every digit and dot from the item text for the label, e.g. "3. Paris"
             // becomes "Paris"; digits inside a name are removed too.
             filter = new string((from c in cbCityDep.GetItemText(cbCityDep.SelectedItem)
@@ -72,7 +72,7 @@ namespace NorlaNix
                 filter = filter.Split(',')[0];
                 filter = filter.Trim();
             }
-            filterLogbook("Citydes", apo(filter));
+            filterLogbook("Citydes", filter);
             filter = new string((from c in cbCityDes.GetItemText(cbCityDes.SelectedItem)
                                  where (c != '.') && (c < '0' || c > '9')
                                  select c

@@ -629,7 +629,7 @@ namespace NorlaNix
             }
             catch
             {
-                int location = Array.BinarySearch(MainForm.countName, txtNameDes.Text);
+                int location = Array.IndexOf(MainForm.countName, txtNameDes.Text);
                 txtCountryDes.Text = location.ToString();
                 txtCountryDes.Text = MainForm.countCtry[location];
                 txtCityDes.Text = MainForm.countCity[location];
@@ -644,7 +644,7 @@ namespace NorlaNix
             }
             catch
             {
-                int location = Array.BinarySearch(MainForm.countName, txtNameDep.Text);
+                int location = Array.IndexOf(MainForm.countName, txtNameDep.Text);
                 txtCountryDep.Text = location.ToString();
                 txtCountryDep.Text = MainForm.countCtry[location];
                 txtCityDep.Text = MainForm.countCity[location];
@@ -756,7 +756,7 @@ namespace NorlaNix
                                                     count++;
                                                     found++;
                                                 }
-                                                else if (!file.Contains(txtIcaoDep.Text)) // check if report file names correct
+                                                else if (!file.Contains(departureI)) // check if report file names correct
                                                 {
                                                     countError[ctRow] = ctRow;
                                                     lbLogbook.Items.Add(ctRow);
@@ -784,7 +784,7 @@ namespace NorlaNix
                                                     count++;
                                                     found++;
                                                 }
-                                                else if (!file.Contains(txtIcaoDes.Text))
+                                                else if (!file.Contains(destinationI))
                                                 {
                                                     countError[ctRow] = ctRow;
                                                     lbLogbook.Items.Add(ctRow);

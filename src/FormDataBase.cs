@@ -133,11 +133,11 @@ namespace NorlaNix
             string compareString = "";
            
             string skipname = "";
-            int i = 0;
+            int i = -1;
             id = 1;
 
             
-            while (i <= MainForm.allAirports)
+            while (i < MainForm.allAirports - 1)
             {
                 i = i + 1;
                 try

@@ -683,6 +683,7 @@ namespace NorlaNix
                         btnPlay.Enabled = true;
                         button1.Enabled = true;
                         btnPaus.Enabled = true;
+                        landingChart = new Bitmap(((Form4)Application.OpenForms["Form4"]).imgChart);
                         PBchart.Image = landingChart;
                         PBSpeedMedium.Visible = false;
 

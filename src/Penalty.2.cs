@@ -178,8 +178,8 @@ namespace NorlaNix
                 }
             }
 
-            // Load stall speed settings
-            txtStall2.Text = Form4.P[7, 1];
+            // Stall penalty, column 2 as Save writes it and the analysis reads it
+            txtStall2.Text = Form4.P[7, 2];
 
             // Takeoff flap speed settings
             for (int x = 1; x < 9; x++)
@@ -209,8 +209,8 @@ namespace NorlaNix
                 if (textBoxes != null) textBoxes.Text = Form4.P[11, x];
             }
 
-            // Overspeed threshold
-            txtOverS2.Text = Form4.P[12, 1];
+            // Overspeed penalty, column 2 as Save writes it and the analysis reads it
+            txtOverS2.Text = Form4.P[12, 2];
 
             // Speed restriction limits
             for (int x = 1; x < 9; x++)

@@ -15,9 +15,11 @@ public partial class Visits : Form
 
     private void timer1_Tick(object sender, EventArgs e)
     {
-        // The timer is stopped first so that this tick runs only once. Every later step adds items
-        // to the combo boxes, so a second tick would append all of the lists again.
+        // The timer is stopped first so that this tick runs only once per start. Every later step
+        // adds items to the combo boxes, so they are emptied first; a change of txtPrevious starts
+        // the tick again.
         timer1.Stop();
+        foreach (ComboBox list in new[] { cbCountryDep, cbCountryDes, cbCityDep, cbCityDes, cbAirportDep, cbAirportDes, cbNotVisitDep, cbNotVisitDes }) list.Items.Clear();
 
         cities = MainForm.uniqueCity.Distinct().Count();
         // The country total is one less than the number of distinct entries in MainForm.counttry.
@@ -140,10 +142,11 @@ public partial class Visits : Form
             command.CommandType = CommandType.Text;
             count = Convert.ToInt32(command.ExecuteScalar());
             Payload = count;
-            // Payload and fuel averages are divided by the latest Id, not by a row count or by
-            // only the flights that logged a value. For example, 10,000 Lbs with a latest Id of 8
-            // gives 1,250 Lbs.
-            PayloadAv =  Payload / number;
+            // Payload and fuel averages are divided by the number of logged flights, not by only
+            // the flights that logged a value. For example, 10,000 Lbs over 8 flights gives 1,250
+            // Lbs.
+            landing = Convert.ToInt32(new SQLiteCommand("SELECT Count(*) FROM Log", connection1).ExecuteScalar());
+            PayloadAv =  Payload / landing;
             lblPayload.Text = string.Format("{0:N0}", count) + " Lbs";
             lblPayloadAv.Text = string.Format("{0:N0}", PayloadAv) + " Lbs";
 
@@ -152,7 +155,7 @@ public partial class Visits : Form
             command.CommandType = CommandType.Text;
             count = Convert.ToInt32(command.ExecuteScalar());
             Fuel = count;
-            FuelAv = Fuel / number;
+            FuelAv = Fuel / landing;
             lblBurn.Text = string.Format("{0:N0}", count) + " Gal.";
             lblBurnAv.Text = string.Format("{0:N0}", FuelAv) + " Gal.";
 
@@ -162,7 +165,7 @@ public partial class Visits : Form
             command.CommandType = CommandType.Text;
             count = Convert.ToInt32(command.ExecuteScalar());
             FuelKilo = count;
-            FuelAvKilo = FuelKilo / number;
+            FuelAvKilo = FuelKilo / landing;
 
             // The landing total is the actual row count, so it can differ from "number" when Ids
             // are not contiguous.

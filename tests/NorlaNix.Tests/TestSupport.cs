@@ -24,6 +24,13 @@ namespace NorlaNix.Tests
                 Directory.CreateDirectory(folder);
         }
 
+        /// <summary>The shipped, empty logbook in place of pilotlogbook.db (tests that save flights change it).</summary>
+        public static void FreshLogbook()
+        {
+            InProgramFolder();
+            File.Copy(Path.Combine(Home, "clean", "pilotlogbook.db"), Path.Combine(Home, "pilotlogbook.db"), true);
+        }
+
         /// <summary>A fresh copy of the example state file in its own folder, named by NORLANIX_SIM; returns its path.</summary>
         public static string StartSim()
         {
