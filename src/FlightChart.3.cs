@@ -1533,9 +1533,9 @@ namespace NorlaNix
                     {
                         width = 1400;
                     }
-                    // Rescales imagechart to 65000 × 825, then copies the first width columns into
+                    // Copies imagechart (65000 × 825), then copies the first width columns into
                     // dest1.
-                    Bitmap src = new Bitmap(imagechart, 65000, 825);
+                    Bitmap src = new Bitmap(imagechart);
                     Bitmap dest1 = new Bitmap(width, 825);
                     Bitmap dest2 = new Bitmap(width, 825);
                     using (src)

@@ -153,7 +153,7 @@ namespace NorlaNix
     private double altvar = 0.0;
     /// <summary>
     /// All full-chart images start at the same 1400 × 825 size; FlightChart_Load then gives
-    /// imagechart its full 65000 px width, one column per frame.
+    /// imagechart its full width (65000 px), one column per frame.
     /// </summary>
     private Image textchart = (Image) new System.Drawing.Bitmap(1400, 825);
     private Image FChart = (Image) new System.Drawing.Bitmap(1400, 825);

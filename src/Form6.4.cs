@@ -592,8 +592,9 @@ namespace NorlaNix
             cbCityDes.Text = "City Destination";
             cbAirportDep.Text = "Airport Departure";
             cbAirportDes.Text = "Airport Destination";
-            // Arrays hold num entries, and the first one is unused. num must be larger than the
-            // number of distinct values, or an index error ends that list early inside its try.
+            // Arrays hold num + 1 entries, and the first one is unused: num, the highest flight
+            // number, is at least the number of distinct values.
+            num++;
             string[] SqAirportdep = new string[num];
             string[] SqN = new string[num];
             string[] Crs = new string[num];

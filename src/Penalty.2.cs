@@ -342,7 +342,7 @@ namespace NorlaNix
         private void btnSaveAs_Click(object sender, EventArgs e)
         {
             // Profile file named after the aircraft name field
-            filename = "AircraftProfile\\" + textNameAircraft.Text + ".csv";
+            filename = "AircraftProfile/" + textNameAircraft.Text + ".csv";
 
             // The profile path is already changed to the new name before the overwrite question,
             // so answering No still leaves filename, the label and the form title on the new name.
@@ -595,7 +595,7 @@ namespace NorlaNix
                     // File destination based on FS version
                     string extension = MainForm.Fsversion.Value == 14 ? ".png" : ".jpg";
                     string fileName = "thumbnail" + extension;
-                    string destinationFile = Path.Combine(baseFolder, fileName);
+                    string destinationFile = baseFolder + "\\" + fileName;
 
                     // Delete old file
                     if (File.Exists(destinationFile))

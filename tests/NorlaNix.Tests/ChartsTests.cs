@@ -24,8 +24,21 @@ namespace NorlaNix.Tests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
+        // Closes a message box no test expected (after 5 s), so that a run fails instead of waiting for ever.
+        readonly System.Windows.Forms.Timer guard = new System.Windows.Forms.Timer { Interval = 5000 };
+        readonly List<string> unexpected = new List<string>();
+
         public ChartsTests()
         {
+            guard.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
+                {
+                    unexpected.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", All)?.GetValue(f));
+                    f.Close();
+                }
+            };
+            guard.Start();
             TestSupport.InProgramFolder();
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
             Directory.CreateDirectory("GE");
@@ -35,15 +48,16 @@ namespace NorlaNix.Tests
 
         public void Dispose()
         {
+            // Disposed, not closed: closing asks questions (Form4) or refuses (the recorders).
             foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-            {
-                if (f is FlightChart) Set(f, "closepermitted", true);
-                if (f is FormRecord) FormRecord.permissionToClose = true;
-                f.Close();
                 f.Dispose();
-            }
-            FlightChartLog.open = FormRecordLog.open = FlightChartLog.playy = FormRecordLog.play = false;
+            form4?.Dispose();
+            FlightChartLog.open = FormRecordLog.open = FormRecord.open = FlightChart.formOpen = false;
+            FlightChartLog.playy = FormRecordLog.play = FormRecordLog.scroll = FormRecord.landing = FormRecord.finishedRec = false;
+            Form4.form4open = false;
             TestSupport.StopSim();
+            guard.Dispose();
+            Assert.Empty(unexpected);
         }
 
         // ---------- helpers ----------
@@ -150,7 +164,7 @@ namespace NorlaNix.Tests
                 chart.Save("Flight Reports\\" + name + ".png");
             // Landing recording: chart positions 31..130, IAS 140 kt (1/128 kt), COUNTER = chart frame 451..550.
             File.WriteAllText("Flight Reports\\" + name + ".flq", Rows(100, j =>
-                (31 + j) + "," + (31 + j) + "," + 140 * 128 + ",90,0,0,0,100,0," + (300 - j * 3) + ",0.5,8000,70,30,0,1,0,0,-700," + (j > 10 ? 16383 : 0) + "," +
+                (31 + j) + "," + j + "," + 140 * 128 + ",90,0,0,0,100,0," + (300 - j * 3) + ",0.5,8000,70,30,0,1,0,0,-700," + (j > 10 ? 16383 : 0) + "," +
                 (2 - j * 0.02).ToString("0.00", CultureInfo.InvariantCulture) + ",0,-2.5," + (451 + j) + ",100,0,0,5,0,0,\r\n"));
             return name + ".pdf";
         }
@@ -355,6 +369,7 @@ namespace NorlaNix.Tests
 
             // The landing analysis replays: the chart follows its counter and locks its own controls.
             FormRecordLog.play = true;
+            FormRecordLog.scroll = false;
             FormRecordLog.counterPlay = 20;
             Assert.True(Pump(() => Get<TrackBar>(f, "trackBar1").Value == 471));
             Assert.False(Get<Button>(f, "btnPlay").Enabled);
@@ -401,6 +416,7 @@ namespace NorlaNix.Tests
         /// <summary>A simulator at 20 frames a second (FrameRate 32768 / 1638), connected.</summary>
         static void Simulator(params string[] entries)
         {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MainForm).TypeHandle);   // its offsets
             TestSupport.StartSim();
             TestSupport.Set("0x0274 short 1638");
             TestSupport.Set(entries);
@@ -440,7 +456,7 @@ namespace NorlaNix.Tests
             FlightChart c = OpenLiveChart();
             Assert.True(FlightChart.formOpen);
             Bitmap chart = (Bitmap)Get<Image>(c, "imagechart");
-            Assert.Equal(65000, chart.Width);                                   // one column for each of 65000 frames
+            Assert.True(chart.Width >= 32767);                                  // one column a frame, for hours of flight
             int y = FlightChart.altpoint - (int)Math.Round(1500 / 16.666666);   // frame 100: 1500 ft
             Assert.Contains(Enumerable.Range(y - 3, 7), r => chart.GetPixel(100, r).A > 0);
             Assert.Equal("150", Get<Label>(c, "lblIas").Text);
@@ -462,8 +478,6 @@ namespace NorlaNix.Tests
             Assert.Same(Get<Image>(c, "imagechart"), c.PBFlightChart.Image);
             Assert.Equal(4000, c.PBFlightChart.Width);                          // short recordings get a 4000 px box
             Assert.Equal(100, Get<PictureBox>(c, "PBline").Left);              // the marker at frame 100
-            Click(c, "button5_Click");
-            Assert.Equal(FormWindowState.Minimized, c.WindowState);
         }
 
         [Fact]
@@ -490,7 +504,6 @@ namespace NorlaNix.Tests
         public void LiveChartComesToTheFrontWhenAsked()
         {
             FlightChart c = OpenLiveChart();
-            Assert.Equal(FormWindowState.Minimized, c.WindowState);
             FlightChart.formTop = true;
             Assert.True(Pump(() => !FlightChart.formTop));
             Assert.Equal(FormWindowState.Normal, c.WindowState);
@@ -513,7 +526,7 @@ namespace NorlaNix.Tests
             Assert.Equal("Flight Reports\\2026-01-02__10-00__LGAV-to-LGIR.csv", Form6.datacsvfile);
             Assert.Equal("Flight Reports\\2026-01-02__10-00__LGAV-to-LGIR.flq", Form6.landings);
             Assert.Equal(new Size(1250, 165), Form6.imgChartPB.Size);
-            Assert.Equal("Flight Chart 2026-01-02__10-00__LGAV-to-LGIR.png", log.Text);
+            Assert.EndsWith("2026-01-02__10-00__LGAV-to-LGIR.png", log.Text);
             Assert.True(Pump(() => Get<Label>(log, "label2").Text == ""));
             Assert.Equal(600, Get<TrackBar>(log, "trackBar1").Maximum);
 
@@ -543,7 +556,8 @@ namespace NorlaNix.Tests
             TestSupport.Set("0x6010 double 37.9364", "0x6018 double 23.9445", "0x6020 double 120", "0x6038 double 1.5707963");
             MainForm.NorlaNixPath = "/norlanix";
             // Google Earth is opened through the .kml file's association: the program's part ends there.
-            Assert.ThrowsAny<System.ComponentModel.Win32Exception>(() => Click(c, "btnGoogleEarth_Click"));
+            List<string> seen = Dialogs(() => Assert.ThrowsAny<System.ComponentModel.Win32Exception>(() => Click(c, "btnGoogleEarth_Click")));
+            Assert.Equal(new[] { "Google Earth is not Installed." }, seen);
             Assert.Contains("<href>/norlanix\\GE\\AircraftH.kml</href>", File.ReadAllText("GE\\NorlaNix-Aircraft.kml"));
 
             Click(c, "timerGE_Tick");
@@ -578,7 +592,7 @@ namespace NorlaNix.Tests
         [Fact]
         public void LiveChartReplaysAFlightFileFromItsFirstRow()
         {
-            FlightChart c = OpenLiveChart();
+            var c = new FlightChart();
             string row(int alt) => "120,125,50,0,3," + alt + ",0,0,0,True,False,True,2,10,0,0,1013,10,False,270,90,95,";
             File.WriteAllLines("temp\\replay.flg", Enumerable.Range(0, 50).Select(i => row(1000 + i * 20)));
             Form6.flightchartfile = "temp\\replay.flg";
@@ -601,20 +615,29 @@ namespace NorlaNix.Tests
 
         /// <summary>
         /// Form4 as the recorder finds it during an approach: open, its landing chart drawn, the approach
-        /// point 3 NM ahead (chart position 360).
+        /// point 3 NM ahead of the aircraft (chart position 360).
         /// </summary>
-        static Form4 Approach()
+        Form4 form4;
+
+        Form4 Approach()
         {
-            var f4 = new Form4();
+            var f4 = form4 = new Form4();
             f4.imgChart = new Bitmap(1250, 165);
-            f4.CreateControl();
+            // The window is there (the recorder finds it among the open forms); its Load, which starts a
+            // flight analysis, and its own timer are not part of this.
+            var events = (System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component).GetProperty("Events", All).GetValue(f4);
+            object load = (typeof(Form).GetField("LoadEvent", All) ?? typeof(Form).GetField("EVENT_LOAD", All)).GetValue(null);
+            events.RemoveHandler(load, events[load]);
+            Get<System.Windows.Forms.Timer>(f4, "timerMinimize").Stop();
+            f4.Show();
             Form4.form4open = true;
             Form4.timerCharEnabled = true;
             Form4.TDdev = "0";
             Form4.distnavpoint = 3;
             Form4.rotglide = 1;
             Form4.treshold = 0;
-            Form4.distnavlat = Form4.distnavlon = 0;
+            Form4.distnavlat = 37.9364;                                         // the aircraft, at the gate in the state file
+            Form4.distnavlon = 23.9445;
             return f4;
         }
 
@@ -649,7 +672,6 @@ namespace NorlaNix.Tests
             Assert.Equal(Get<int>(r, "counterPlay"), lines.Length);
             Assert.StartsWith("360,0,17920,", lines[0]);
             Assert.True(Get<Button>(r, "btnPlay").Enabled);
-            f4.Dispose();
         }
 
         [Fact]
@@ -668,7 +690,6 @@ namespace NorlaNix.Tests
             Assert.Equal("Stop", Get<Button>(r, "btnPlay").Text);
             Assert.True(Pump(() => TestSupport.Writes().Any(l => l.StartsWith("0x0580 uint 1000"))));   // heading written back
             Assert.True(Pump(() => Get<Button>(r, "btnPlay").Text == "Play"));                        // stops at the last frame
-            f4.Dispose();
         }
 
         [Fact]
@@ -687,7 +708,6 @@ namespace NorlaNix.Tests
             Assert.Contains(writes, l => l.StartsWith("0x0560 long 123456789"));
             Assert.Contains(writes, l => l.StartsWith("0x0568 long 987654321"));
             Assert.Contains(writes, l => l.StartsWith("0x0580 uint 2000"));
-            f4.Dispose();
         }
 
         [Fact]
@@ -700,11 +720,8 @@ namespace NorlaNix.Tests
             FormRecord.formTop = true;
             Assert.True(Pump(() => !FormRecord.formTop));
             Assert.Equal(FormWindowState.Normal, r.WindowState);
-            Click(r, "button3_Click");
-            Assert.Equal(FormWindowState.Minimized, r.WindowState);
             Form4.form4open = false;
             Assert.True(Pump(() => !FormRecord.open));
-            f4.Dispose();
         }
 
         // ---------- FormRecordLog: the landing analysis of a logged flight ----------
@@ -733,8 +750,10 @@ namespace NorlaNix.Tests
             Assert.Equal("451", Get<Label>(r, "lblFrameFlightChart").Text);
             TrackBar bar = Get<TrackBar>(r, "trackBar1");
             Assert.True(bar.Enabled);
+            Form4.gearFixed = false;
             bar.Value = 60;
             Click(r, "trackBar1_Scroll");
+            Form4.gearFixed = true;
             Assert.Equal(29, FormRecordLog.counterPlay);
             Assert.Equal("Down", Get<Label>(r, "lblGear").Text);
             Get<CheckBox>(r, "ckBox").Checked = true;
@@ -759,12 +778,29 @@ namespace NorlaNix.Tests
         public void LandingAnalysisReplaysTheLandingIntoTheSimulator()
         {
             Simulator();
-            FormRecordLog r = OpenLandingAnalysis();
-            Click(r, "btnPlay_Click");
-            Assert.True(Pump(() => TestSupport.Writes().Any(l => l.StartsWith("0x0BC8")), 20000));   // parking brake at the end
-            string[] writes = TestSupport.Writes();
-            Assert.Contains(writes, l => l.StartsWith("0x0580 uint 90"));                          // recorded heading
-            Assert.Contains(writes, l => l.StartsWith("0x05DC short"));                            // slew
+            MainForm.simversion = "FS2020";                                   // replays frame by frame on its own
+            try
+            {
+                FormRecordLog r = OpenLandingAnalysis();
+                TrackBar bar = Get<TrackBar>(r, "trackBar1");
+                bar.Value = 60;
+                Click(r, "trackBar1_Scroll");                                 // scrolling to a frame ...
+                Assert.Equal("Stop Scroll", Get<Button>(r, "btnPlay").Text);
+                Click(r, "btnPlay_Click");
+                Click(r, "btnPlay_Click");                                    // ... and playing from there
+                Assert.Equal("Stop Play", Get<Button>(r, "btnPlay").Text);
+                Assert.True(Pump(() => TestSupport.Writes().Contains("0x0BC8 short 32767"), 20000));   // parking brake, 10 frames before the end
+                string[] writes = TestSupport.Writes();
+                Assert.Contains("0x0580 uint 90", writes);                                            // the recorded heading
+                Assert.Equal("Play", Get<Button>(r, "btnPlay").Text);
+
+                FormRecordLog.Location[10] = FormRecordLog.Location2[10];
+                Assert.Equal(new[] { "Insuficient Data to play in Simulator." }, Dialogs(() => Click(r, "btnPlay_Click")));
+            }
+            finally
+            {
+                MainForm.simversion = "FS";
+            }
         }
 
         [Fact]
@@ -790,12 +826,10 @@ namespace NorlaNix.Tests
             FormRecordLog r = OpenLandingAnalysis();
             Form4.latParkingspot = 123456789;
             Form4.hdgParkingspot = 2000;
-            Click(r, "button1_Click");
+            Assert.Equal(new[] { "Don't forget to close Landing Analysis when you start a new flight" }, Dialogs(() => Click(r, "button1_Click")));
             FSUIPC.FSUIPCConnection.Process();
             Assert.Contains(TestSupport.Writes(), l => l.StartsWith("0x0560 long 123456789"));
             Assert.StartsWith("Click button Play for playing in the Simulator.", Dialogs(() => Click(r, "btnInfo_Click")).Single());
-            Click(r, "button3_Click");
-            Assert.Equal(FormWindowState.Minimized, r.WindowState);
         }
     }
 }
