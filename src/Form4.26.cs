@@ -241,19 +241,36 @@ namespace NorlaNix
             line("NorlaNix Flight Report", title);
             line(icaoDep + " " + MainForm.DepName + ", " + MainForm.DepCity + "  to  " + alternateIcao + " " + MainForm.DesName + ", " + MainForm.DesCity, bold);
             line("Date: " + fsdate + "     Aircraft: " + MainForm.nameAircraft + "     Runways: " + runwaynameDep + " / " + runwayname + "     Result: " + score + " %", font);
-            // The window's values, group by group, one row per line of labels.
-            foreach (GroupBox box in new[] { groupBox4, groupBox6, groupBox7, groupBox1, groupBox2, groupBox3, groupBox9, groupBox8 })
+            // The window's values, group by group, one row per line of labels as the designer places them.
+            foreach (var (box, rows) in new[]
+            {
+                (groupBox4, "label29 lblDeparture label34 lblArrivel;label41 lblETA label30 lblLanded;label35 lblETE label63 lblFlightduration"),
+                (groupBox6, "label96 lblEngineStart label100 lblGateDep;label69 lblTaxiout lblPrecipTaxiOut;label37 lblWindrunway;label44 lblflap;" +
+                    "label36 lblThrust lbl100 lblThrustPr;label19 lblStartroll lbl101 lblCrsdepart;label24 lblTakeoff2;label86 lblTakeoffW;" +
+                    "label84 lblTakeoffroll lblDevTakeOff;label26 lblGearup;label21 lblFlapup;label22 lblApon;label31 lblAt"),
+                (groupBox7, "label83 lblCrsAlt;label33 lblWindcruise;label94 lblHeadingCourse;label60 lblCD;label64 lblCruisedur;label40 lblDD;" +
+                    "label88 lblClimbspeed;label79 lblCruisespeed;label89 lblDescentspeed;lbl50 lblCruisereached;label67 lblDescentstart;label32 lblLevel lblLevelDistance"),
+                (groupBox1, "lblf1 lblFlap1 lblf5 lblFlap5;lblf2 lblFlap2 lblf6 lblFlap6;lblf3 lblFlap3 lblf7 lblFlap7;lblf4 lblFlap4 lblf8 lblFlap8;" +
+                    "label53 lblAp;label54 lblAthrottle;label45 label92 label27 label28;label20 lblGearDown lblgdpitch lblHdggear lblCrsgear lblwindgear lblDistgear;" +
+                    "label50 lblAlt10000 lbl10000pitch lblHdg10000 lblCrs10000 lblwind10000 lblDist10000;label49 lblAlt5000 lbl5000pitch lblHdg5000 lblCrs5000 lblwind5000 lblDist5000;" +
+                    "label48 lblAlt2500 lbl2500pitch lblHdg2500 lblCrs2500 lblwind2500 lblDist2500;label1 lblAlt1000 lbl1000pitch lblHdg1000 lblCrs1000 lblwind1000 lblDist1000"),
+                (groupBox2, "label52 lblFlapsA;label47 label93 label23 label39;label2 lblAlt500 lbl500pitch lblHdg500 lblCrs500 lblwind500 lblDist500;" +
+                    "label3 lblAlt300 lbl300pitch lblHdg300 lblCrs300 lblwind300 lblDist300;lblAlt100 lbl100pitch lblHdg100 lblCrs100 lblwind100 lblDist100;" +
+                    "label5 lblAlt50 lbl50pitch lblHdg50 lblCrs50 lblwind50 lblDist50;label18 lbl_Idle lblidlepitch lblHdgidle lblCrsidle lblwindidle lblDistIdle;" +
+                    "label6 lblTouch lbllandingpitch lblHdgls lblCrsls lblwindtd"),
+                (groupBox3, "label7 lblVerticalTouch;label8 lblGforceTDR;label95 lblBouncing lblBounceDist;label12 lblPitch;label13 lblBank lblWheel;label9 lblNoseTD;" +
+                    "label10 lblReverser;label17 lblCancelRevers;label87 lblTotalwarrivel;label14 lblSpoilersArmed;label11 lblSpoilers;label16 lblFlaps;" +
+                    "label15 lblManualBrakes;label85 lblLandingroll;label82 lblFlapsup;label70 lblSpoilersin;label71 lblTaxiin;label97 lblEngine1Shut label99 lblGateDes"),
+                (groupBox9, "label68 lblFueltaxout lblTaxioutDur lblTaxioutDist;label73 lblFuelclimb lblClimbDur lblCldist;label65 lblFuelcruise lblCruisedurminuts lblCrdist;" +
+                    "label77 lblFueldescent lblDescentDur lblDedist;label74 lblFueltaxin lblTaxiinDur lblTaxiInDist;label78 lblFueltotal lblTotalDur lblTotalDist;label91 lblRemainF lblRemainT lblRemainDist"),
+                (groupBox8, "label66 lblBankmax lblBankspeed;label57 lblPitchmin label75 lblVerticalmax;label43 lblPitchmax label76 lblVerticalmin;label38 lblAOA;" +
+                    "label61 lblGforce;lblForcemax;label72 lblGforceMin;lblForcemin;label59 lblOverspeed;label42 lblStall;label62 lblLandingAttempt label25 lblMaxSpeed")
+            })
             {
                 y += 6;
                 line(box.Text, bold);
-                var labels = box.Controls.OfType<Label>().OrderBy(l => l.Top).ThenBy(l => l.Left).ToList();
-                for (int i = 0; i < labels.Count;)
-                {
-                    int top = labels[i].Top;
-                    var row = labels.Skip(i).TakeWhile(l => l.Top - top <= 4).OrderBy(l => l.Left).ToList();
-                    i += row.Count;
-                    line(string.Join("   ", row.Select(l => l.Text.Trim()).Where(t => t != "")), font);
-                }
+                foreach (string row in rows.Split(';'))
+                    line(string.Join("   ", row.Split(' ').Select(n => box.Controls[n].Text.Trim()).Where(t => t != "")), font);
             }
             y += 6;
             line("Weather", bold);

@@ -250,9 +250,9 @@ namespace NorlaNix
                         }
                     }
 
-                    // Airports per percent of progress. For 25,000 airports this is 250, so
-                    // airport index 5,000 reports 20%.
-                    cccount = allAirports / 100;
+                    // Airports per percent of progress, at least 1 so that fewer than 100 airports
+                    // still divide and the percent stays below 100. For 25,000 airports this is 251.
+                    cccount = allAirports / 100 + 1;
 
 
                     // All these arrays share the airport index xxx. They must stay the same

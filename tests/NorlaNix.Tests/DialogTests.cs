@@ -171,8 +171,9 @@ namespace NorlaNix.Tests
         public void PlannerQueriesADestinationAndTheMainWindowTakesThePlan()
         {
             TestSupport.InProgramFolder();
-            string[] icao = { "LGAV", "LGIR", "LGKR", "LGRP", "LGSR" };
-            MainForm.countIcao = icao;
+            object[] kept = { MainForm.countIcao, MainForm.countLat, MainForm.countLon, MainForm.countMagv, MainForm.countElev, MainForm.countName,
+                MainForm.countCity, MainForm.countCtry, MainForm.airportsCriteria, MainForm.airportsCriteriaDist, MainForm.icaoNearest };
+            MainForm.countIcao = new[] { "LGAV", "LGIR", "LGKR", "LGRP", "LGSR" };
             MainForm.countLat = new[] { 37.936358, 35.339719, 39.601944, 36.405419, 36.399169 };
             MainForm.countLon = new[] { 23.944467, 25.180297, 19.911667, 28.086192, 25.479333 };
             MainForm.countMagv = new double[5];
@@ -228,6 +229,17 @@ namespace NorlaNix.Tests
                 Form10.closeForm7 = Form10.Icao = Form10.random = false;
                 mf.Dispose();
                 if (ownProfile) File.Delete("AircraftProfile\\general.csv");
+                MainForm.countIcao = (string[])kept[0];
+                MainForm.countLat = (double[])kept[1];
+                MainForm.countLon = (double[])kept[2];
+                MainForm.countMagv = (double[])kept[3];
+                MainForm.countElev = (int[])kept[4];
+                MainForm.countName = (string[])kept[5];
+                MainForm.countCity = (string[])kept[6];
+                MainForm.countCtry = (string[])kept[7];
+                MainForm.airportsCriteria = (string[])kept[8];
+                MainForm.airportsCriteriaDist = (double[])kept[9];
+                MainForm.icaoNearest = (string)kept[10];
             }
         }
     }

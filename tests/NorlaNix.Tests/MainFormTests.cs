@@ -56,6 +56,8 @@ namespace NorlaNix.Tests
                 f.Dispose();
             TestSupport.StopSim();
             File.Delete("settings.ini");
+            MainForm.IcaoNearLabel = false;
+            Form7.formOpen = false;
         }
 
         static T Get<T>(object o, string name) => (T)typeof(MainForm).GetField(name, All).GetValue(o);
