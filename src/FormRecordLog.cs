@@ -895,7 +895,9 @@ namespace NorlaNix
 
         private void timerOnTop_Tick(object sender, EventArgs e)
         {
-            if (!FlightChartLog.open)
+            // Opened beside the flight chart it closes with it; opened from the landing summary
+            // (FormTO, modal) there is no chart to follow.
+            if (!FlightChartLog.open && !Modal)
                 this.Close();
             else
             {

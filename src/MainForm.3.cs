@@ -977,8 +977,7 @@ namespace NorlaNix {
                 emptyW = Math.Round(emptyW / 256);
                 emptyA = Math.Round(emptyW * 0.45359237);
 
-                // payloadGAL and payloadKILO are never set here and stay zero, so after the
-                // subtraction below payLoad and payKilo are zero.
+                // payloadGAL and payloadKILO hold the station weights that callPayLoadTIMER adds up.
                 payLoad = payloadGAL + emptyW;
                 payKilo = payloadKILO + emptyA;
 

@@ -24,21 +24,10 @@ namespace NorlaNix.Tests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
-        // Closes a message box no test expected (after 5 s), so that a run fails instead of waiting for ever.
-        readonly System.Windows.Forms.Timer guard = new System.Windows.Forms.Timer { Interval = 5000 };
-        readonly List<string> unexpected = new List<string>();
+        readonly DialogGuard guard = new DialogGuard();
 
         public ChartsTests()
         {
-            guard.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
-                {
-                    unexpected.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", All)?.GetValue(f));
-                    f.Close();
-                }
-            };
-            guard.Start();
             TestSupport.InProgramFolder();
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
             Directory.CreateDirectory("GE");
@@ -57,7 +46,35 @@ namespace NorlaNix.Tests
             Form4.form4open = false;
             TestSupport.StopSim();
             guard.Dispose();
-            Assert.Empty(unexpected);
+        }
+
+        /// <summary>
+        /// Closes a modal window no test expected (after 5 s), so that a run fails instead of waiting for ever;
+        /// Dispose fails the test that left it.
+        /// </summary>
+        internal sealed class DialogGuard : IDisposable
+        {
+            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 5000 };
+            readonly List<string> unexpected = new List<string>();
+
+            public DialogGuard()
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
+                    {
+                        unexpected.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", All)?.GetValue(f));
+                        f.Close();
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+                Assert.Empty(unexpected);
+            }
         }
 
         // ---------- helpers ----------

@@ -28,6 +28,7 @@ namespace NorlaNix.Tests
         public static void FreshLogbook()
         {
             InProgramFolder();
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
             File.Copy(Path.Combine(Home, "clean", "pilotlogbook.db"), Path.Combine(Home, "pilotlogbook.db"), true);
         }
 

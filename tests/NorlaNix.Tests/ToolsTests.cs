@@ -21,11 +21,13 @@ namespace NorlaNix.Tests
     public class ToolsTests : IDisposable
     {
         readonly byte[] logbook;
+        readonly DialogGuard guard = new DialogGuard();
 
         public ToolsTests()
         {
             TestSupport.InProgramFolder();
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            TestSupport.FreshLogbook();
             logbook = File.ReadAllBytes("pilotlogbook.db");
             Airports();
         }
@@ -40,21 +42,22 @@ namespace NorlaNix.Tests
             foreach (string f in Directory.GetFiles(".", "pilotlogbook.db_BackUp_*"))
                 File.Delete(f);
             TestSupport.StopSim();
+            guard.Dispose();
         }
 
         /// <summary>The airport arrays as MainForm loads them from runways.xml: parallel, sorted by ICAO.</summary>
         static void Airports()
         {
-            MainForm.countIcao = new[] { "LGAV", "LGIR", "LGTS" };
-            MainForm.countName = new[] { "Eleftherios Venizelos", "Nikos Kazantzakis", "Makedonia" };
-            MainForm.countCity = new[] { "Athens", "Heraklion", "Thessaloniki" };
-            MainForm.countCtry = new[] { "Greece", "Greece", "Greece" };
-            MainForm.countLat = new[] { 37.9364, 35.3397, 40.5197 };
-            MainForm.countLon = new[] { 23.9445, 25.1803, 22.9709 };
-            MainForm.countElev = new[] { 308, 115, 22 };
-            MainForm.countRw = new[] { 4, 2, 4 };
-            MainForm.countLen = new[] { 13123, 8878, 9797 };
-            MainForm.allAirports = 3;
+            MainForm.countIcao = new[] { "LGAV", "LGIR", "LGKR", "LGRP", "LGSR", "LGTS" };
+            MainForm.countName = new[] { "Eleftherios Venizelos", "Nikos Kazantzakis", "Ioannis Kapodistrias", "Diagoras", "Santorini", "Makedonia" };
+            MainForm.countCity = new[] { "Athens", "Heraklion", "Corfu", "Rhodes", "Santorini", "Thessaloniki" };
+            MainForm.countCtry = new[] { "Greece", "Greece", "Greece", "Greece", "Greece", "Greece" };
+            MainForm.countLat = new[] { 37.9364, 35.3397, 39.6019, 36.4054, 36.3992, 40.5197 };
+            MainForm.countLon = new[] { 23.9445, 25.1803, 19.9117, 28.0862, 25.4793, 22.9709 };
+            MainForm.countElev = new[] { 308, 115, 6, 17, 127, 22 };
+            MainForm.countRw = new[] { 4, 2, 2, 2, 2, 4 };
+            MainForm.countLen = new[] { 13123, 8878, 7792, 10663, 6972, 9797 };
+            MainForm.allAirports = 6;
         }
 
         /// <summary>Adds flights to the logbook (table Log), as Form4 saves them; returns their Ids.</summary>
@@ -119,7 +122,7 @@ namespace NorlaNix.Tests
             Assert.True(Pump(() => Get<Label>(f, "lblCity").Text == "Heraklion"));
             Assert.Equal("Athens", Get<Label>(f, "lblCitydep").Text);
             Assert.Equal("170 Nm.    315 Km.", Get<Label>(f, "lblDistance").Text);
-            Assert.Equal("163 Nm.    302 Km.", Get<Label>(f, "lblDistanceFp").Text);   // great circle LGAV-LGIR
+            Assert.Equal("167 Nm.    309 Km.", Get<Label>(f, "lblDistanceFp").Text);   // great circle LGAV-LGIR
             Assert.Equal("8,878 Ft.  /  2,706 M.", Get<Label>(f, "lblRunwayLength").Text);
             Assert.Equal("1", Get<Label>(f, "lblDeparturedep").Text);                   // flights from LGAV in the logbook
             Assert.Equal("1", Get<Label>(f, "lblArriveldep").Text);                     // flights to LGAV
@@ -183,25 +186,33 @@ namespace NorlaNix.Tests
             return string.Concat(slot.Select(b => b.ToString("X2")));
         }
 
+        static string Hex(string text) => string.Concat(System.Text.Encoding.ASCII.GetBytes(text).Select(b => b.ToString("X2")));
+
         [Fact]
         public void NearestAirportsAndTrafficAndCom1()
         {
             TestSupport.StartSim();
             TestSupport.Set("0x6010 double 35.2", "0x6018 double 25.0",                          // near Heraklion
                             "0xF004 short 1", "0xF080 bytes " + Slot(35.3f, 25.1f, "OLY123", 140, 0x1850),
+                            "0xD840 bytes 0000000000000000" + Hex("LGAVLGIR"),                    // its route
                             "0xE004 short 0");
             FSUIPC.FSUIPCConnection.Open();
             var f = new FormNear();
             f.Show();
             Assert.Equal("LGIR", Get<Label>(f, "lbl66").Text);                                 // the nearest first
-            Assert.Equal("LGAV", Get<Label>(f, "lbl11").Text);
+            Assert.Equal("LGSR", Get<Label>(f, "lbl11").Text);
             Assert.Equal("Heraklion", Get<Label>(f, "lblCi6").Text);
             Assert.Equal("Stop Auto Refresh", Get<Button>(f, "button2").Text);
 
             Get<Button>(f, "btnTraffic").Text = "Show Ground Traffic";                          // the airborne list
-            Click(f, "button1_Click_2");
+            for (int i = 0; i < 3 && Get<Label>(f, "lblRw1").Text != "118.50 "; i++)            // the COM1 column comes every third refresh
+            {
+                TestSupport.Set("0xF080 bytes " + Slot(35.31f + i * 0.01f, 25.1f, "OLY123", 140, 0x1850));   // flying: a slot that stands still is dropped
+                Click(f, "button1_Click_2");
+            }
             Assert.Equal("OLY123", Get<Label>(f, "lblAi1").Text.Trim());
-            Assert.Equal("118.50", Get<Label>(f, "lblRw1").Text);
+            Assert.Equal("118.50 ", Get<Label>(f, "lblRw1").Text);
+            Assert.Equal("Eleftherios Venizelos", Get<Label>(f, "lblCd1").Text);
             Click(f, "lblRw1_Click");
             FSUIPC.FSUIPCConnection.Process();
             Assert.Contains("0x034E short " + 0x1850, TestSupport.Writes());                     // COM1 tuned to it
@@ -289,6 +300,7 @@ namespace NorlaNix.Tests
             Assert.Equal(new[] { "1", "2" }, Logbook("Id"));
             Assert.Equal(new[] { "a.pdf", "b.pdf" }, Logbook("Reportfile"));
 
+            Thread.Sleep(1100);                                                                  // its backup is named to the second
             Assert.StartsWith("Are you Sure?", Dialogs(() => Click(f, "btnEmptyLogbook_Click"), "Yes").Single());
             Assert.Empty(Logbook("Id"));
             Assert.NotEmpty(Directory.GetFiles(".", "pilotlogbook.db_BackUp_*"));
@@ -358,12 +370,15 @@ namespace NorlaNix.Tests
         [Fact]
         public void AirportNamesAreBuiltFromTheMsfsDatabaseForEveryAirport()
         {
+            File.WriteAllLines("runways.xml", new[] { "<data>", "</data>" });
+            SQLiteConnection.CreateFile("AirportNames.sqlite");
             SQLiteConnection.CreateFile("msfs.sqlite");
             using (var c = new SQLiteConnection("Data Source=msfs.sqlite;Version=3;"))
             {
                 c.Open();
                 new SQLiteCommand("create table airport (ident text, name text, city text)", c).ExecuteNonQuery();
-                new SQLiteCommand("insert into airport values ('LGAV', 'Athens', 'Athens'), ('LGIR', 'Heraklion', 'Heraklion'), ('LGTS', 'Thessaloniki', 'Thessaloniki')", c).ExecuteNonQuery();
+                foreach (string icao in MainForm.countIcao)
+                    new SQLiteCommand("insert into airport values ('" + icao + "', 'name " + icao + "', 'city " + icao + "')", c).ExecuteNonQuery();
             }
             try
             {
@@ -385,6 +400,7 @@ namespace NorlaNix.Tests
                 SQLiteConnection.ClearAllPools();
                 File.Delete("msfs.sqlite");
                 File.Delete("AirportNames.sqlite");
+                File.Delete("runways.xml");
             }
         }
     }
