@@ -738,8 +738,9 @@ namespace NorlaNix
                 x++;
             }
             x = 0;
-            // Descending order puts the latest time first.
-            dataGridView1.Sort(dataGridView1.Columns[0], ListSortDirection.Descending);
+            // Descending order puts the latest time first and the empty rows (Due null) last, which the
+            // blanking from c below needs; Mono's column sort would put the empty rows first.
+            dataGridView1.Sort(Comparer<DataGridViewRow>.Create((a, b) => Comparer<object>.Default.Compare(b.Cells[0].Value, a.Cells[0].Value)));
             button1.Text = selectedRow.ToString() ?? "";
             while (x < 200)
             {
