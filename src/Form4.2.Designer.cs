@@ -111,7 +111,7 @@ namespace NorlaNix
             {
                 string time;
                 time = @DateTime.Now.ToString("HH:mm:ss.fff");
-                File.AppendAllText(@".\temp\Log.txt", time + mes + Environment.NewLine);
+                File.AppendAllText(@"temp\Log.txt", time + mes + Environment.NewLine);
             }
             catch { }
         }
