@@ -48,7 +48,12 @@ namespace NorlaNix
             try
             {
                 int frame = counterTakeoffChart = counterFlightChart;
-                if (frame < 1 || MainForm.PauseR.Value != 0) return;
+                if (frame < 1 || MainForm.PauseR.Value != 0)
+                {
+                    // Without recorded frames there is no chart; the take-off still ends at 1,800 ft.
+                    if (MainForm.AltChart.Value * 3.2808399 - elevTakeoff >= 1800) timerTakeOff.Stop();
+                    return;
+                }
                 // The scale of a 3° approach, when no approach has set one yet.
                 if (rotglide == 0) rotglide = 2.0;
                 takeoffchart = true;
@@ -255,7 +260,7 @@ namespace NorlaNix
                     "label50 lblAlt10000 lbl10000pitch lblHdg10000 lblCrs10000 lblwind10000 lblDist10000;label49 lblAlt5000 lbl5000pitch lblHdg5000 lblCrs5000 lblwind5000 lblDist5000;" +
                     "label48 lblAlt2500 lbl2500pitch lblHdg2500 lblCrs2500 lblwind2500 lblDist2500;label1 lblAlt1000 lbl1000pitch lblHdg1000 lblCrs1000 lblwind1000 lblDist1000"),
                 (groupBox2, "label52 lblFlapsA;label47 label93 label23 label39;label2 lblAlt500 lbl500pitch lblHdg500 lblCrs500 lblwind500 lblDist500;" +
-                    "label3 lblAlt300 lbl300pitch lblHdg300 lblCrs300 lblwind300 lblDist300;lblAlt100 lbl100pitch lblHdg100 lblCrs100 lblwind100 lblDist100;" +
+                    "label3 lblAlt300 lbl300pitch lblHdg300 lblCrs300 lblwind300 lblDist300;lpl100pitch lblAlt100 lbl100pitch lblHdg100 lblCrs100 lblwind100 lblDist100;" +
                     "label5 lblAlt50 lbl50pitch lblHdg50 lblCrs50 lblwind50 lblDist50;label18 lbl_Idle lblidlepitch lblHdgidle lblCrsidle lblwindidle lblDistIdle;" +
                     "label6 lblTouch lbllandingpitch lblHdgls lblCrsls lblwindtd"),
                 (groupBox3, "label7 lblVerticalTouch;label8 lblGforceTDR;label95 lblBouncing lblBounceDist;label12 lblPitch;label13 lblBank lblWheel;label9 lblNoseTD;" +
@@ -283,7 +288,7 @@ namespace NorlaNix
             foreach (string remark in remarks.Where(r => !string.IsNullOrEmpty(r)))
                 line(remark, font);
 
-            picture(FChart, "Flight Chart");
+            picture(counterFlightChart > 0 ? FChart : null, "Flight Chart");
             picture(load("temp\\imgtakeoff.png"), "Take off Chart Vertical Path");
             picture(load("temp\\imgtakeoffpath.png"), "Take off Chart Horizontal Path");
             for (int n = 1; n < landingattempt; n++)
