@@ -41,12 +41,7 @@ namespace NorlaNix
         /// </summary>
         public static void Buttonlog(string button)
         {
-            if (!permissionLogbutton) return;
-            try
-            {
-                File.AppendAllText("temp\\Log.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " User pressed: " + button + Environment.NewLine);
-            }
-            catch { }
+            if (permissionLogbutton) Form4.LogMessage(" User pressed: " + button);
         }
 
         /// <summary>

@@ -79,36 +79,17 @@ namespace NorlaNix.Tests
 
         // ---------- helpers ----------
 
-        internal static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
+        // The logbook tests' helpers (Book) serve here too; the chart windows are pumped 10 s at most.
+        internal static T Get<T>(object o, string name) => Book.Get<T>(o, name);
 
-        internal static void Set(object o, string name, object value) => o.GetType().GetField(name, All).SetValue(o, value);
+        internal static void Set(object o, string name, object value) => Book.Set(o, name, value);
 
-        internal static object Call(object o, string name, params object[] args)
-        {
-            try
-            {
-                return o.GetType().GetMethod(name, All).Invoke(o, args);
-            }
-            catch (TargetInvocationException e)
-            {
-                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-                throw;
-            }
-        }
+        internal static object Call(object o, string name, params object[] args) => Book.Call(o, name, args);
 
-        internal static void Click(object form, string handler) => Call(form, handler, null, EventArgs.Empty);
+        internal static void Click(object form, string handler) => Book.Click(form, handler);
 
         /// <summary>Runs the window's messages and timers until the condition holds (or the time is up).</summary>
-        internal static bool Pump(Func<bool> until, int ms = 10000)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!until() && watch.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                Thread.Sleep(5);
-            }
-            return until();
-        }
+        internal static bool Pump(Func<bool> until, int ms = 10000) => Book.Pump(until, ms);
 
         internal static void Pump(int ms) => Pump(() => false, ms);
 
