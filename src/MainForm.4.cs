@@ -569,7 +569,7 @@ namespace NorlaNix
             }
 
             var filename = filenameloadedAircraf;
-            var filenameWithoutExtension = Path.GetFileNameWithoutExtension(filename);
+            var filenameWithoutExtension = Path.GetFileNameWithoutExtension(filename.Replace('\\', '/'));
             lblProfile.Text = filenameWithoutExtension;
             aProfile = lblProfile.Text;
             LogMessage(" Aircraft profile: " + filename);

@@ -171,7 +171,7 @@ namespace NorlaNix
                 if (headingfail == true)
                 {
                     failOccur = true;
-                    Heading.Value = 1.0;
+                    HDgF.Value = 1;
                     if (heading == true)
                     {
 

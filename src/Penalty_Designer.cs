@@ -222,7 +222,7 @@ namespace NorlaNix
                             }
                         }
                         string t = filename;
-                        string g = Path.GetFileNameWithoutExtension(t);
+                        string g = Path.GetFileNameWithoutExtension(t.Replace('\\', '/'));
                         lblProfile.Text = g;
                         mainForm.changelabel(g);
 
@@ -574,7 +574,7 @@ namespace NorlaNix
             }
             // Gewenste actie met gevonden bestand
             string p = filename;
-            string l = Path.GetFileNameWithoutExtension(p);
+            string l = Path.GetFileNameWithoutExtension(p.Replace('\\', '/'));
             lblProfile.Text = l;
             FormName(l);
         }

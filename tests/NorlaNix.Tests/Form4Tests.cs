@@ -43,6 +43,7 @@ namespace NorlaNix.Tests
             MainForm.aProfile = "form4test";
             File.WriteAllText("AircraftProfile\\form4test.csv", "00-profile-----,1,2,3,4,5,6,7,8,9\n");
             Form4.flightchartfinished = Form4.endflightchart = Form4.analyzer = false;
+            FormRecord.open = false;                          // a window another test left open is gone
             messages = new Boxes(onlyMessageBoxes: true);
             state = TestSupport.StartSim();
             TestSupport.Set("0x3E00 string " + Path.Combine(TestSupport.Home, "sim") + "/", "0x3BFA short 2047", "0x0C18 short 0");
@@ -338,23 +339,20 @@ namespace NorlaNix.Tests
             Assert.Equal(name, Form4.atcrapport);
         }
 
-        // J7: the flight chart records a frame per tick into temp\flightchart.csv, and at the end the full chart
-        // of the flight is drawn for the report.
+        // J7: the flight chart records a frame per tick only in an activated program (not activated, Form4_Load
+        // turns ReStart off and the recording waits for it); at the end the full chart of the flight is drawn
+        // for the report.
         [Fact]
-        public void FlightChartIsRecordedAndDrawn()
+        public void FlightChartIsRecordedOnlyWhenActivatedAndDrawn()
         {
+            MainForm.form4isstarted = false;                 // the analyser's first start, which checks the activation
             Form4 form = Open();
-            Get<Button>(form, "button1").Enabled = true;   // as in an activated program; not activated, ReStart is off
             Form4.counterFlightChart = 0;
             TestSupport.Set(At(37.93, 23.946, 308, 15, 200));
             FSUIPCConnection.Process();
             Click(form, "timerFlightChart_Tick");
-            Click(form, "timerFlightChart_Tick");
-            Assert.Equal(2, Form4.counterFlightChart);
-            string[] csv = File.ReadAllLines("temp\\flightchart.csv");
-            Assert.StartsWith("TIME,FRAME,DISTANCE nm", csv[0]);
-            Assert.Equal(3, csv.Length);
-            Assert.Equal(15, Form4.GSP[2]);
+            Assert.False(Get<Button>(form, "button1").Enabled);
+            Assert.Equal(0, Form4.counterFlightChart);
 
             for (int i = 1; i <= 200; i++) { Form4.ALT[i] = 308 + i * 20; Form4.IAS[i] = 150; Form4.GSP[i] = 160; }
             Form4.counterFlightChart = 200;

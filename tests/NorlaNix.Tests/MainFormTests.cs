@@ -247,6 +247,7 @@ namespace NorlaNix.Tests
             Assert.NotNull(Get<PictureBox>(mf, "pBoxAircraft").Image);
             Assert.Equal(15, Form4.pe[1, 1]);
             Assert.Equal(25, Form4.pe[1, 9]);
+            Assert.Equal("general", MainForm.aProfile);      // Flight Analysis copies AircraftProfile\<aProfile>.csv at touchdown
         }
 
         // J10: fuel per side and in total, and the payload of the stations, are shown.
@@ -546,6 +547,26 @@ namespace NorlaNix.Tests
             finally
             {
                 File.Delete("failure.ini");
+            }
+        }
+
+        // An armed heading failure fails the heading indicator (0x0B69), the flag Flight Analysis resets, and
+        // leaves the aircraft's heading alone.
+        [Fact]
+        public void HeadingFailureSetsTheHeadingFlag()
+        {
+            MainForm mf = Connected();
+            MainForm.headingfail = true;
+            try
+            {
+                Click(mf, "timerFailure_Tick");
+                FSUIPCConnection.Process();
+                Assert.True(Wrote("0x0B69 byte 1"));
+                Assert.DoesNotContain(TestSupport.Writes(), w => w.StartsWith("0x6038"));
+            }
+            finally
+            {
+                MainForm.headingfail = MainForm.failOccur = false;
             }
         }
     }

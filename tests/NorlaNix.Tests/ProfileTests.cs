@@ -79,7 +79,7 @@ namespace NorlaNix.Tests
         public void ProfileOpensWithTheValuesOfTheAircraftsProfile()
         {
             Penalty p = Profile();
-            Assert.Equal("Aircraft Profile: " + Path.GetFileNameWithoutExtension(General), p.Text);
+            Assert.Equal("Aircraft Profile: general", p.Text);
             Assert.Equal("Boeing 737-800 Paint1", Box(p, "textNameAircraft").Text);
             Assert.Equal("15", Box(p, "txtDevTo1").Text);
             Assert.Equal("25", Box(p, "txtDevLa9").Text);
@@ -112,7 +112,8 @@ namespace NorlaNix.Tests
             Assert.Equal("12-overspeed---,1,5,5,2,3,4,5,6,7", lines[12]);
             Assert.Equal(4, Form4.pe[7, 2]);
             Assert.Equal(5, Form4.pe[12, 2]);
-            Assert.Equal(Path.GetFileNameWithoutExtension(General), Book.Get<Label>(main, "lblProfile").Text);
+            Assert.Equal("general", Book.Get<Label>(main, "lblProfile").Text);
+            Assert.Equal("general", MainForm.aProfile);                        // the name Flight Analysis copies the profile by
             Assert.False(Book.Get<bool>(p, "hasChanges"));
         }
 
@@ -164,7 +165,7 @@ namespace NorlaNix.Tests
             Assert.Equal("30", Box(Profile(), "txtBank1").Text);
 
             MainForm.nameAircraft = "Cessna Skyhawk 172SP";
-            Assert.Equal(Path.GetFileNameWithoutExtension(General), Book.Get<Label>(Profile(), "lblProfile").Text);
+            Assert.Equal("general", Book.Get<Label>(Profile(), "lblProfile").Text);
         }
 
         // D3: the thumbnail needs the simulator and a loaded aircraft
