@@ -64,6 +64,7 @@ namespace NorlaNix.Tests
             Form6.formOpen = Form7.formOpen = Visits.formOpen = Visits.FormVisits = FormAlterLogbook.formOpen = FormLandings.formOpen = false;
             Form6.logbookIcao = Form6.logIcaoDep = Form6.logIcaoDes = Form7.formTop7 = MainForm.backup = false;
             Form10.Icao = Form10.random = false;
+            FormAlterLogbook.restart = false;                          // else the next alter window is closed and reopened
             Form7.teleportrw = Form7.teleportRwGate = Form7.teleportAircraft = Form4.teleportDescent = false;
             FlightChartLog.open = false;
             SQLiteConnection.ClearAllPools();
