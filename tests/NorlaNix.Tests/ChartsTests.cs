@@ -97,38 +97,7 @@ namespace NorlaNix.Tests
         /// Runs the action; each message box it opens is answered with the button named (or closed), and each
         /// other modal window is closed. Returns the messages' texts and the closed windows' type names.
         /// </summary>
-        internal static List<string> Dialogs(Action action, string button = null)
-        {
-            var seen = new List<string>();
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
-                {
-                    FieldInfo text = f.GetType().GetField("msgbox_text", All);
-                    if (text == null)
-                    {
-                        seen.Add(f.GetType().Name);
-                        f.Close();
-                        continue;
-                    }
-                    seen.Add((string)text.GetValue(f));
-                    Button b = button == null ? null : Get<Button[]>(f, "buttons").FirstOrDefault(x => x != null && x.Text.Replace("&", "") == button);
-                    if (b != null) b.PerformClick(); else f.Close();
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return seen;
-        }
+        internal static List<string> Dialogs(Action action, string button = null) => Book.Answer(action, button);
 
         static string Rows(int n, Func<int, string> row) => string.Join("", Enumerable.Range(0, n).Select(row));
 
