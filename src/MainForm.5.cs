@@ -19,12 +19,9 @@ namespace NorlaNix
 
             if (pBoxAircraftMain.Image != null)
             {
-                // The Bitmap copy gives pBoxAircraft its own image, so it does not depend on the
-                // lifetime of ii1.
-                using (System.Drawing.Image ii1 = pBoxAircraftMain.Image)
-                {
-                    pBoxAircraft.Image = new System.Drawing.Bitmap(ii1);
-                }
+                // The Bitmap copy gives pBoxAircraft its own image; pBoxAircraftMain keeps its image
+                // for the next aircraft change.
+                pBoxAircraft.Image = new System.Drawing.Bitmap(pBoxAircraftMain.Image);
             }
 
             LogMessage(" Loading Aircraft picture ");

@@ -937,7 +937,7 @@ namespace NorlaNix
 
         private void GetHour_Click(object sender, EventArgs e)
         {
-           
+            callTime();
         }
     }
 }

@@ -343,6 +343,35 @@ namespace NorlaNix.Tests
             Assert.True(Wrote("0x0240 short " + DateTime.Now.Year));
         }
 
+        // Issue 14: "Get" reads the simulator's time back into the boxes.
+        [Fact]
+        public void GetReadsTheSimulatorsTime()
+        {
+            MainForm mf = Connected();
+            Type(mf, "txtSetHour", "18");
+            Type(mf, "txtSetMinut", "45");
+            TestSupport.Set("0x0238 byte 12", "0x0239 byte 15");
+            FSUIPCConnection.Process();
+            Click(mf, "GetHour_Click");
+            Assert.Equal("12", Text(mf, "txtSetHour"));
+            Assert.Equal("15", Text(mf, "txtSetMinut"));
+        }
+
+        // Issue 14: with Flight Analysis open, every aircraft change is followed by the poll, the second as the first.
+        [Fact]
+        public void EveryAircraftChangeIsFollowed()
+        {
+            MainForm mf = Connected();
+            Form4.form4open = MainForm.runwaysLoaded = true;
+            Click(mf, "timer1_Tick");
+            foreach (string aircraft in new[] { "Cessna 172 Skyhawk", "Cessna Skyhawk 172SP" })
+            {
+                TestSupport.Set("0x3D00 string " + aircraft, "0x0239 byte " + aircraft.Length);
+                Assert.True(Until(() => { Click(mf, "timer1_Tick"); return Text(mf, "lblAircraft") == aircraft; }, 10));
+                Assert.StartsWith("14 : " + aircraft.Length, Text(mf, "label57"));
+            }
+        }
+
         // J14: "Freeze FS Time" starts and stops the freezing timer.
         [Fact]
         public void FreezeTimeStartsAndStops()
