@@ -8,6 +8,7 @@
 // address again); 2) writes the offsets of the processed group whose Value the program set since the last
 // Process, each also added as a line to writes.log beside the state file; 3) reads every offset of that group
 // that is not write-only. Process() is the default group, Process(name) the named one.
+// A pause the program writes to 0x0262 pauses the simulator: 0x0264 reads it back until the file sets 0x0264.
 // The memory starts empty again when NORLANIX_SIM names another file.
 using System;
 using System.Collections.Generic;
@@ -19,6 +20,7 @@ namespace FSUIPC
 {
     public static class FSUIPCConnection
     {
+        const int PauseControl = 0x0262, PauseIndicator = 0x0264;
         static readonly object sync = new object();
         static readonly Dictionary<string, List<IOffset>> groups = new Dictionary<string, List<IOffset>>();
         static readonly Dictionary<int, byte> memory = new Dictionary<int, byte>();
@@ -72,6 +74,8 @@ namespace FSUIPC
                     o.Pending = false;
                     byte[] b = o.GetBytes();
                     for (int i = 0; i < b.Length; i++) memory[o.Address + i] = b[i];
+                    if (o.Address == PauseControl)
+                        for (int i = 0; i < b.Length; i++) memory[PauseIndicator + i] = b[i];
                     StateFile.LogWrite(path, o.LogLine());
                 }
                 foreach (IOffset o in list)

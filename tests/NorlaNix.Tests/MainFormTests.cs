@@ -401,7 +401,8 @@ namespace NorlaNix.Tests
             Assert.True(Wrote("0x0251 byte 20"));
         }
 
-        // J16: armed at 100 Nm, the next poll within 100 Nm of the destination pauses the simulator.
+        // J16, issue 18: armed at 100 Nm, the next poll within 100 Nm of the destination pauses the simulator,
+        // which reports it paused; "UnPause FS" un-pauses it.
         [Fact]
         public void PauseAtADistanceFromTheDestination()
         {
@@ -412,10 +413,15 @@ namespace NorlaNix.Tests
             Type(mf, "txtPauseDest", "100");
             Click(mf, "button11_Click");
             Assert.Equal("Stop Pause FS", Text(mf, "button11"));
-            TestSupport.Set("0x0264 short 1");
             Click(mf, "timer1_Tick");
             Assert.True(Wrote("0x0262 short 1"));
             Assert.Equal("UnPause FS", Text(mf, "button11"));
+            Assert.Equal("0x3380 string At your request FS is Paused  You are 13 Nm. from destination", TestSupport.Writes().Last(l => l.StartsWith("0x3380")));
+
+            Click(mf, "button11_Click");
+            Assert.Equal("0x0262 short 0", TestSupport.Writes().Last(l => l.StartsWith("0x0262")));
+            Assert.Equal(0, MainForm.PauseR.Value);
+            Assert.Equal("Pause FS when", Text(mf, "button11"));
         }
 
         // J18: an engine armed with 0 seconds fails on the next tick of timerEngineFail, and is repaired.
