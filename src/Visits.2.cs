@@ -353,9 +353,9 @@ namespace NorlaNix
             int aeHei = Array.IndexOf(heiElev, hei);
             highest = conIcao[aeHei];
             aeHei = Array.IndexOf(MainForm.countIcao, highest);
-            // The lowest elevation and the most runways are taken over every entry, without the
-            // countSur filter.
-            int low = MainForm.countElev.Min();
+            // The lowest elevation and the most runways are taken over every loaded airport, without
+            // the countSur filter.
+            int low = MainForm.countElev.Take(MainForm.xxx).Min();
             int aeLow = MainForm.countElev.ToList().IndexOf(low);
             int rw = MainForm.countRw.Max();
             int aeRw = MainForm.countRw.ToList().IndexOf(rw);

@@ -21,10 +21,10 @@ public partial class Visits : Form
         timer1.Stop();
         foreach (ComboBox list in new[] { cbCountryDep, cbCountryDes, cbCityDep, cbCityDes, cbAirportDep, cbAirportDes, cbNotVisitDep, cbNotVisitDes }) list.Items.Clear();
 
-        cities = MainForm.uniqueCity.Distinct().Count();
-        // The country total is one less than the number of distinct entries in MainForm.counttry.
-        // Line 273 applies the same rule again, so the tooltip and the not-visited loops agree on
-        // the total.
+        // The city and country totals are one less than the number of distinct entries: the empty
+        // slot after the last loaded airport is one of them. The country total is taken again below
+        // by the same rule, so the tooltip and the not-visited loops agree on it.
+        cities = MainForm.uniqueCity.Distinct().Count() - 1;
         countries = MainForm.counttry.Distinct().Count() - 1;
         string txtairport = "";
         // The airport total comes from MainForm.xxx. N0 adds thousands separators, so 41234 is

@@ -108,14 +108,14 @@ namespace NorlaNix.Tests
             Assert.True(Book.Pump(() => !Text(info, "richMetar").StartsWith("Loading Metar")));
         }
 
-        // C5
+        // C5; issue 16: the empty slot after the last airport is no city and no lowest airport
         [Fact]
         public void WorldRecordsComeFromTheSimulatorsAirports()
         {
             Visits v = Statistics();
             string records = Book.Answer(() => Book.Click(v, "button1_Click")).Single();
-            Assert.StartsWith("There are in the World :\n\n     2 Countries.\n", records);
-            Assert.Contains("\n106 Airports.\n", records);
+            Assert.StartsWith("There are in the World :\n\n     2 Countries.\n106 Cities with Airports.\n106 Airports.\n", records);
+            Assert.Contains("Lowest Airport with Hard Runway 6 Ft. :\nLGKR, Ioannis Kapodistrias Intl, Kerkyra, Greece.", records);
             Assert.Contains("Longest Hard Runway 13,123 Ft. :\nLGAV, Eleftherios Venizelos Intl, Athens, Greece.", records);
             Assert.Contains("Airport with most Runways 4 :\nLGAV", records);
         }
