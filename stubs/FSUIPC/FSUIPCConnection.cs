@@ -9,6 +9,9 @@
 // Process, each also added as a line to writes.log beside the state file; 3) reads every offset of that group
 // that is not write-only. Process() is the default group, Process(name) the named one.
 // A pause the program writes to 0x0262 pauses the simulator: 0x0264 reads it back until the file sets 0x0264.
+// AI traffic: the 15-byte text at +22 of each 40-byte slot of the airborne (0xF080) and ground (0xE080) tables
+// holds, for each slot the file gives texts for (T: lines), its text of the kind the selector byte 0xF06A or
+// 0xE06A asks for (0 tail number, 1 airline and flight number, 2 aircraft type ...; empty for a kind not given).
 // The memory starts empty again when NORLANIX_SIM names another file.
 using System;
 using System.Collections.Generic;
@@ -28,6 +31,7 @@ namespace FSUIPC
         static readonly Regex offsetLine = new Regex(@"^(\S+)\s+(\S+)(?:\s+(.*))?$");
         static Dictionary<string, double> lvars = new Dictionary<string, double>(StringComparer.OrdinalIgnoreCase);
         static List<string[]> runways = new List<string[]>();
+        static List<string[]> traffic = new List<string[]>();
         static readonly AITrafficServices aiTraffic = new AITrafficServices();
         static string loadedPath;
         static bool open;
@@ -77,6 +81,15 @@ namespace FSUIPC
                     if (o.Address == PauseControl)
                         for (int i = 0; i < b.Length; i++) memory[PauseIndicator + i] = b[i];
                     StateFile.LogWrite(path, o.LogLine());
+                }
+                foreach (string[] t in traffic)
+                {
+                    bool ground = t[0].Equals("ground", StringComparison.OrdinalIgnoreCase);
+                    int table = ground ? 0xE080 : 0xF080;
+                    byte kind;
+                    memory.TryGetValue(ground ? 0xE06A : 0xF06A, out kind);
+                    byte[] text = Codec.Encode(typeof(string), kind + 2 < t.Length ? t[kind + 2] : "", 15);
+                    for (int i = 0; i < text.Length; i++) memory[table + 40 * int.Parse(t[1]) + 22 + i] = text[i];
                 }
                 foreach (IOffset o in list)
                 {
@@ -132,6 +145,7 @@ namespace FSUIPC
             }
             var newLvars = new Dictionary<string, double>(StringComparer.OrdinalIgnoreCase);
             var newRunways = new List<string[]>();
+            var newTraffic = new List<string[]>();
             foreach (string line in StateFile.ReadEntries(path))
             {
                 try
@@ -148,6 +162,12 @@ namespace FSUIPC
                         if (p.Length != 3) throw new FormatException();
                         newRunways.Add(p);
                     }
+                    else if (line.StartsWith("T:", StringComparison.OrdinalIgnoreCase))
+                    {
+                        string[] p = StateFile.StripComment(line.Substring(2)).Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                        if (p.Length < 3 || !Regex.IsMatch(p[0], "^(airborne|ground)$", RegexOptions.IgnoreCase) || int.Parse(p[1]) < 0) throw new FormatException();
+                        newTraffic.Add(p);
+                    }
                     else ApplyOffset(line);
                 }
                 catch (Exception)
@@ -157,6 +177,7 @@ namespace FSUIPC
             }
             lvars = newLvars;
             runways = newRunways;
+            traffic = newTraffic;
             return path;
         }
 

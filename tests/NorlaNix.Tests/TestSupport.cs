@@ -75,6 +75,7 @@ namespace NorlaNix.Tests
             string t = line.Trim();
             if (t.StartsWith("S:")) return t.Split('=')[0].Trim().ToUpperInvariant();
             if (t.StartsWith("R:")) return t;
+            if (t.StartsWith("T:")) return string.Join(" ", t.Split(' ').Take(2));
             string first = t.Split(' ')[0];
             if (first.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
                 return Convert.ToInt32(first.Substring(2), 16).ToString();

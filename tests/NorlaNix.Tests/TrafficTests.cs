@@ -12,8 +12,8 @@ namespace NorlaNix.Tests
 {
     /// <summary>
     /// The arrivals board (Traffic), opened from the main window's menu. The stand-in simulator holds the AI
-    /// traffic of its TCAS table; the 15-byte text of each slot holds what the selector byte 0xF06A asks for
-    /// (0 registration, 1 airline and flight, 2 aircraft type), as the simulator answers it.
+    /// traffic of its TCAS table, and the texts of each slot (T: lines) of which the selector byte 0xF06A asks
+    /// for one (0 registration, 1 airline and flight, 2 aircraft type).
     /// </summary>
     public class TrafficTests : IDisposable
     {
@@ -63,23 +63,24 @@ namespace NorlaNix.Tests
         /// </summary>
         static void AirborneCycle(Traffic t, params Ai[] flights)
         {
+            byte[] slot1 = new byte[40 * flights.Length], slotC1 = new byte[20 * flights.Length];
+            string[] texts = new string[flights.Length];
+            for (int i = 0; i < flights.Length; i++)
+            {
+                BitConverter.GetBytes(flights[i].Lat).CopyTo(slot1, 40 * i + 4);
+                BitConverter.GetBytes(25.1803f).CopyTo(slot1, 40 * i + 8);
+                BitConverter.GetBytes(3000f).CopyTo(slot1, 40 * i + 12);
+                BitConverter.GetBytes((short)180).CopyTo(slot1, 40 * i + 18);
+                slot1[40 * i + 37] = flights[i].State;
+                Encoding.ASCII.GetBytes("LGAVLGIR").CopyTo(slotC1, 20 * i + 8);
+                slotC1[20 * i + 16] = flights[i].Runway;
+                texts[i] = "T:airborne " + i + " " + string.Join(" ", flights[i].Texts);
+            }
+            TestSupport.Set(texts);
+            TestSupport.Set("0xF004 short " + flights.Length, "0xF080 bytes " + BitConverter.ToString(slot1).Replace("-", ""),
+                            "0xD840 bytes " + BitConverter.ToString(slotC1).Replace("-", ""));
             for (int tick = 0; tick < 3; tick++)
             {
-                int model = Get<Offset<byte>>(t, "model").Value;
-                byte[] slot1 = new byte[40 * flights.Length], slotC1 = new byte[20 * flights.Length];
-                for (int i = 0; i < flights.Length; i++)
-                {
-                    BitConverter.GetBytes(flights[i].Lat).CopyTo(slot1, 40 * i + 4);
-                    BitConverter.GetBytes(25.1803f).CopyTo(slot1, 40 * i + 8);
-                    BitConverter.GetBytes(3000f).CopyTo(slot1, 40 * i + 12);
-                    BitConverter.GetBytes((short)180).CopyTo(slot1, 40 * i + 18);
-                    Encoding.ASCII.GetBytes(flights[i].Texts[model].PadRight(15)).CopyTo(slot1, 40 * i + 22);
-                    slot1[40 * i + 37] = flights[i].State;
-                    Encoding.ASCII.GetBytes("LGAVLGIR").CopyTo(slotC1, 20 * i + 8);
-                    slotC1[20 * i + 16] = flights[i].Runway;
-                }
-                TestSupport.Set("0xF004 short " + flights.Length, "0xF080 bytes " + BitConverter.ToString(slot1).Replace("-", ""),
-                                "0xD840 bytes " + BitConverter.ToString(slotC1).Replace("-", ""));
                 FSUIPCConnection.Process();
                 Click(t, "timer1_Tick");
             }
@@ -92,18 +93,23 @@ namespace NorlaNix.Tests
         public void BoardListsAnArrivalWithItsEstimateOriginRunwayAndType()
         {
             Traffic t = OpenBoard();
-            AirborneCycle(t, new Ai { Lat = 35.85f, Runway = 27, Texts = new[] { "SX-DGA", "OAL123", "A320" } });   // 30.7 nm north of LGIR
+            AirborneCycle(t, new Ai { Lat = 35.85f, Runway = 27, Texts = new[] { "SX-DGA", "OAL123", "A320" } },   // 30.7 nm north of LGIR
+                             new Ai { Lat = 34.5909f, Runway = 27, Texts = new[] { "SX-DVB", "AEE456", "A321" } });
 
             Assert.Equal("Arrivels Heraklion Nikos Kazantzakis", Get<Label>(t, "lblAirport").Text);
             DataGridViewRow r = Row(t, "123");
             Assert.Equal("11:05", ((DateTime)r.Cells["Due"].Value).ToString("HH:mm"));     // 10:30 + 31 min, up to the next 5-minute mark
-            Assert.Equal("OAL", r.Cells["Airline"].Value.ToString().Trim());
+            Assert.Equal("OAL", r.Cells["Airline"].Value.ToString().TrimEnd('\0'));
             Assert.Equal("Athens Eleftherios Venize", r.Cells["From"].Value);               // origin cut to 25 characters
             Assert.Equal("On time", r.Cells["Remarks"].Value);
             Assert.Equal("27", r.Cells["Runway"].Value);
             Assert.Equal("A320", r.Cells["Aircraft"].Value);
             Assert.Equal("SXDGA", r.Cells["Registration"].Value);
             Assert.Equal(30.7, r.Cells["Dist"].Value);
+            r = Row(t, "456");
+            Assert.Equal("AEE", r.Cells["Airline"].Value.ToString().TrimEnd('\0'));
+            Assert.Equal("A321", r.Cells["Aircraft"].Value);
+            Assert.Equal("SXDVB", r.Cells["Registration"].Value);
         }
 
         [Fact]
