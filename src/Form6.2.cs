@@ -240,6 +240,11 @@ namespace NorlaNix
 							sqlite_cmd3.CommandType = CommandType.Text;
 							result = Convert.ToInt32(sqlite_cmd3.ExecuteScalar());
 							lblCountryDes.Text = result.ToString() ?? "";
+							// The most visited airport is the one that occurs most often as
+							// departure or arrival; on a tie the first in ICAO order.
+							sqlite_cmd3 = new SQLiteCommand("SELECT Icao FROM (SELECT Departure AS Icao FROM Log UNION ALL SELECT Arrivel FROM Log) WHERE Icao <> '' GROUP BY Icao ORDER BY COUNT(*) DESC, Icao LIMIT 1", sqlite_cnn);
+							mostvisitICAO = Convert.ToString(sqlite_cmd3.ExecuteScalar());
+							lblMost.Text = mostvisitICAO;
 							// lblInfo is hidden only once there are more than five landings; with
 							// five or fewer it stays as it was.
 							if (landings > 5)
@@ -576,7 +581,7 @@ namespace NorlaNix
 										flightTime = line.Substring(separators[14] + 1, separators[15] - (separators[14] + 1));
 										if (flightTime == "")
 										{
-											flightTime = "0 Min";
+											flightTime = "00:00";
 										}
 										// Short times get a leading zero so that the hours are the
 										// first two characters. For "01:30", Remove(0,3) leaves
@@ -594,7 +599,7 @@ namespace NorlaNix
 										nightTime = line.Substring(separators[15] + 1, separators[16] - (separators[15] + 1));
 										if (nightTime == "")
 										{
-											nightTime = "0 Min";
+											nightTime = "00:00";
 										}
 										if (nightTime.Length < 5)
 										{

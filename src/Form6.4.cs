@@ -243,7 +243,7 @@ namespace NorlaNix
             icaoLogDes = mostvisitICAO;
             icaoLogDep = mostvisitICAO;
             logbookIcao = true;
-            logIcaoDes = true;
+            logIcaoDes = false;
             logIcaoDep = true;
 
             // Only one Form7 is created. When it is already open, formTop7 asks it to come to the
@@ -266,7 +266,7 @@ namespace NorlaNix
             icaoLogDes = mostvisitICAO;
             icaoLogDep = mostvisitICAO;
             logbookIcao = true;
-            logIcaoDes = true;
+            logIcaoDes = false;
             logIcaoDep = true;
 
             if (!Form7.formOpen)

@@ -12,6 +12,15 @@ namespace NorlaNix
             // 
             this.Controls["groupBox3"].Text = "Landing Data";
             // 
+            // FormTO's landing items, which its takeoff layout hides: the landing data, the
+            // number of landings and the buttons to the additional landings and the replay
+            // 
+            foreach (System.Windows.Forms.Control item in this.Controls["groupBox3"].Controls)
+                item.Visible = true;
+            foreach (string name in new[] { "label22", "lblLandings", "button1" })
+                this.Controls["groupBox2"].Controls[name].Visible = true;
+            this.Controls["groupBox1"].Controls["button2"].Visible = true;
+            // 
             // Form9
             // 
             this.Name = "Form9";

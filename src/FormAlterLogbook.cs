@@ -850,11 +850,12 @@ namespace NorlaNix
         }
 
         /// <summary>
-        /// SelectedItem is null once the selection is cleared, and ToString then throws. Items are
-        /// the boxed int Ids added by checkLogbook.
+        /// Does nothing once the selection is cleared, as when the selected item is removed. Items
+        /// are the boxed int Ids added by checkLogbook.
         /// </summary>
         private void lbLogbook_SelectedIndexChanged(object sender, EventArgs e)
         {   
+            if (lbLogbook.SelectedItem == null) return;
             string session_id = lbLogbook.SelectedItem.ToString();
             Form6.id = Convert.ToInt32(session_id);
             txtNumLow.Text = Form6.id.ToString();

@@ -433,12 +433,13 @@ namespace NorlaNix.Tests
             FlightChartLog.open = false;
         }
 
-        // A5, column 7: the landing analysis, Form9
+        // A5, column 7: the landing analysis, Form9, with the landing data FormTO hides (issue 15) and its additional landings
         [Fact]
         public void DoubleClickOnTheRunwayOpensTheLandingAnalysis()
         {
             Book.Picture("Flight Reports\\Pictures\\2024-06-15__10-30__LGAV-to-LGIR.jpg", 600, 300);
             Book.Picture("Flight Reports\\Pictures\\2024-06-15__10-30__LGAV-to-LGIR_LP.png", 600, 200);
+            Book.Picture("Flight Reports\\Pictures\\2024-06-15__10-30__LGAV-to-LGIR_L1.png", 500, 100);
             Form6 f = Logbook();
             Cell(f, Row(f, 1), 7);
             Form9 landing = Book.Open<Form9>();
@@ -452,8 +453,14 @@ namespace NorlaNix.Tests
             Assert.Equal("-250 Ft/m.", Text(landing, "lblVerticalspeed"));
             Assert.Equal("3,200 Ft.  /  975 M.", Text(landing, "lblLandingroll"));
             Assert.Equal("1,000 Gallon", Text(landing, "lblFuelburn"));
+            Assert.Equal("1.2 G", Text(landing, "lblGforce"));
+            Assert.Equal("2", Text(landing, "lblLandings"));
+            foreach (string shown in new[] { "lblLandingspeed", "lblVerticalspeed", "lblGforce", "lblLandings", "button1", "button2" })
+                Assert.True(Book.Get<Control>(landing, shown).Visible, shown);
             Assert.True(Book.Pump(() => Text(landing, "lblNamedep") == "Eleftherios Venizelos Intl"));
             Assert.Equal("Nikos Kazantzakis", Text(landing, "lblName"));
+            Book.Get<Button>(landing, "button1").PerformClick();
+            Assert.Equal(500, Book.Get<PictureBox>(Book.Open<FormLandings>(), "pictureBox1").Image.Width);
             landing.Close();
             Assert.False(Form9.formOpen);
         }
@@ -469,6 +476,22 @@ namespace NorlaNix.Tests
             Assert.NotNull(landing);
             Assert.Equal(165, Book.Get<PictureBox>(landing, "pictureBox1").Image.Height);
             Assert.Equal("LGIR", Text(landing, "lblicaodep"));
+        }
+
+        // Issue 15: "Most Visited" names the airport most often departed from or arrived at and opens its Airport
+        // Info; on an empty logbook it stays "-"
+        [Fact]
+        public void MostVisitedNamesTheCommonestAirportAndOpensIt()
+        {
+            Form6 f = Logbook();
+            Assert.Equal("LGAV", Text(f, "lblMost"));
+            Book.Click(f, "lblMost_Click");
+            Form7 info = Book.Open<Form7>();
+            Book.Pump(() => Text(info, "lblicao") == "LGAV");
+            Assert.Equal("LGAV", Text(info, "lblicao"));
+
+            Book.Scalar("DELETE FROM Log");
+            Assert.Equal("-", Text(Logbook(), "lblMost"));
         }
 
         // A5, column 8: the takeoff chart, and from it the additional landings (FormLandings)
@@ -571,7 +594,7 @@ namespace NorlaNix.Tests
             }
         }
 
-        // A8
+        // A8; issue 15: an empty night time counts as none
         [Fact]
         public void ImportAddsTheFsxLogbookFlights()
         {
@@ -581,16 +604,18 @@ namespace NorlaNix.Tests
                 "FSX;1;2023-05-01;LGAV;Athens Intl;Athens;x;Greece;LGKR;Corfu Intl;Kerkyra;x;Greece;220.5;x;1:25;0:10;x;x;Beech Baron;x",
                 "FSX;2;2023-05-02;;;;x;;LGSR;Santorini;Thira;x;Greece;;x;0:40;0:00;x;x;;x",
                 "FS9;3;2023-05-03;LGAV;Athens Intl;Athens;x;Greece;LGIR;Heraklion;Heraklion;x;Greece;171;x;1:00;0:00;x;x;Dash 8;x",
+                "FSX;4;2023-05-04;LGIR;Heraklion;Heraklion;x;Greece;LGSR;Santorini;Thira;x;Greece;60;x;0:40;;x;x;Dash 8;x",
             });
             try
             {
                 Form6 f = Logbook();
                 List<string> seen = Book.Answer(() => Book.Click(f, "button2_Click"), "Yes,No,OK");   // not the incomplete flights
                 Assert.Equal("Done", seen.Last());
-                Assert.Equal(4L, Book.Scalar("SELECT COUNT(*) FROM Log"));
+                Assert.Equal(5L, Book.Scalar("SELECT COUNT(*) FROM Log"));
                 Assert.Equal("LGAV|LGKR|Beech Baron|220.5|85|2023-05-01|Kerkyra|Greece",
                     Book.Scalar("SELECT Departure||'|'||Arrivel||'|'||Aircraft||'|'||Distance||'|'||Totdurr||'|'||Date||'|'||Citydes||'|'||Countrydes FROM Log WHERE ID=4"));
-                Assert.Equal(4, Grid(f).RowCount);
+                Assert.Equal("LGSR|40|00:00", Book.Scalar("SELECT Arrivel||'|'||Totdurr||'|'||Nighttime FROM Log WHERE ID=5"));
+                Assert.Equal(5, Grid(f).RowCount);
             }
             finally
             {

@@ -261,6 +261,26 @@ namespace NorlaNix.Tests
             Assert.False(Get<Button>(f, "btnRepair").Enabled);
         }
 
+        // Issue 15: a repaired and a deleted flight leave the issue list (removing the selected item clears the selection)
+        [Fact]
+        public void RepairedAndDeletedFlightsLeaveTheIssueList()
+        {
+            Flights(new[] { "1", "LGAV", "LGIR", "Athens", "Iraklion", "", "", "2026-01-02__10-00__LGAV-to-LGIR.pdf" },
+                    new[] { "2", "XXXX", "LGIR", "Athens", "Heraklion", "", "", "2026-01-05__10-00__XXXX-to-LGIR.pdf" });
+            FormAlterLogbook f = OpenLogbookCheck();
+            ListBox issues = Get<ListBox>(f, "lbLogbook");
+            issues.SelectedIndex = 0;
+            Assert.True(Pump(() => Get<TextBox>(f, "txtCityDesR").Text == "Heraklion"));
+            Dialogs(() => Click(f, "btnRepair_Click"));
+            Assert.Equal(new object[] { 2 }, issues.Items.Cast<object>());
+            Assert.Equal("1", Get<Label>(f, "lblFound").Text);
+
+            issues.SelectedIndex = 0;
+            Dialogs(() => Click(f, "btnDeleteFlight_Click"), "Yes");
+            Assert.Empty(issues.Items);
+            Assert.Equal(new[] { "1" }, Logbook("Id"));
+        }
+
         [Fact]
         public void LogbookFillsMissingNamesFromTheIcaoOrTheName()
         {
