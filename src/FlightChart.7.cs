@@ -9,13 +9,14 @@ namespace NorlaNix
         /// <summary>
         /// Opens the live chart: the chart bitmap gets its full width, one pixel column per frame up
         /// to the 65000 frames the chart can hold (the view crops it past 32600 frames). Mono's GDI+
-        /// draws on images at most 32767 px wide, so there the chart holds that many. Then the
+        /// draws on images at most 32767 px wide, but copies out of one that wide come out blank
+        /// and saving it fails, so there the chart holds 32766. Then the
         /// drawing timer and the watcher of the window start.
         /// </summary>
         private void FlightChart_Load(object sender, EventArgs e)
         {
             formOpen = true;
-            imagechart = new System.Drawing.Bitmap(Type.GetType("Mono.Runtime") == null ? 65000 : 32767, 825);
+            imagechart = new System.Drawing.Bitmap(Type.GetType("Mono.Runtime") == null ? 65000 : 32766, 825);
             timerChart2.Start();
             timerFormOpen.Start();
         }

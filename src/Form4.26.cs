@@ -192,6 +192,9 @@ namespace NorlaNix
                 copy("temp\\landingattempt" + n + ".png", pictures + (landingAtmp[n].StartsWith("Touch") ? "_T" : "_L") + n + ".png");
             PBchart.Image.Save(pictures + ".jpg", ImageFormat.Jpeg);
             pbHorizontalPath.Image.Save(pictures + "_LP.png", ImageFormat.Png);
+            // The extended flight chart (FlightChart) shows this flight's landing chart and path.
+            PBchart.Image.Save("temp\\imgfsqc1.png", ImageFormat.Png);
+            pbHorizontalPath.Image.Save("temp\\imgfsqcPath.png", ImageFormat.Png);
             (landing ?? PBland.Image).Save(pictures + ".png", ImageFormat.Png);
             if (File.Exists(filegpx1) && File.Exists(filegpx2))
                 File.WriteAllText(reports + "Gpx\\" + name + ".gpx", File.ReadAllText(filegpx1) + File.ReadAllText(filegpx2) + "</trkseg>" + Environment.NewLine + "</trk>" + Environment.NewLine + "</gpx>" + Environment.NewLine);

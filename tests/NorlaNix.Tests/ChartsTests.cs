@@ -423,7 +423,7 @@ namespace NorlaNix.Tests
             FlightChart c = OpenLiveChart();
             Assert.True(FlightChart.formOpen);
             Bitmap chart = (Bitmap)Get<Image>(c, "imagechart");
-            Assert.True(chart.Width >= 32767);                                  // one column a frame, for hours of flight
+            Assert.True(chart.Width >= 32766);                                  // one column a frame, for hours of flight
             int y = FlightChart.altpoint - (int)Math.Round(1500 / 16.666666);   // frame 100: 1500 ft
             Assert.Contains(Enumerable.Range(y - 3, 7), r => chart.GetPixel(100, r).A > 0);
             Assert.Equal("150", Get<Label>(c, "lblIas").Text);
@@ -432,7 +432,10 @@ namespace NorlaNix.Tests
             Form4.endflightchart = true;
             Assert.True(Pump(() => Form4.flightchartfinished), "the end of the flight waits for ever");
             using (var saved = new Bitmap("temp\\imagechart.png"))
+            {
                 Assert.Equal(new Size(1400, 825), saved.Size);                   // at least 1400 px for the logbook
+                Assert.Contains(Enumerable.Range(y - 3, 7), r => saved.GetPixel(100, r).A > 0);   // issue 19: with its traces
+            }
             Assert.False(Get<System.Windows.Forms.Timer>(c, "timerChart2").Enabled);
             Assert.True(Get<bool>(c, "closepermitted"));
         }

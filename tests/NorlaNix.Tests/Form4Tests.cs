@@ -305,7 +305,8 @@ namespace NorlaNix.Tests
         }
 
         // J6: the PDF report, named after the date and the route, and beside it the files the logbook's windows
-        // open under the report's name; the ATC files take the same name.
+        // open under the report's name; the ATC files take the same name; the landing chart and path stay in
+        // temp for the extended flight chart (issue 19).
         [Fact]
         public void ReportIsWrittenWithTheFilesTheLogbookOpens()
         {
@@ -325,6 +326,8 @@ namespace NorlaNix.Tests
             File.WriteAllText("GE\\approachWP.temp", "<Placemark><name>PIKAS</name></Placemark>\n");
             File.WriteAllText("GE\\approachlatlon.temp", "25.3,35.34\n");
             Call(form, "MakeGpx", "Departure");
+            File.Delete("temp\\imgfsqc1.png");
+            File.Delete("temp\\imgfsqcPath.png");
             Call(form, "SavePDF");
 
             string report = Get<string>(form, "filenamerapport"), name = report.Substring(0, report.Length - 4);
@@ -337,6 +340,7 @@ namespace NorlaNix.Tests
             Assert.EndsWith("</gpx>", File.ReadAllText("Flight Reports\\Gpx\\" + name + ".gpx").Trim());
             Assert.Contains("PIKAS", File.ReadAllText("Flight Reports\\Gpx\\" + name + "-A.kml"));
             Assert.Equal(name, Form4.atcrapport);
+            Assert.True(File.Exists("temp\\imgfsqc1.png") && File.Exists("temp\\imgfsqcPath.png"));
         }
 
         // J7: the flight chart records a frame per tick only in an activated program (not activated, Form4_Load
