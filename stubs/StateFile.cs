@@ -10,6 +10,7 @@
 //   S:PLANE ALTITUDE=1000    SimConnect simulation variable: name up to '=', matched case-insensitively;
 //                            value a number, a string, or for a LATLONALT three numbers "lat lon alt"
 //   R:LGAV arrival 03R       runway in use at an airport, "arrival" or "departure" (AITrafficServices)
+//   T:airborne 0 SX-DGA OAL123 A320   texts of AI traffic slot 0 (or ground) by kind: tail, airline and flight, type
 // What the program writes is added in the same format to writes.log beside the state file.
 using System;
 using System.Collections.Generic;
