@@ -76,9 +76,8 @@ namespace NorlaNix.Tests
                 slotC1[20 * i + 16] = flights[i].Runway;
                 texts[i] = "T:airborne " + i + " " + string.Join(" ", flights[i].Texts);
             }
-            TestSupport.Set(texts);
-            TestSupport.Set("0xF004 short " + flights.Length, "0xF080 bytes " + BitConverter.ToString(slot1).Replace("-", ""),
-                            "0xD840 bytes " + BitConverter.ToString(slotC1).Replace("-", ""));
+            TestSupport.Set(texts.Concat(new[] { "0xF004 short " + flights.Length, "0xF080 bytes " + BitConverter.ToString(slot1).Replace("-", ""),
+                            "0xD840 bytes " + BitConverter.ToString(slotC1).Replace("-", "") }).ToArray());
             for (int tick = 0; tick < 3; tick++)
             {
                 FSUIPCConnection.Process();
