@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.Drawing.Drawing2D;
 using System.Resources;
 using System.IO;
+using System.Globalization;
 using System.Windows.Forms;
 using Microsoft.FlightSimulator.SimConnect;
 using Microsoft.Win32;
@@ -52,9 +53,12 @@ namespace NorlaNix
                 int h = 825;
                 Bitmap bmp = new Bitmap(imagechart);
                 Bitmap cropped = bmp.Clone(new Rectangle(x, y, w, h), bmp.PixelFormat);
+                bmp.Dispose();
                 Size PBsize = new Size(32600 + startpoint + 50, 825);
                 PBFlightChart.Size = PBsize;
+                Image oldImage = PBFlightChart.Image;
                 PBFlightChart.Image = cropped;
+                if (oldImage != null && oldImage != imagechart) oldImage.Dispose();
                 using (Graphics g = Graphics.FromImage(imgLine))
                 {
                     // Gray marks the cropped view, light gray the full view.
@@ -629,7 +633,7 @@ namespace NorlaNix
             File.AppendAllText(filename, "<styleUrl>#planeStyle</styleUrl>");
             File.AppendAllText(filename, "<Point>");
             // The main icon sits at GPS altitude with absolute mode.
-            File.AppendAllText(filename, "<coordinates>" + MainForm.longitudeAircraft.Value.ToString() + "," + MainForm.lattitudeAircraft.Value.ToString() + "," + MainForm.gpsAlt.Value.ToString() + "</coordinates>");
+            File.AppendAllText(filename, "<coordinates>" + MainForm.longitudeAircraft.Value.ToString(CultureInfo.InvariantCulture) + "," + MainForm.lattitudeAircraft.Value.ToString(CultureInfo.InvariantCulture) + "," + MainForm.gpsAlt.Value.ToString(CultureInfo.InvariantCulture) + "</coordinates>");
             File.AppendAllText(filename, "<altitudeMode>absolute</altitudeMode>");
             File.AppendAllText(filename, "</Point>");
             File.AppendAllText(filename, "</Placemark>");
@@ -638,14 +642,14 @@ namespace NorlaNix
             File.AppendAllText(filename, "<Point>");
             // The black icon has no altitude and no altitudeMode, so KML clamps it to the ground
             // as a ground marker under the plane.
-            File.AppendAllText(filename, "<coordinates>" + MainForm.longitudeAircraft.Value.ToString() + "," + MainForm.lattitudeAircraft.Value.ToString() + "</coordinates>");
+            File.AppendAllText(filename, "<coordinates>" + MainForm.longitudeAircraft.Value.ToString(CultureInfo.InvariantCulture) + "," + MainForm.lattitudeAircraft.Value.ToString(CultureInfo.InvariantCulture) + "</coordinates>");
             File.AppendAllText(filename, "</Point>");
             File.AppendAllText(filename, "</Placemark>");
             File.AppendAllText(filename, "<LookAt>");
-            File.AppendAllText(filename, "<longitude>" + MainForm.longitudeAircraft.Value.ToString() + "</longitude>");
-            File.AppendAllText(filename, "<latitude>" + MainForm.lattitudeAircraft.Value.ToString() + "</latitude>");
-            File.AppendAllText(filename, "<altitude>" + MainForm.gpsAlt.Value.ToString() + "</altitude>");
-            File.AppendAllText(filename, "<range>" + alt.ToString() + "</range>"); // distance caméra (m)
+            File.AppendAllText(filename, "<longitude>" + MainForm.longitudeAircraft.Value.ToString(CultureInfo.InvariantCulture) + "</longitude>");
+            File.AppendAllText(filename, "<latitude>" + MainForm.lattitudeAircraft.Value.ToString(CultureInfo.InvariantCulture) + "</latitude>");
+            File.AppendAllText(filename, "<altitude>" + MainForm.gpsAlt.Value.ToString(CultureInfo.InvariantCulture) + "</altitude>");
+            File.AppendAllText(filename, "<range>" + alt.ToString(CultureInfo.InvariantCulture) + "</range>"); // distance caméra (m)
             File.AppendAllText(filename, "<altitudeMode>absolute</altitudeMode>");
             // In this file the camera heading follows the aircraft.
             File.AppendAllText(filename, "<heading>" + d.ToString() + "</heading>");
@@ -672,15 +676,15 @@ namespace NorlaNix
             File.AppendAllText(filename, "<Placemark>");
             File.AppendAllText(filename, "<styleUrl>#planeStyle</styleUrl>");
             File.AppendAllText(filename, "<Point>");
-            File.AppendAllText(filename, "<coordinates>" + MainForm.longitudeAircraft.Value.ToString() + "," + MainForm.lattitudeAircraft.Value.ToString() + "," + MainForm.gpsAlt.Value.ToString() + "</coordinates>");
+            File.AppendAllText(filename, "<coordinates>" + MainForm.longitudeAircraft.Value.ToString(CultureInfo.InvariantCulture) + "," + MainForm.lattitudeAircraft.Value.ToString(CultureInfo.InvariantCulture) + "," + MainForm.gpsAlt.Value.ToString(CultureInfo.InvariantCulture) + "</coordinates>");
             File.AppendAllText(filename, "<altitudeMode>absolute</altitudeMode>");
             File.AppendAllText(filename, "</Point>");
             File.AppendAllText(filename, "</Placemark>");
             File.AppendAllText(filename, "<LookAt>");
-            File.AppendAllText(filename, "<longitude>" + MainForm.longitudeAircraft.Value.ToString() + "</longitude>");
-            File.AppendAllText(filename, "<latitude>" + MainForm.lattitudeAircraft.Value.ToString() + "</latitude>");
-            File.AppendAllText(filename, "<altitude>" + MainForm.gpsAlt.Value.ToString() + "</altitude>");
-            File.AppendAllText(filename, "<range>" + alt.ToString() + "</range>"); // distance caméra (m)
+            File.AppendAllText(filename, "<longitude>" + MainForm.longitudeAircraft.Value.ToString(CultureInfo.InvariantCulture) + "</longitude>");
+            File.AppendAllText(filename, "<latitude>" + MainForm.lattitudeAircraft.Value.ToString(CultureInfo.InvariantCulture) + "</latitude>");
+            File.AppendAllText(filename, "<altitude>" + MainForm.gpsAlt.Value.ToString(CultureInfo.InvariantCulture) + "</altitude>");
+            File.AppendAllText(filename, "<range>" + alt.ToString(CultureInfo.InvariantCulture) + "</range>"); // distance caméra (m)
             File.AppendAllText(filename, "<altitudeMode>absolute</altitudeMode>");
             // North Up: camera heading fixed at 0 while the icon still turns.
             File.AppendAllText(filename, "<heading>" + 0.ToString() + "</heading>");
@@ -698,7 +702,7 @@ namespace NorlaNix
             File.AppendAllText(filename, "<Placemark>");
             File.AppendAllText(filename, "<styleUrl>#planeBlackStyle</styleUrl>");
             File.AppendAllText(filename, "<Point>");
-            File.AppendAllText(filename, "<coordinates>" + MainForm.longitudeAircraft.Value.ToString() + "," + MainForm.lattitudeAircraft.Value.ToString() + "</coordinates>");
+            File.AppendAllText(filename, "<coordinates>" + MainForm.longitudeAircraft.Value.ToString(CultureInfo.InvariantCulture) + "," + MainForm.lattitudeAircraft.Value.ToString(CultureInfo.InvariantCulture) + "</coordinates>");
             File.AppendAllText(filename, "</Point>");
             File.AppendAllText(filename, "</Placemark>");
             File.AppendAllText(filename, "</Document>");
