@@ -172,7 +172,7 @@ namespace NorlaNix
                         lat = data[count, 26];
                         // Column 8 holds altitude in feet; dividing by 3.2808399 turns it into
                         // metres for KML. Example: 10000 ft is about 3048 m.
-                        alt = (Convert.ToInt32(data[count, 8]) / 3.2808399).ToString();
+                        alt = (Convert.ToInt32(data[count, 8]) / 3.2808399).ToString(System.Globalization.CultureInfo.InvariantCulture);
                         kmlAir[count] = lat + "," + lon + "," + alt;
                         // KML coordinates are normally longitude first, but here column 26 is
                         // written ahead of column 25.
@@ -221,6 +221,14 @@ namespace NorlaNix
 
         private void bgwData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                File.AppendAllText("temp\\Log.txt", DateTime.Now.ToString("HH:mm:ss") + " error data " + e.Error + Environment.NewLine);
+                label2.Text = "";
+                lblBottum.Text = "No Data Found";
+                trackBar1.Enabled = false;
+                return;
+            }
             int zoom = 6000;
             int tilt = 65;
 
@@ -368,15 +376,21 @@ namespace NorlaNix
 
                     try
                     {
-                        load = load.GetThumbnailImage(load.Width, load.Height, null, IntPtr.Zero);
+                        var thumb = load.GetThumbnailImage(load.Width, load.Height, null, IntPtr.Zero);
+                        load.Dispose();
+                        load = thumb;
                     }
                     catch
                     {
                         File.AppendAllText("temp\\Log.txt", time + " error memory " + Environment.NewLine);
                     }
 
-                    var tmp = new Bitmap(load, 65000, 825);
-                    load = tmp.Clone(new Rectangle(x, y, w, h), tmp.PixelFormat);
+                    using (var tmp = new Bitmap(load, 65000, 825))
+                    {
+                        var crop = tmp.Clone(new Rectangle(x, y, w, h), tmp.PixelFormat);
+                        load.Dispose();
+                        load = crop;
+                    }
                 }
                 catch(Exception ex)
                 {
