@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
@@ -30,8 +31,8 @@ namespace NorlaNix
             // N0 rounds to a whole number with the current culture's group separators.
             lblRange.Text = string.Format("{0:N0}", distance) + " M.";
 
-            double lat = Convert.ToDouble(data[tbv, 25]);
-            double lon = Convert.ToDouble(data[tbv, 26]);
+            double lat = Convert.ToDouble(data[tbv, 25], CultureInfo.InvariantCulture);
+            double lon = Convert.ToDouble(data[tbv, 26], CultureInfo.InvariantCulture);
 
             int h2 = 0;
 
@@ -86,25 +87,25 @@ namespace NorlaNix
             // Column 8 is rounded to whole feet, then divided by 3.2808399 feet per metre, because
             // KML altitudes are in metres. Example: 10000 ft gives about 3048 m. absolute measures
             // the altitude above sea level.
-            File.AppendAllText(kmlH, "<coordinates>" + lon.ToString() + "," + lat.ToString() + "," + (Convert.ToInt32(data[tbv, 8]) / 3.2808399).ToString() + "</coordinates>" + Environment.NewLine);
+            File.AppendAllText(kmlH, "<coordinates>" + lon.ToString(CultureInfo.InvariantCulture) + "," + lat.ToString(CultureInfo.InvariantCulture) + "," + (Convert.ToInt32(data[tbv, 8]) / 3.2808399).ToString(CultureInfo.InvariantCulture) + "</coordinates>" + Environment.NewLine);
             File.AppendAllText(kmlH, "<altitudeMode>absolute</altitudeMode>" + Environment.NewLine);
             File.AppendAllText(kmlH, "</Point>" + Environment.NewLine);
-            File.AppendAllText(kmlH, "<styleUrl>style</styleUrl>" + Environment.NewLine);
+            File.AppendAllText(kmlH, "<styleUrl>#style</styleUrl>" + Environment.NewLine);
             File.AppendAllText(kmlH, "</Placemark>" + Environment.NewLine);
             File.AppendAllText(kmlH, "<LookAt>" + Environment.NewLine);
-            File.AppendAllText(kmlH, "<longitude>" + lon.ToString() + "</longitude>" + Environment.NewLine);
-            File.AppendAllText(kmlH, "<latitude>" + lat.ToString() + "</latitude>" + Environment.NewLine);
-            File.AppendAllText(kmlH, "<altitude>" + (Convert.ToInt32(data[tbv, 8]) / 3.2808399).ToString() + "</altitude>" + Environment.NewLine);
+            File.AppendAllText(kmlH, "<longitude>" + lon.ToString(CultureInfo.InvariantCulture) + "</longitude>" + Environment.NewLine);
+            File.AppendAllText(kmlH, "<latitude>" + lat.ToString(CultureInfo.InvariantCulture) + "</latitude>" + Environment.NewLine);
+            File.AppendAllText(kmlH, "<altitude>" + (Convert.ToInt32(data[tbv, 8]) / 3.2808399).ToString(CultureInfo.InvariantCulture) + "</altitude>" + Environment.NewLine);
             // range is in metres from the LookAt point, and tilt is degrees away from looking
             // straight down. All four files share the same range and tilt.
-            File.AppendAllText(kmlH, "<range>" + distance.ToString() + "</range>" + Environment.NewLine);
+            File.AppendAllText(kmlH, "<range>" + distance.ToString(CultureInfo.InvariantCulture) + "</range>" + Environment.NewLine);
             File.AppendAllText(kmlH, "<altitudeMode>absolute</altitudeMode>" + Environment.NewLine);
             // In this view the camera heading equals the aircraft heading, so it looks along the
             // direction of flight.
             File.AppendAllText(kmlH, "<heading>" + h2.ToString() + "</heading>" + Environment.NewLine);
             File.AppendAllText(kmlH, "<tilt>" + tilt.ToString() + "</tilt>" + Environment.NewLine);
             File.AppendAllText(kmlH, "</LookAt>" + Environment.NewLine);
-            File.AppendAllText(kmlH, "<Style id=\"style\">" + Environment.NewLine);
+            File.AppendAllText(kmlH, "<Style id=\"styleBlack\">" + Environment.NewLine);
             File.AppendAllText(kmlH, "<IconStyle>" + Environment.NewLine);
             File.AppendAllText(kmlH, "<scale>0.8</scale>" + Environment.NewLine);
             File.AppendAllText(kmlH, "<heading>" + h2.ToString() + "</heading>" + Environment.NewLine);
@@ -118,9 +119,9 @@ namespace NorlaNix
             // aircraft.
             File.AppendAllText(kmlH, "<Placemark>" + Environment.NewLine);
             File.AppendAllText(kmlH, "<Point>" + Environment.NewLine);
-            File.AppendAllText(kmlH, "<coordinates>" + lon.ToString() + "," + lat.ToString() + "</coordinates>" + Environment.NewLine);
+            File.AppendAllText(kmlH, "<coordinates>" + lon.ToString(CultureInfo.InvariantCulture) + "," + lat.ToString(CultureInfo.InvariantCulture) + "</coordinates>" + Environment.NewLine);
             File.AppendAllText(kmlH, "</Point>" + Environment.NewLine);
-            File.AppendAllText(kmlH, "<styleUrl>style</styleUrl>" + Environment.NewLine);
+            File.AppendAllText(kmlH, "<styleUrl>#styleBlack</styleUrl>" + Environment.NewLine);
             File.AppendAllText(kmlH, "</Placemark>" + Environment.NewLine);
 
             File.AppendAllText(kmlH, "<heading>" + h2.ToString() + "</heading>" + Environment.NewLine);
@@ -146,23 +147,23 @@ namespace NorlaNix
             File.AppendAllText(kmlN, "</Style>" + Environment.NewLine);
             File.AppendAllText(kmlN, "<Placemark>" + Environment.NewLine);
             File.AppendAllText(kmlN, "<Point>" + Environment.NewLine);
-            File.AppendAllText(kmlN, "<coordinates>" + lon.ToString() + "," + lat.ToString() + "," + (Convert.ToInt32(data[tbv, 8]) / 3.2808399).ToString() + "</coordinates>" + Environment.NewLine);
+            File.AppendAllText(kmlN, "<coordinates>" + lon.ToString(CultureInfo.InvariantCulture) + "," + lat.ToString(CultureInfo.InvariantCulture) + "," + (Convert.ToInt32(data[tbv, 8]) / 3.2808399).ToString(CultureInfo.InvariantCulture) + "</coordinates>" + Environment.NewLine);
             File.AppendAllText(kmlN, "<altitudeMode>absolute</altitudeMode>" + Environment.NewLine);
             File.AppendAllText(kmlN, "</Point>" + Environment.NewLine);
-            File.AppendAllText(kmlN, "<styleUrl>style</styleUrl>" + Environment.NewLine);
+            File.AppendAllText(kmlN, "<styleUrl>#style</styleUrl>" + Environment.NewLine);
             File.AppendAllText(kmlN, "</Placemark>" + Environment.NewLine);
             File.AppendAllText(kmlN, "<LookAt>" + Environment.NewLine);
-            File.AppendAllText(kmlN, "<longitude>" + lon.ToString() + "</longitude>" + Environment.NewLine);
-            File.AppendAllText(kmlN, "<latitude>" + lat.ToString() + "</latitude>" + Environment.NewLine);
-            File.AppendAllText(kmlN, "<altitude>" + (Convert.ToInt32(data[tbv, 8]) / 3.2808399).ToString() + "</altitude>" + Environment.NewLine);
-            File.AppendAllText(kmlN, "<range>" + distance.ToString() + "</range>" + Environment.NewLine);
+            File.AppendAllText(kmlN, "<longitude>" + lon.ToString(CultureInfo.InvariantCulture) + "</longitude>" + Environment.NewLine);
+            File.AppendAllText(kmlN, "<latitude>" + lat.ToString(CultureInfo.InvariantCulture) + "</latitude>" + Environment.NewLine);
+            File.AppendAllText(kmlN, "<altitude>" + (Convert.ToInt32(data[tbv, 8]) / 3.2808399).ToString(CultureInfo.InvariantCulture) + "</altitude>" + Environment.NewLine);
+            File.AppendAllText(kmlN, "<range>" + distance.ToString(CultureInfo.InvariantCulture) + "</range>" + Environment.NewLine);
             File.AppendAllText(kmlN, "<altitudeMode>absolute</altitudeMode>" + Environment.NewLine);
             // The north view fixes the camera heading at 0, so it always faces north whatever the
             // aircraft heading. The icon itself still turns with h2.
             File.AppendAllText(kmlN, "<heading>" + (0).ToString() + "</heading>" + Environment.NewLine);
             File.AppendAllText(kmlN, "<tilt>" + tilt.ToString() + "</tilt>" + Environment.NewLine);
             File.AppendAllText(kmlN, "</LookAt>" + Environment.NewLine);
-            File.AppendAllText(kmlN, "<Style id=\"style\">" + Environment.NewLine);
+            File.AppendAllText(kmlN, "<Style id=\"styleBlack\">" + Environment.NewLine);
             File.AppendAllText(kmlN, "<IconStyle>" + Environment.NewLine);
             File.AppendAllText(kmlN, "<scale>0.8</scale>" + Environment.NewLine);
             File.AppendAllText(kmlN, "<heading>" + h2.ToString() + "</heading>" + Environment.NewLine);
@@ -173,9 +174,9 @@ namespace NorlaNix
             File.AppendAllText(kmlN, "</Style>" + Environment.NewLine);
             File.AppendAllText(kmlN, "<Placemark>" + Environment.NewLine);
             File.AppendAllText(kmlN, "<Point>" + Environment.NewLine);
-            File.AppendAllText(kmlN, "<coordinates>" + lon.ToString() + "," + lat.ToString() + "</coordinates>" + Environment.NewLine);
+            File.AppendAllText(kmlN, "<coordinates>" + lon.ToString(CultureInfo.InvariantCulture) + "," + lat.ToString(CultureInfo.InvariantCulture) + "</coordinates>" + Environment.NewLine);
             File.AppendAllText(kmlN, "</Point>" + Environment.NewLine);
-            File.AppendAllText(kmlN, "<styleUrl>style</styleUrl>" + Environment.NewLine);
+            File.AppendAllText(kmlN, "<styleUrl>#styleBlack</styleUrl>" + Environment.NewLine);
             File.AppendAllText(kmlN, "</Placemark>" + Environment.NewLine);
             File.AppendAllText(kmlN, "</Document>" + Environment.NewLine);
             File.AppendAllText(kmlN, "</kml>" + Environment.NewLine);
@@ -199,7 +200,7 @@ namespace NorlaNix
             File.AppendAllText(kml, "</Style>" + Environment.NewLine);
             File.AppendAllText(kml, "<Placemark>" + Environment.NewLine);
             File.AppendAllText(kml, "<Point>" + Environment.NewLine);
-            File.AppendAllText(kml, "<coordinates>" + lon.ToString() + "," + lat.ToString() + "," + (Convert.ToInt32(data[tbv, 8]) / 3.2808399).ToString() + "</coordinates>" + Environment.NewLine);
+            File.AppendAllText(kml, "<coordinates>" + lon.ToString(CultureInfo.InvariantCulture) + "," + lat.ToString(CultureInfo.InvariantCulture) + "," + (Convert.ToInt32(data[tbv, 8]) / 3.2808399).ToString(CultureInfo.InvariantCulture) + "</coordinates>" + Environment.NewLine);
             File.AppendAllText(kml, "<altitudeMode>absolute</altitudeMode>" + Environment.NewLine);
             File.AppendAllText(kml, "</Point>" + Environment.NewLine);
             File.AppendAllText(kml, "<styleUrl>#styleLeft</styleUrl>" + Environment.NewLine);
@@ -217,10 +218,10 @@ namespace NorlaNix
             }
 
             File.AppendAllText(kml, "<heading>" + head1.ToString() + "</heading>" + Environment.NewLine);
-            File.AppendAllText(kml, "<longitude>" + lon.ToString() + "</longitude>" + Environment.NewLine);
-            File.AppendAllText(kml, "<latitude>" + lat.ToString() + "</latitude>" + Environment.NewLine);
-            File.AppendAllText(kml, "<altitude>" + (Convert.ToInt32(data[tbv, 8]) / 3.2808399).ToString() + "</altitude>" + Environment.NewLine);
-            File.AppendAllText(kml, "<range>" + distance.ToString() + "</range>" + Environment.NewLine);
+            File.AppendAllText(kml, "<longitude>" + lon.ToString(CultureInfo.InvariantCulture) + "</longitude>" + Environment.NewLine);
+            File.AppendAllText(kml, "<latitude>" + lat.ToString(CultureInfo.InvariantCulture) + "</latitude>" + Environment.NewLine);
+            File.AppendAllText(kml, "<altitude>" + (Convert.ToInt32(data[tbv, 8]) / 3.2808399).ToString(CultureInfo.InvariantCulture) + "</altitude>" + Environment.NewLine);
+            File.AppendAllText(kml, "<range>" + distance.ToString(CultureInfo.InvariantCulture) + "</range>" + Environment.NewLine);
             File.AppendAllText(kml, "<altitudeMode>absolute</altitudeMode>" + Environment.NewLine);
             File.AppendAllText(kml, "<tilt>" + tilt.ToString() + "</tilt>" + Environment.NewLine);
             File.AppendAllText(kml, "</LookAt>" + Environment.NewLine);
@@ -235,7 +236,7 @@ namespace NorlaNix
             File.AppendAllText(kml, "</Style>" + Environment.NewLine);
             File.AppendAllText(kml, "<Placemark>" + Environment.NewLine);
             File.AppendAllText(kml, "<Point>" + Environment.NewLine);
-            File.AppendAllText(kml, "<coordinates>" + lon.ToString() + "," + lat.ToString() + "</coordinates>" + Environment.NewLine);
+            File.AppendAllText(kml, "<coordinates>" + lon.ToString(CultureInfo.InvariantCulture) + "," + lat.ToString(CultureInfo.InvariantCulture) + "</coordinates>" + Environment.NewLine);
             // This ground marker states clampToGround explicitly, which has the same effect as the
             // default used in the other views.
             File.AppendAllText(kml, "<altitudeMode>clampToGround</altitudeMode>" + Environment.NewLine);
@@ -268,16 +269,16 @@ namespace NorlaNix
             File.AppendAllText(kmll, "</Style>" + Environment.NewLine);
             File.AppendAllText(kmll, "<Placemark>" + Environment.NewLine);
             File.AppendAllText(kmll, "<Point>" + Environment.NewLine);
-            File.AppendAllText(kmll, "<coordinates>" + lon.ToString() + "," + lat.ToString() + "," + (Convert.ToInt32(data[tbv, 8]) / 3.2808399).ToString() + "</coordinates>" + Environment.NewLine);
+            File.AppendAllText(kmll, "<coordinates>" + lon.ToString(CultureInfo.InvariantCulture) + "," + lat.ToString(CultureInfo.InvariantCulture) + "," + (Convert.ToInt32(data[tbv, 8]) / 3.2808399).ToString(CultureInfo.InvariantCulture) + "</coordinates>" + Environment.NewLine);
             File.AppendAllText(kmll, "<altitudeMode>absolute</altitudeMode>" + Environment.NewLine);
             File.AppendAllText(kmll, "</Point>" + Environment.NewLine);
-            File.AppendAllText(kmll, "<styleUrl>style</styleUrl>" + Environment.NewLine);
+            File.AppendAllText(kmll, "<styleUrl>#style</styleUrl>" + Environment.NewLine);
             File.AppendAllText(kmll, "</Placemark>" + Environment.NewLine);
             File.AppendAllText(kmll, "<LookAt>" + Environment.NewLine);
-            File.AppendAllText(kmll, "<longitude>" + lon.ToString() + "</longitude>" + Environment.NewLine);
-            File.AppendAllText(kmll, "<latitude>" + lat.ToString() + "</latitude>" + Environment.NewLine);
-            File.AppendAllText(kmll, "<altitude>" + (Convert.ToInt32(data[tbv, 8]) / 3.2808399).ToString() + "</altitude>" + Environment.NewLine);
-            File.AppendAllText(kmll, "<range>" + distance.ToString() + "</range>" + Environment.NewLine);
+            File.AppendAllText(kmll, "<longitude>" + lon.ToString(CultureInfo.InvariantCulture) + "</longitude>" + Environment.NewLine);
+            File.AppendAllText(kmll, "<latitude>" + lat.ToString(CultureInfo.InvariantCulture) + "</latitude>" + Environment.NewLine);
+            File.AppendAllText(kmll, "<altitude>" + (Convert.ToInt32(data[tbv, 8]) / 3.2808399).ToString(CultureInfo.InvariantCulture) + "</altitude>" + Environment.NewLine);
+            File.AppendAllText(kmll, "<range>" + distance.ToString(CultureInfo.InvariantCulture) + "</range>" + Environment.NewLine);
             File.AppendAllText(kmll, "<altitudeMode>absolute</altitudeMode>" + Environment.NewLine);
 
             // The right view turns the camera 90° counter-clockwise and wraps once below 0.
@@ -291,7 +292,7 @@ namespace NorlaNix
             File.AppendAllText(kmll, "<heading>" + head3.ToString() + "</heading>" + Environment.NewLine);
             File.AppendAllText(kmll, "<tilt>" + tilt.ToString() + "</tilt>" + Environment.NewLine);
             File.AppendAllText(kmll, "</LookAt>" + Environment.NewLine);
-            File.AppendAllText(kmll, "<Style id=\"style\">" + Environment.NewLine);
+            File.AppendAllText(kmll, "<Style id=\"styleBlack\">" + Environment.NewLine);
             File.AppendAllText(kmll, "<IconStyle>" + Environment.NewLine);
             File.AppendAllText(kmll, "<scale>0.8</scale>" + Environment.NewLine);
             File.AppendAllText(kmll, "<heading>" + h2.ToString() + "</heading>" + Environment.NewLine);
@@ -302,12 +303,12 @@ namespace NorlaNix
             File.AppendAllText(kmll, "</Style>" + Environment.NewLine);
             File.AppendAllText(kmll, "<Placemark>" + Environment.NewLine);
             File.AppendAllText(kmll, "<Point>" + Environment.NewLine);
-            File.AppendAllText(kmll, "<coordinates>" + lon.ToString() + "," + lat.ToString() + "</coordinates>" + Environment.NewLine);
+            File.AppendAllText(kmll, "<coordinates>" + lon.ToString(CultureInfo.InvariantCulture) + "," + lat.ToString(CultureInfo.InvariantCulture) + "</coordinates>" + Environment.NewLine);
 
             File.AppendAllText(kmll, "<heading>" + head3.ToString() + "</heading>" + Environment.NewLine);
 
             File.AppendAllText(kmll, "</Point>" + Environment.NewLine);
-            File.AppendAllText(kmll, "<styleUrl>style</styleUrl>" + Environment.NewLine);
+            File.AppendAllText(kmll, "<styleUrl>#styleBlack</styleUrl>" + Environment.NewLine);
             File.AppendAllText(kmll, "</Placemark>" + Environment.NewLine);
             File.AppendAllText(kmll, "</Document>" + Environment.NewLine);
             File.AppendAllText(kmll, "</kml>" + Environment.NewLine);
@@ -376,17 +377,17 @@ namespace NorlaNix
             File.AppendAllText(kml, "<Placemark>" + Environment.NewLine);
             File.AppendAllText(kml, "<name>" + Form6.icaoLogDep + "</name>" + Environment.NewLine);
             File.AppendAllText(kml, "<Point>" + Environment.NewLine);
-            File.AppendAllText(kml, "<coordinates>" + depLon.ToString() + "," + depLat.ToString() + "</coordinates>" + Environment.NewLine);
+            File.AppendAllText(kml, "<coordinates>" + depLon.ToString(CultureInfo.InvariantCulture) + "," + depLat.ToString(CultureInfo.InvariantCulture) + "</coordinates>" + Environment.NewLine);
             File.AppendAllText(kml, "</Point>" + Environment.NewLine);
-            File.AppendAllText(kml, "<styleUrl>style</styleUrl>" + Environment.NewLine);
+            File.AppendAllText(kml, "<styleUrl>#style</styleUrl>" + Environment.NewLine);
             File.AppendAllText(kml, "</Placemark>" + Environment.NewLine);
 
             File.AppendAllText(kml, "<Placemark>" + Environment.NewLine);
             File.AppendAllText(kml, "<name>" + Form6.icaoLogDes + "</name>" + Environment.NewLine);
             File.AppendAllText(kml, "<Point>" + Environment.NewLine);
-            File.AppendAllText(kml, "<coordinates>" + arrLon.ToString() + "," + arrLat.ToString() + "</coordinates>" + Environment.NewLine);
+            File.AppendAllText(kml, "<coordinates>" + arrLon.ToString(CultureInfo.InvariantCulture) + "," + arrLat.ToString(CultureInfo.InvariantCulture) + "</coordinates>" + Environment.NewLine);
             File.AppendAllText(kml, "</Point>" + Environment.NewLine);
-            File.AppendAllText(kml, "<styleUrl>style</styleUrl>" + Environment.NewLine);
+            File.AppendAllText(kml, "<styleUrl>#style</styleUrl>" + Environment.NewLine);
             File.AppendAllText(kml, "</Placemark>" + Environment.NewLine);
 
             // The line has just two points, so it runs straight from departure to arrival with no
@@ -394,8 +395,8 @@ namespace NorlaNix
             File.AppendAllText(kml, "<Placemark>" + Environment.NewLine);
             File.AppendAllText(kml, "<LineString>" + Environment.NewLine);
             File.AppendAllText(kml, "<coordinates>" + Environment.NewLine);
-            File.AppendAllText(kml, depLon.ToString() + "," + depLat.ToString() + Environment.NewLine);
-            File.AppendAllText(kml, arrLon.ToString() + "," + arrLat.ToString() + Environment.NewLine);
+            File.AppendAllText(kml, depLon.ToString(CultureInfo.InvariantCulture) + "," + depLat.ToString(CultureInfo.InvariantCulture) + Environment.NewLine);
+            File.AppendAllText(kml, arrLon.ToString(CultureInfo.InvariantCulture) + "," + arrLat.ToString(CultureInfo.InvariantCulture) + Environment.NewLine);
             File.AppendAllText(kml, "</coordinates>" + Environment.NewLine);
             File.AppendAllText(kml, "</LineString>" + Environment.NewLine);
             File.AppendAllText(kml, "<Style>" + Environment.NewLine);
