@@ -39,13 +39,19 @@ namespace NorlaNix
                 return;
             }
 
-            base.OnFormClosing(e);
             // Keeps the form on top so the Yes/No box isn't hidden behind the simulator window.
             TopMost = true;
             DialogResult dialogResult = MessageBox.Show(text, "NorlaNix", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
             switch (dialogResult)
             {
                 case DialogResult.Yes: // Restart Flight Analysis - Yes
+                    base.OnFormClosing(e);
+                    if (e.Cancel)
+                    {
+                        TopMost = false;
+                        break;
+                    }
+
                     // Size, location and maximized/minimized state are saved on MainForm first, so
                     // the new Form4 created below can reopen with the same layout.
                     MainForm.Form4Size = Size;
@@ -342,10 +348,13 @@ namespace NorlaNix
                         BringToFront();
                     }
 
-                    // ActiveForm is null when no form of this application is active. The resulting
-                    // exception is swallowed by the empty catch, which then also skips resetting
-                    // restore4 and the steps after it.
-                    ActiveForm.TopMost = false;
+                    // ActiveForm is null when no form of this application is active, so it is
+                    // checked before use.
+                    Form activeForm = ActiveForm;
+                    if (activeForm != null)
+                    {
+                        activeForm.TopMost = false;
+                    }
                     MainForm.restore4 = false;
                 }
                 // Starts the analyzer timer while the flight isn't finished and a connection
