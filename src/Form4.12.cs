@@ -531,7 +531,10 @@ namespace NorlaNix
 						// Pitch is stored with its sign reversed (negative means nose up), so it
 						// is negated to give nose-up-positive values here and in the displays
 						// below.
-						maxPitch = pitch * -1.0;
+						if (maxPitch < pitch * -1.0)
+						{
+							maxPitch = pitch * -1.0;
+						}
 						if (maxBank < bank * (double)bankSign)
 						{
 							maxBank = bank;
@@ -915,8 +918,11 @@ namespace NorlaNix
 						int flapCount = 0;
 						// Integer division of 16383 by the flap increment gives the number of
 						// detents. For example, an increment of 4095 gives 4, so rows 5 to 8 are
-						// blanked. A zero increment throws DivideByZeroException.
-						flapCount = 16383 / MainForm.NumberflapsAlter.Value;
+						// blanked. A zero increment leaves the count at zero.
+						if (MainForm.NumberflapsAlter.Value != 0)
+						{
+							flapCount = 16383 / MainForm.NumberflapsAlter.Value;
+						}
 						if (simversion == "FS9")
 						{
 							if (MainForm.Numberflaps.Value < 5)
@@ -2032,9 +2038,8 @@ namespace NorlaNix
 							{
 								lblFlapup.Text = "No Flaps Set at TakeOff";
 							}
-							// The PMDG NG3 block is not part of the else-if chain below, so for
-							// that aircraft the generic Ap/At checks in the final else branch also
-							// run.
+							// The PMDG NG3 block heads the else-if chain below, so for that
+							// aircraft the generic Ap/At checks in the final else branch do not run.
 							if (MainForm.pmdg20737)
 							{
 								if (MainForm.AutoPilotPmdg20737.Value == 1 && !apDepartureset)
@@ -2054,7 +2059,7 @@ namespace NorlaNix
 									attime = currenttimesec;
 								}
 							}
-							if (MainForm.pmdg737)
+							else if (MainForm.pmdg737)
 							{
 								if (MainForm.AutoPilotPmdg737.Value == 1 && !apDepartureset)
 								{
@@ -2956,7 +2961,7 @@ namespace NorlaNix
 								spoilerarmed = "No";
 								WayPoint("SpoilersDisArmed");
 							}
-							else if (MainForm.Spoilers.Value < 4700 || MainForm.Spoilers.Value > 4900 || (MainForm.pmdg20737 && MainForm.SpoilerArmedPmdg20737.Value == 0))
+							else if (!(MainForm.pmdg737 || MainForm.pmdg747 || MainForm.pmdg777 || MainForm.pmdg20737) && (MainForm.Spoilers.Value < 4700 || MainForm.Spoilers.Value > 4900 || (MainForm.pmdg20737 && MainForm.SpoilerArmedPmdg20737.Value == 0)))
 							{
 								spoilerarmed = "No";
 								WayPoint("SpoilersDisArmed");
@@ -3254,7 +3259,7 @@ namespace NorlaNix
 								lblAp.Text = $"{apalt:N0}" + " Ft.  -  " + apspeed + " Knt.";
 							}
 						}
-						if (MainForm.pmdg20737)
+						else if (MainForm.pmdg20737)
 						{
 							if (MainForm.AutoSpeedPmdg20737.Value == 0 && !throttleset)
 							{
