@@ -94,8 +94,8 @@ namespace NorlaNix
                         else
                         if (degRw > 280)
                         {
-                            degRw -= 280;
-                            deg -= 280;
+                            degRw -= 80;
+                            deg -= 80;
                             if (deg < 0)
                             {
                                 deg += 360;
@@ -242,7 +242,7 @@ namespace NorlaNix
                                     }
                                     else
                                     {
-                                        runwayReset = ResizeImage(runwayReset, lengthRW, 81);
+                                        runwayReset = ResizeImage(imRwPartA, lengthRW, 81);
                                         LogMessage(" Resize RW length    to scale succeeded in pixels: " + lengthRW);
                                     }
 
