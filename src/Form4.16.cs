@@ -1610,7 +1610,13 @@ public partial class Form4 : Form
 					{
 						// The new bitmap becomes the chart here. Any failure is logged instead of
 						// stopping the timer.
+						var oldChart = PBchart.Image;
 						PBchart.Image = chartImage;
+						if (oldChart != null && oldChart != chartImage && oldChart != imgChartPB && oldChart != imagechartTakeoff)
+						{
+							oldChart.Dispose();
+							imgChart = chartImage;
+						}
 					}
 					catch (Exception E)
 					{
