@@ -555,9 +555,9 @@ namespace NorlaNix
                             SPOIL[counterFlightChart] = 0;
                         }
                     }
-                    // This check is not chained to the fbw branch above, so its final else can
-                    // overwrite the fbw spoiler value.
-                    if (MainForm.pmdg20737)
+                    // This check is chained to the fbw branch above, so the fbw spoiler value is
+                    // kept.
+                    else if (MainForm.pmdg20737)
                     {
                         if (MainForm.SpoilerExtendedPmdg20737.Value == 1)
                         {
