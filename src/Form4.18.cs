@@ -42,9 +42,16 @@ namespace NorlaNix
             string dateLanding = DateTime.Now.ToString("yyyy-MM-dd__HH-mm__");
             string nameFileProfile = "temp" + @"\" + dateLanding + MainForm.aProfile + ".csv";
             // The copy fails if a file with the same per-minute name is already in temp; the
-            // exception is not caught here.
-            File.Copy("AircraftProfile" + @"\" + MainForm.aProfile + ".csv", nameFileProfile);
-            sendfile(nameFileProfile);
+            // exception is caught and logged here.
+            try
+            {
+                File.Copy("AircraftProfile" + @"\" + MainForm.aProfile + ".csv", nameFileProfile);
+                sendfile(nameFileProfile);
+            }
+            catch (Exception ex)
+            {
+                LogMessage(" Profile copy error: " + ex.Message);
+            }
         }
         private Bitmap TakingScreenshot()
         {
@@ -348,6 +355,7 @@ namespace NorlaNix
             // close and only shows a message.
             if (timerBlinc.Enabled && MainForm.Parkingbrakes.Value < 2)
             {
+                e.Cancel = true;
                 LogMessage(" User want Restart Analysis, while flight is not finalyzed ");
                 string mesaja = "The Flight is Finished, to Finalyze you must set your Parking Brakes" + "\n" + "Please set your Parking Brakes?";
                 MessageBox.Show(new System.Windows.Forms.Form() { TopMost = true }, mesaja, "NorlaNix", MessageBoxButtons.OK, MessageBoxIcon.Information);
