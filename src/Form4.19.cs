@@ -323,11 +323,11 @@ namespace NorlaNix
             if (lastWayPoint)
             {
                 // KML coordinates are written longitude first, then latitude.
-                File.AppendAllText(inputFile, "<coordinates>" + MainForm.lonWayP.Value.ToString() + "," + MainForm.latWayP.Value.ToString() + "</coordinates>" + Environment.NewLine);
+                File.AppendAllText(inputFile, "<coordinates>" + MainForm.lonWayP.Value.ToString(CultureInfo.InvariantCulture) + "," + MainForm.latWayP.Value.ToString(CultureInfo.InvariantCulture) + "</coordinates>" + Environment.NewLine);
             }
             else
             {
-                File.AppendAllText(inputFile, "<coordinates>" + MainForm.lonPrevWayP.Value.ToString() + "," + MainForm.latPrevWayP.Value.ToString() + "</coordinates>" + Environment.NewLine);
+                File.AppendAllText(inputFile, "<coordinates>" + MainForm.lonPrevWayP.Value.ToString(CultureInfo.InvariantCulture) + "," + MainForm.latPrevWayP.Value.ToString(CultureInfo.InvariantCulture) + "</coordinates>" + Environment.NewLine);
             }
 
             File.AppendAllText(inputFile, "</Point>" + Environment.NewLine);
@@ -339,11 +339,11 @@ namespace NorlaNix
             {
                 // The same point is appended to the track file, so the drawn line passes through
                 // every recorded waypoint in the order they were written.
-                File.AppendAllText(inputFile3, MainForm.lonWayP.Value.ToString() + "," + MainForm.latWayP.Value.ToString() + Environment.NewLine);
+                File.AppendAllText(inputFile3, MainForm.lonWayP.Value.ToString(CultureInfo.InvariantCulture) + "," + MainForm.latWayP.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine);
             }
             else
             {
-                File.AppendAllText(inputFile3, MainForm.lonPrevWayP.Value.ToString() + "," + MainForm.latPrevWayP.Value.ToString() + Environment.NewLine);
+                File.AppendAllText(inputFile3, MainForm.lonPrevWayP.Value.ToString(CultureInfo.InvariantCulture) + "," + MainForm.latPrevWayP.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine);
             }
 
             LogMessage("  Waypoint KML Delivered: " + ThisPrevNameWayPoint);
