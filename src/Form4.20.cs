@@ -25,9 +25,9 @@ namespace NorlaNix
 
                     if (MainForm.Ground.Value == 0)
                     {
-                        // Once airborne, both runway flags are reset, so the next ground contact
+                        // Once airborne, onrw is reset and offrw is set, so the next ground contact
                         // can raise a new runway entry.
-                        onrw = false; offrw = false;
+                        onrw = false; offrw = true;
                     }
 
                     distDeviation(MainForm.lattitudeAircraft.Value, MainForm.longitudeAircraft.Value);
@@ -45,17 +45,17 @@ namespace NorlaNix
                     }
 
 
-                    // Destination entry needs offrw, which is set only after an earlier runway
-                    // exit.
+                    // Destination entry needs offrw, which is set once airborne or after an
+                    // earlier runway exit.
                     if (offrw & onRw == 1 & MainForm.Ground.Value == 1 & departed)
                     {
                         onrw = true; offrw = false; counterOnRunway = counterFlightChart; LogMessage(" RW entered Destination");
                     }
 
 
-                    // Leaving the runway on the ground sets offrw. This arms the destination entry
-                    // check above.
-                    if (onrw & onRw == 0 & MainForm.Ground.Value == 1)
+                    // Leaving the runway on the ground before departure sets offrw. After departure
+                    // the speed-checked branch below clears the destination runway.
+                    if (onrw & onRw == 0 & MainForm.Ground.Value == 1 & !departed)
                     {
                         onrw = false; offrw = true; counterOffRunway = counterFlightChart; LogMessage(" RW cleared Departure or Destination");
                     }
@@ -542,7 +542,7 @@ namespace NorlaNix
                                             // The coordinates are written longitude first and
                                             // overwrite the file on each passed waypoint.
                                             string NameOutputLat = @"GE\approachlatlon.temp";
-                                            System.IO.File.WriteAllText(NameOutputLat, MainForm.lonPrevWayP.Value.ToString() + "," + MainForm.latPrevWayP.Value.ToString() + System.Environment.NewLine);
+                                            System.IO.File.WriteAllText(NameOutputLat, MainForm.lonPrevWayP.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + MainForm.latPrevWayP.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + System.Environment.NewLine);
 
                                         }
                                     }
