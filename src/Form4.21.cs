@@ -149,7 +149,11 @@ namespace NorlaNix
 
                     // Maps the numeric parking type of the nearest entry to a label. Any value
                     // outside 0-12 falls back to "Ramp".
-                    if (GateType[1] == "0")
+                    if (countGates < 2)
+                    {
+                        str = "Ramp";
+                    }
+                    else if (GateType[1] == "0")
                     {
                         str = "None";
                     }
@@ -206,12 +210,13 @@ namespace NorlaNix
                     {
                         str = "Ramp";
                     }
-                    LogMessage(" Gate 1 Distance: " + GateDistance[1].ToString() + " Name: " + GateName[1] + "  Number: " + GateNumber[1] + "  Type: " + GateType[1] + "  Lat: " + GateLat[1].ToString() + "  Lon: " + GateLon[1].ToString());
+                    if (countGates > 1)
+                        LogMessage(" Gate 1 Distance: " + GateDistance[1].ToString() + " Name: " + GateName[1] + "  Number: " + GateNumber[1] + "  Type: " + GateType[1] + "  Lat: " + GateLat[1].ToString() + "  Lon: " + GateLon[1].ToString());
                     label100.Text = "Gate :";
 
                     // Counts as "at the gate" only if the nearest spot is closer than 0.1 in the
                     // units Distance returns. Otherwise the runways are tried.
-                    if (GateDistance[1] < 0.1)
+                    if (countGates > 1 && GateDistance[1] < 0.1)
                     {
                         // Trims the name so that the number carries the label. "Park" and names of
                         // three or more characters are blanked. For a "Pk" name the first two
@@ -609,6 +614,16 @@ namespace NorlaNix
                             lblRemainF.Text = string.Format("{0:N0}", MainForm.Fueltotal.Value) + " Gal.";
                         }
 
+                }
+                else
+                {
+                    lblFueltaxout.Text = string.Format("{0:N0}", fuelTaxout) + " Gal.";
+                    lblFuelclimb.Text = string.Format("{0:N0}", fuelClimb) + " Gal.";
+                    lblFuelcruise.Text = string.Format("{0:N0}", fuelCruise) + " Gal.";
+                    lblFueldescent.Text = string.Format("{0:N0}", fuelDescent) + " Gal.";
+                    lblFueltaxin.Text = string.Format("{0:N0}", fuelTaxin) + " Gal.";
+                    lblFueltotal.Text = string.Format("{0:N0}", fuelstart - MainForm.Fueltotal.Value) + " Gal.";
+                    lblRemainF.Text = string.Format("{0:N0}", MainForm.Fueltotal.Value) + " Gal.";
                 }
             }
             else
