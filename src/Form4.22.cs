@@ -719,13 +719,16 @@ namespace NorlaNix
                                         // Segment i runs from point i to point i + 1. The next
                                         // point's coordinates become the segment end, and the
                                         // bearing comes from DegreeBearing.
-                                        while (!(i > y))
+                                        while (!(i >= y))
                                         {
                                             TwBear[x, i] = DegreeBearing(TwLat[x, i], TwLon[x, i], TwLat[x, i + 1], TwLon[x, i + 1]);
                                             TwLatEnd[x, i] = TwLat[x, i + 1];
                                             TwLonEnd[x, i] = TwLon[x, i + 1];
                                             i++;
                                         }
+                                        // The last point has no next point and keeps the bearing
+                                        // of the segment that ends there.
+                                        if (y > 1) TwBear[x, y] = TwBear[x, y - 1];
                                         indextw = x;
                                         x++;
                                     }
