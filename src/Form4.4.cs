@@ -94,7 +94,7 @@ namespace NorlaNix
                     cnn.Open();
 
                     // These columns are nullable, so they need no default. Any failure in this
-                    // block is swallowed, with no backup, log entry or message.
+                    // block is logged and shown in a message, with no backup.
                     var sqlcommandc1 = new SQLiteCommand("ALTER TABLE Log ADD COLUMN [Countrydep] TEXT NULL", cnn);
                     sqlcommandc1.ExecuteNonQuery();
 
@@ -121,8 +121,11 @@ namespace NorlaNix
 
                     cnn.Close();
                 }
-                catch
+                catch (Exception e)
                 {
+                    LogMessage(" Logbook update not successfull ");
+                    MessageBox.Show(new Form { TopMost = true }, "An error occurred while updating the logbook. Please contact support." + "\n\n" + e,
+                            "NorlaNix", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
 
@@ -526,9 +529,9 @@ namespace NorlaNix
 
                         flighthours = Convert.ToDouble(reader["Flighthours"]);
                         burnnew = reader["Fuelburn"]?.ToString() ?? "";
-                        // This accepts group separators, so "1,234" gives 1234. It needs an
-                        // integer string, and a parse failure leaves logbook() with an exception.
-                        burn = int.Parse(burnnew, NumberStyles.AllowThousands);
+                        // This accepts group separators, so "1,234" gives 1234. It also accepts a
+                        // decimal point, and a parse failure leaves logbook() with an exception.
+                        burn = decimal.Parse(burnnew, NumberStyles.AllowThousands | NumberStyles.AllowDecimalPoint);
 
                         land = Convert.ToInt32(reader["Landings"]);
 
