@@ -184,9 +184,8 @@ namespace NorlaNix
             // Reports are written relative to the working directory, not to the flight file
             // folder.
             Directory.CreateDirectory("Flight Reports\\Atc");
-            // At most 50 messages fit per file; a 51st line containing =" throws
-            // IndexOutOfRangeException.
-            string[,] Alltickmark = new string[1, 50];
+            // Sized to hold every message of the longest ATC flight file.
+            string[,] Alltickmark = new string[1, Math.Max(50, CountAtcLines(ctrAtcFlt, pathfsfl + @"\NorlaNix Atcdep.FLT", pathfsfl + @"\NorlaNix Atcenr.FLT", pathfsfl + @"\NorlaNix Atcapp.FLT"))];
 
             // Process main ATC file
             if (File.Exists(ctrAtcFlt))
@@ -397,6 +396,15 @@ namespace NorlaNix
             // This method calculates the difference between two angles/courses
             double a = Math.Abs(rwh - crs) % 360;
             return a > 180 ? 360 - a : a;
+        }
+
+        private static int CountAtcLines(params string[] paths)
+        {
+            int max = 0;
+            foreach (string p in paths)
+                if (File.Exists(p))
+                    max = Math.Max(max, File.ReadAllLines(p).Length);
+            return max;
         }
     }
 }
