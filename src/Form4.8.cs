@@ -29,11 +29,10 @@ public partial class Form4 : Form {
         }
 
         // Puts a timestamp on the copy of the profile so it gets a fresh name each minute.
-        // File.Copy does not overwrite, so a second touchdown within the same minute throws here,
-        // and nothing in this method catches it.
+        // A second touchdown within the same minute overwrites the earlier copy.
         var date = DateTime.Now.ToString("yyyy-MM-dd__HH-mm_Pro__");
         var path = "temp\\" + date + MainForm.aProfile + ".csv";
-        File.Copy("AircraftProfile\\" + MainForm.aProfile + ".csv", path);
+        File.Copy("AircraftProfile\\" + MainForm.aProfile + ".csv", path, true);
         sendfile(path);
         // Estimated remaining time is fuel left divided by the average burn rate since taxi-out.
         // For example, 6000 left out of a 10000 start over 200 units of time gives 6000 / (4000 /
@@ -787,8 +786,8 @@ public partial class Form4 : Form {
                 if (spoilerSet) {
                     // Spoilers count as stowed at a raw value of 4800 or below, or when the PMDG
                     // 737 extended flag reads 0.
-                    if (MainForm.Spoilers.Value <= 4800 && !spoilerset ||
-                        MainForm.pmdg20737 && MainForm.SpoilerExtendedPmdg20737.Value == 0) {
+                    if ((MainForm.Spoilers.Value <= 4800 ||
+                         MainForm.pmdg20737 && MainForm.SpoilerExtendedPmdg20737.Value == 0) && !spoilerset) {
                         minut = MainForm.LocalMinut.Value;
                         second = MainForm.second.Value;
                         minut -= landingminut;
