@@ -121,7 +121,7 @@ namespace NorlaNix
                 // The result is wrapped into 0..360 with one correction each way, which is enough
                 // as long as magvar stays within ±360.
                 trueHding = hdg[count, 4] + magvar;
-                if (trueHding < 0)
+                if (trueHding <= 0)
                 {
                     trueHding = trueHding + 360;
                 }
@@ -130,8 +130,8 @@ namespace NorlaNix
                     trueHding = trueHding - 360;
                 }
                 // The heading is encoded as degrees * 2^32 / 360. The -1 keeps a true heading of
-                // exactly 360 from overflowing uint. A heading of 0 would give -1, and
-                // Convert.ToUInt32 throws on that.
+                // exactly 360 from overflowing uint. A heading of 0 is wrapped to 360 above,
+                // because 0 would give -1 and Convert.ToUInt32 throws on that.
                 MainForm.hdgTeleport.Value = Convert.ToUInt32(Math.Round(trueHding / ((double)360 / maxUint)) - 1);
                 time = DateTime.Now.ToString("HH:mm:ss");
                 File.AppendAllText("temp\\Log.txt", time + " True Heading: " + (hdg[count, 4]).ToString() + "  Mag Heading: " + trueHding.ToString() + "  Raw Heading: " + (Math.Round(trueHding / ((double)360 / maxUint)) - 1).ToString() + Environment.NewLine);
