@@ -862,7 +862,7 @@ namespace NorlaNix
 								// Reads consecutive matching rows. The first non-matching line
 								// ends the inner loop and is discarded, so the matching rows for
 								// an airport must be contiguous in the file.
-								while (((r = sr2.ReadLine()) != null) && (r.Contains(icao)))
+								while (((r = sr2.ReadLine()) != null) && (Array.IndexOf(r.Split(','), icao) >= 0))
 								{
 									try
 									{
