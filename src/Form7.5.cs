@@ -40,7 +40,7 @@ namespace NorlaNix
             // directory, which wins whenever it holds r5.csv.
             file = MainForm.pathfsexe + "\\r5.csv";
 
-            if (!File.Exists(airportKml))
+            if (!File.Exists(file))
             {
                 file = MainForm.Pathexe.Value + "r5.csv";
             }
@@ -591,7 +591,7 @@ namespace NorlaNix
             File.AppendAllText(airportKml, "</Style> " + Environment.NewLine);
             File.AppendAllText(airportKml, "<Point>" + Environment.NewLine);
             File.AppendAllText(airportKml, "<coordinates>" + Environment.NewLine);
-            File.AppendAllText(airportKml, (lonAirport.ToString() + "," + latAirport.ToString()) + Environment.NewLine);
+            File.AppendAllText(airportKml, (lonAirport.ToString(CultureInfo.InvariantCulture) + "," + latAirport.ToString(CultureInfo.InvariantCulture)) + Environment.NewLine);
             File.AppendAllText(airportKml, "</coordinates>" + Environment.NewLine);
             File.AppendAllText(airportKml, "</Point>" + Environment.NewLine);
             File.AppendAllText(airportKml, "</Placemark>" + Environment.NewLine);
