@@ -78,7 +78,7 @@ namespace NorlaNix
                     {
                         while (!sr.EndOfStream & !found)
                         {
-                            j = 1;
+                            if (j == 0) j = 1;
                             // Rows are read only while they come in an unbroken run. The first
                             // line without the code is consumed and ends the run.
                             while ((line = sr.ReadLine()) != null && line.Contains(icao))
