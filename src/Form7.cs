@@ -568,7 +568,7 @@ namespace NorlaNix
                             // The heading is scaled to 360 / 2^32 degrees per unit and then
                             // reduced by one unit. Example: 90 degrees becomes 1073741824, then
                             // 1073741823.
-                            MainForm.hdgTeleport.Value = Convert.ToUInt32((Math.Round(trueHeading / (360.0 / calculation)) - 1));
+                            MainForm.hdgTeleport.Value = Convert.ToUInt32((Math.Round(trueHeading / (360.0 / calculation)) - 1 + calculation) % calculation);
 
 
                         }
@@ -585,7 +585,7 @@ namespace NorlaNix
 
                             MainForm.latTeleport.Value = Convert.ToInt64(GateLat[count] / 2.0951091487837895E-15);
                             MainForm.lonTeleport.Value = Convert.ToInt64(GateLon[count] / (360.0 / (calculation * 65536.0 * 65536.0)));
-                            MainForm.hdgTeleport.Value = Convert.ToUInt32((Math.Round(trueHeading / (360.0 / calculation)) - 1));
+                            MainForm.hdgTeleport.Value = Convert.ToUInt32((Math.Round(trueHeading / (360.0 / calculation)) - 1 + calculation) % calculation);
                         }
 
                         // timerTeleport runs only while the user waits at the confirmation dialog
