@@ -94,6 +94,10 @@ namespace NorlaNix
 
         private void btnStart_Click(object sender, EventArgs e)
         {
+            if (bgw.IsBusy)
+            {
+                return;
+            }
             bgw.RunWorkerAsync();
         }
 
@@ -218,6 +222,12 @@ namespace NorlaNix
 
             // The lookup connection is closed before the rebuilt file replaces the original.
             con.Close();
+
+            if (e.Error != null)
+            {
+                File.AppendAllText("temp\\Log.txt", DateTime.Now.ToString("HH:mm:ss") + " " + e.Error.Message + Environment.NewLine);
+                return;
+            }
 
             // The new content goes to temp first. The original is deleted only after that write
             // has finished.
