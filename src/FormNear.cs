@@ -466,9 +466,10 @@ namespace NorlaNix
                         if (memLat[x] == la & BitConverter.ToInt16(MainForm.Gslot1.Value, 18 + count) > 0 & MainForm.PauseR.Value != 1) 
                         { if (MainForm.simversion != "FS2020") dist[x] = 100; }
                         // A slot whose raw 15-byte name equals the name saved in aiMem when it was
-                        // last shown is dropped. aiMem is only written for shown slots, so the
-                        // slot stays dropped for as long as the same name stays in it.
-                        if (Encoding.UTF8.GetString(MainForm.Gslot1.Value, 22 + count, 15) == aiMem[x]) { dist[x] = 100; state[x] = 0; }//if aircraft is not moving it is away
+                        // last shown is dropped, unless it is shutting down (146) or landing (142
+                        // or the landing latch). aiMem is only written for shown slots, so outside
+                        // those sequences the slot stays dropped for as long as the same name stays in it.
+                        if (Encoding.UTF8.GetString(MainForm.Gslot1.Value, 22 + count, 15) == aiMem[x] & Int16.Parse(st, System.Globalization.NumberStyles.HexNumber) != 146 & Int16.Parse(st, System.Globalization.NumberStyles.HexNumber) != 142 & stateMemLanding[x] != 142) { dist[x] = 100; state[x] = 0; }//if aircraft is not moving it is away
                         if (counterStat[x] > 14) dist[x] = 100;
                         if (counterStatCrew[x] > 14) dist[x] = 100;
                         // The state must be read here, after the name test zeroed it and before
