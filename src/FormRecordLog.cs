@@ -376,9 +376,9 @@ namespace NorlaNix
                             floatValue[actualFloat] = (float.Parse(floatElement[actualFloat]));
 
                         // Three try blocks let shorter lines fill their leading columns. A missing
-                        // column throws, and the rest of that frame keeps its old value. Because
-                        // the arrays are static and never cleared, that value is zero or comes
-                        // from an earlier load.
+                        // column throws, and the rest of that block keeps its old value. The last
+                        // two blocks are zeroed first; in the first block, because the arrays are
+                        // static and never cleared, that value is zero or comes from an earlier load.
                         try
                         {
                             Location[j] = Convert.ToInt32(floatValue[0]);
@@ -408,12 +408,19 @@ namespace NorlaNix
                         catch { }
                         try
                         {
+                            COUNTER[j] = 0;
+                            GFORCE[j] = 0;
                             COUNTER[j] = Convert.ToInt32(floatValue[23]);
                             GFORCE[j] = Convert.ToDouble(floatValue[24]);
                         }
                         catch { }
                         try
                         {
+                            SPOIL[j] = 0;
+                            RUD[j] = 0;
+                            DEV[j] = 0;
+                            ELE[j] = 0;
+                            AIL[j] = 0;
                             SPOIL[j] = Convert.ToInt32(floatValue[25]);
                             RUD[j] = Convert.ToInt32(floatValue[26]);
                             DEV[j] = Convert.ToInt32(floatValue[27]);
