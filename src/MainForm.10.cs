@@ -786,8 +786,8 @@ namespace NorlaNix
             if (button21.Text != "Repair1")
             {
                 // Any non-digit makes the stored foutNumbers message appear instead of arming. An
-                // empty box passes this test, and Convert.ToInt16 then throws.
-                if (Regex.IsMatch(txtE1.Text, "[^0-9]"))
+                // empty box or a value above 32767 shows the same message.
+                if (Regex.IsMatch(txtE1.Text, "[^0-9]") || !short.TryParse(txtE1.Text, out _))
                 {
                     foutNumbers = this.foutNumbers;
                 }
@@ -829,7 +829,7 @@ namespace NorlaNix
             int ii = 0; string foutNumbers = "";
             if (button22.Text != "Repair2")
             {
-                if (Regex.IsMatch(txtE2.Text, "[^0-9]"))
+                if (Regex.IsMatch(txtE2.Text, "[^0-9]") || !short.TryParse(txtE2.Text, out _))
                 {
                     foutNumbers = this.foutNumbers;
                 }
@@ -867,7 +867,7 @@ namespace NorlaNix
             int ii = 0; string foutNumbers = "";
             if (button23.Text != "Repair3")
             {
-                if (Regex.IsMatch(txtE3.Text, "[^0-9]"))
+                if (Regex.IsMatch(txtE3.Text, "[^0-9]") || !short.TryParse(txtE3.Text, out _))
                 {
                     foutNumbers = this.foutNumbers;
                 }
@@ -905,7 +905,7 @@ namespace NorlaNix
             int ii = 0; string foutNumbers = "";
             if (button24.Text != "Repair4")
             {
-                if (Regex.IsMatch(txtE4.Text, "[^0-9]"))
+                if (Regex.IsMatch(txtE4.Text, "[^0-9]") || !short.TryParse(txtE4.Text, out _))
                 {
                     foutNumbers = this.foutNumbers;
                 }
