@@ -482,6 +482,10 @@ namespace NorlaNix
                 // This opens a second, separate SimConnect session each time the button is
                 // clicked, used only to write data. It registers its own Struct2 definition, whose
                 // field order (ribbon, then camera state) must match Struct2.
+                if (w_simconnect != null)
+                {
+                    w_simconnect.Dispose();
+                }
                 w_simconnect = new Microsoft.FlightSimulator.SimConnect.SimConnect("SetData", this.Handle, 1026, null, 0);
                 w_simconnect.AddToDataDefinition(DEFINITIONS.Struct2, "FLY ASSISTANT RIBBONS ACTIVE", "bool", SIMCONNECT_DATATYPE.FLOAT64, 0.0f, SimConnect.SIMCONNECT_UNUSED);
                 w_simconnect.AddToDataDefinition(DEFINITIONS.Struct2, "CAMERA STATE", "Enum", SIMCONNECT_DATATYPE.FLOAT64, 0.0f, SimConnect.SIMCONNECT_UNUSED);
@@ -607,18 +611,22 @@ namespace NorlaNix
             {
                 try
                 {
-                    // A new command and reader are made for each index and never disposed, while
-                    // the one connection opened above stays open after the loop ends.
-                    SQLiteCommand command = new SQLiteCommand("SELECT name, city, country From airport WHERE ident = @ident", connection);
-                    command.Parameters.AddWithValue("@ident", countIcao[count] ?? "");
-                    SQLiteDataReader filter = command.ExecuteReader();
+                    // A new command and reader are made for each index and disposed after use,
+                    // and the one connection opened above is closed after the loop ends.
+                    using (SQLiteCommand command = new SQLiteCommand("SELECT name, city, country From airport WHERE ident = @ident", connection))
+                    {
+                        command.Parameters.AddWithValue("@ident", countIcao[count] ?? "");
+                        using (SQLiteDataReader filter = command.ExecuteReader())
+                        {
 
-                    // Read's return value is not checked. When no row matches, GetValue throws,
-                    // the catch swallows it, and both slots at that index keep their previous
-                    // values.
-                    filter.Read();
-                    countName[count] = Convert.ToString(filter.GetValue(filter.GetOrdinal("name")));
-                    countCity[count] = Convert.ToString(filter.GetValue(filter.GetOrdinal("city")));
+                            // Read's return value is not checked. When no row matches, GetValue
+                            // throws, the catch swallows it, and both slots at that index keep
+                            // their previous values.
+                            filter.Read();
+                            countName[count] = Convert.ToString(filter.GetValue(filter.GetOrdinal("name")));
+                            countCity[count] = Convert.ToString(filter.GetValue(filter.GetOrdinal("city")));
+                        }
+                    }
                 }
                 catch
                 { }
@@ -629,6 +637,8 @@ namespace NorlaNix
 
                 count++;
             }
+            connection.Close();
+            connection.Dispose();
         }
 
        
