@@ -156,9 +156,9 @@ namespace NorlaNix
             }
             for (int i = 0; i < postdata.Length; i = i + 2)
             {
-                // Keys and values are inserted as given, with no URL escaping, so '&', '=' or
-                // spaces inside them change how the body is parsed.
-                Format += string.Format("&{0}={1}", postdata[i], postdata[i + 1]);
+                // Keys and values are URL escaped, so '&', '=' or spaces inside them stay part of
+                // the field.
+                Format += string.Format("&{0}={1}", Uri.EscapeDataString(postdata[i] ?? string.Empty), Uri.EscapeDataString(postdata[i + 1] ?? string.Empty));
             }
             // Drops the leading '&' written before the first pair, so "user","a","id","7" becomes
             // "user=a&id=7". With no arguments the string is empty and Remove(0, 1) throws.
