@@ -279,11 +279,12 @@ namespace NorlaNix
                                     lonMinuteCF = System.Text.RegularExpressions.Regex.Replace(lonMinute, "[^0-9]", "");
                                     longiMinuteD = Convert.ToDouble(lonMinuteCF);
                                     lonMinute = charRead.Substring(charRead.IndexOf("*") + 1);
-                                    lonMinute = lonMinute.Split('.')[0];
-                                    lonMinuteCF = System.Text.RegularExpressions.Regex.Replace(lonMinute, "[^0-9]", "");
+                                    lonMinute = lonMinute.Split('\'')[0];
+                                    lonMinuteCF = System.Text.RegularExpressions.Regex.Replace(lonMinute, "[^0-9.]", "");
                                     longiDegreeD = Convert.ToDouble(lonMinuteCF);
-                                    lonMinute = charRead.Substring(charRead.IndexOf(".") + 1);
-                                    lonMinuteCF = System.Text.RegularExpressions.Regex.Replace(lonMinute, "[^0-9]", "");
+                                    // Seconds are optional: "N37* 56.17'" has none and reads as 0.
+                                    lonMinute = charRead.Substring(charRead.IndexOf("'") + 1);
+                                    lonMinuteCF = "0" + System.Text.RegularExpressions.Regex.Replace(lonMinute, "[^0-9.]", "");
                                     longiSecondD = Convert.ToDouble(lonMinuteCF);
                                     latWayPoint[countWayPoint] = (longiMinuteD + (longiDegreeD / 60) + ((longiSecondD + read) / 3600)) * longiDegree;
 
@@ -294,11 +295,11 @@ namespace NorlaNix
                                     // because every digit before '*' is kept.
                                     longiMinuteD = Convert.ToDouble(lonMinuteCF, CultureInfo.CreateSpecificCulture("en-GB"));
                                     lonMinute = lonDegree.Substring(lonDegree.IndexOf("*") + 1);
-                                    lonMinute = lonMinute.Split('.')[0];
-                                    lonMinuteCF = System.Text.RegularExpressions.Regex.Replace(lonMinute, "[^0-9]", "");
+                                    lonMinute = lonMinute.Split('\'')[0];
+                                    lonMinuteCF = System.Text.RegularExpressions.Regex.Replace(lonMinute, "[^0-9.]", "");
                                     longiDegreeD = Convert.ToDouble(lonMinuteCF, CultureInfo.CreateSpecificCulture("en-GB"));
-                                    lonMinute = lonDegree.Substring(lonDegree.IndexOf(".") + 1);
-                                    lonMinuteCF = System.Text.RegularExpressions.Regex.Replace(lonMinute, "[^0-9]", "");
+                                    lonMinute = lonDegree.Substring(lonDegree.IndexOf("'") + 1);
+                                    lonMinuteCF = "0" + System.Text.RegularExpressions.Regex.Replace(lonMinute, "[^0-9.]", "");
                                     longiSecondD = Convert.ToDouble(lonMinuteCF, CultureInfo.CreateSpecificCulture("en-GB"));
                                     lonWayPoint[countWayPoint] = (longiMinuteD + (longiDegreeD / 60) + ((longiSecondD + read) / 3600)) * longiMinute;
 
