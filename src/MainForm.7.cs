@@ -639,7 +639,7 @@ namespace NorlaNix
                     result = Web.GetPost(U + "/fsxupdate" + php, new[] { "Version", version, "OsName", OSversion, "Norlanix", normalOrBet1, "Fsqcversion", version, "SimVersion", simversionfull, "FsuipcVersion", fsuipc });
                     Console.WriteLine(result);
 
-                    result12 = result.Substring(0, 11);
+                    result12 = result.Length >= 11 ? result.Substring(0, 11) : result;
 
                     if (result12 == " updateTrue")
                     {
@@ -816,7 +816,7 @@ namespace NorlaNix
             int linewritten = 4;
             string fout = "";
 
-            if ((txtAirline.Text == "" && txtGeneral.Text == "") || txtShip.Text == "")
+            if (txtAirline.Text == "" || txtGeneral.Text == "" || txtShip.Text == "")
             {
                 fout = foutNothing;
             }
