@@ -197,9 +197,8 @@ namespace NorlaNix
 
                                     // The test needs courseto to be above headingmax and below
                                     // headingmin. When the window wraps past north (max 357, min
-                                    // 7) no value can pass, so runways heading near 0/360 never
-                                    // match.
-                                    if (courseto < headingmin && courseto > headingmax)
+                                    // 7) a value on either side of north passes.
+                                    if (headingmax < headingmin ? (courseto < headingmin && courseto > headingmax) : (courseto < headingmin || courseto > headingmax))
                                     {
                                         // Runway coordinates must already be set by the time <Lon>
                                         // arrives. This relies on <Lat> coming before <Lon> inside
@@ -224,7 +223,7 @@ namespace NorlaNix
                                         // A runway is taken as the one in use only when both the
                                         // flight course and the relative bearing to its threshold
                                         // fall inside the window.
-                                        if (courseRunway < headingmin && courseRunway > headingmax)
+                                        if (headingmax < headingmin ? (courseRunway < headingmin && courseRunway > headingmax) : (courseRunway < headingmin || courseRunway > headingmax))
                                         {
                                             codeRwInUse = true;
                                         }
