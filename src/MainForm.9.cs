@@ -1230,7 +1230,7 @@ namespace NorlaNix
 				// Codes that reach this pass with no result at all can still be placed here.
 				// Examples are "HX02", "GX01", "TM0I" and "PX02", none of which match a prefix
 				// rule or parse numerically.
-				countCtry[xxx] = "Kaliningrad";
+				countCtry[xxx] = "Tajikistan";
 			}
 			else if (ticao=="02PR")
 			{
