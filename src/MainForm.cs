@@ -49,7 +49,7 @@ namespace NorlaNix
         /// affect it.
         /// </summary>
         string currentPath = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
-        string connectionstring = "Data Source=" + System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "AirportNames.sqlite; Version =3;";
+        string connectionstring = "Data Source=" + System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "AirportNames.sqlite") + "; Version =3;";
         /// <summary>
         /// This is captured once, when the form is built, and does not change afterwards. It is a
         /// 24-hour time to the millisecond, for example 14:05:09.123.
