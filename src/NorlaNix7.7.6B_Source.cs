@@ -425,6 +425,14 @@ namespace NorlaNix
 
                     if (wichgear == 2)
                     {
+                        if (gear == 0)
+                        {
+                            gearup = true;
+                        }
+                        if (gear == 16383)
+                        {
+                            gearup = false;
+                        }
                         GearN.Value = gear;
                         if (pitch < -30 & gearup == true)
                         {
@@ -619,10 +627,9 @@ namespace NorlaNix
                 }
                 if (fout == "")
                 {
-                    // Convert.ToInt16 throws when the digit string is above 32767, so the check
-                    // against 900 is never reached for such input.
-                    km = Convert.ToInt16(txtPauseDest.Text);
-                    if (km > 900)
+                    // A digit string above 32767 does not parse, and is treated as above the
+                    // maximum.
+                    if (!short.TryParse(txtPauseDest.Text, out km) || km > 900)
                     {
                         fout = "Maximum is 900";
                     }
