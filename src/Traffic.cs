@@ -657,7 +657,7 @@ namespace NorlaNix
                         }
                         // Equal Due times are moved apart by one second per match. The selection
                         // is restored by comparing the Due text, which needs one row per time.
-                        if (Gstate[x] == 145 || Gstate[x] == 146)
+                        if (s != x && (Gstate[x] == 145 || Gstate[x] == 146))
                         {
                             if (EexpectedLandingTime[x] == GexpectedLandingTime[s])
                             {
@@ -988,7 +988,7 @@ namespace NorlaNix
                             state[x] = short.Parse(st, System.Globalization.NumberStyles.HexNumber);
                             if (state[x] == 143)
                             {
-                                MessageBox.Show("State = rolling out", "NorlaNix", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                Debug.WriteLine("State = rolling out");
                             }
                             // State 142 is split by distance: 5–10 nm is "Approach" and beyond 10
                             // nm is "On time". Everything else takes the stat label.
@@ -1078,8 +1078,8 @@ namespace NorlaNix
                         if (aiDep[x] != "")
                         {
                             find = Array.BinarySearch(MainForm.countIcao, aiDep[x]);
-                            input = MainForm.countCity[find] + " " + MainForm.countName[find];
-                            if (MainForm.countCity[find] == MainForm.countName[find])
+                            input = find < 0 ? aiDep[x] : MainForm.countCity[find] + " " + MainForm.countName[find];
+                            if (find >= 0 && MainForm.countCity[find] == MainForm.countName[find])
                             {
                                 input = MainForm.countCity[find];
                             }
@@ -1426,8 +1426,8 @@ namespace NorlaNix
                         if (GaiDep[x] != "")
                         {
                             find = Array.BinarySearch(MainForm.countIcao, GaiDep[x]);
-                            input = MainForm.countCity[find] + " " + MainForm.countName[find];
-                            if (MainForm.countCity[find] == MainForm.countName[find])
+                            input = find < 0 ? GaiDep[x] : MainForm.countCity[find] + " " + MainForm.countName[find];
+                            if (find >= 0 && MainForm.countCity[find] == MainForm.countName[find])
                             {
                                 input = MainForm.countCity[find];
                             }
