@@ -324,7 +324,7 @@ public partial class Visits : Form
             countries = MainForm.counttry.Distinct().Count() - 1;
             string[] countryLists = new string[countries];
             countryLists = MainForm.counttry.Distinct().ToArray();
-            string[] countryNoLand = new string[countries];
+            string[] countryNoLand = new string[countries + 1];
             x = 0;
             int x2 = 1;
             string tempa = "";
@@ -353,7 +353,7 @@ public partial class Visits : Form
             x2 = 1;
             // The array is recreated so that the destination pass does not show names left over
             // from the departure pass.
-            countryNoLand = new string[countries];
+            countryNoLand = new string[countries + 1];
             while (x < countries)
             {
                 command = new SQLiteCommand("SELECT COUNT(*) FROM Log WHERE Countrydes = @country ORDER BY Id ASC LIMIT 1", connection1);
@@ -378,9 +378,9 @@ public partial class Visits : Form
             {
                 // Index 0 of each array is never filled. Every list below ranks its rows from 1,
                 // and the top-five labels read slots 1 to 5.
-                string[] str1 = new string[number], str2 = new string[number], str3 = new string[number], str4 = new string[number], str5 = new string[number];
-                int[] num1 = new int[number];
-                int[] num2 = new int[number];
+                string[] str1 = new string[number + 1], str2 = new string[number + 1], str3 = new string[number + 1], str4 = new string[number + 1], str5 = new string[number + 1];
+                int[] num1 = new int[number + 1];
+                int[] num2 = new int[number + 1];
                 x = 1;
                 // The slots are reset to a blank or zero before each list. When fewer than five
                 // rows come back, the unused top-five labels then show a blank instead of a value
