@@ -88,7 +88,7 @@ namespace NorlaNix
                             
                             // The inner loop keeps going only while consecutive lines match the
                             // ICAO. It stops at the first line that doesn't match.
-                            while (((text5 = streamReader2.ReadLine()) != null && text5.Contains(icao)))
+                            while (((text5 = streamReader2.ReadLine()) != null && Array.IndexOf(text5.Split(','), icao) >= 0))
                             {                           
                             try
                             {
@@ -419,7 +419,7 @@ namespace NorlaNix
                         {
                             int num4 = 0;
                             int num5 = 1;
-                            while ((text5 = streamReader2.ReadLine()) != null && text5.Contains(icao))
+                            while ((text5 = streamReader2.ReadLine()) != null && Array.IndexOf(text5.Split(','), icao) >= 0)
                             {
                                
                                 try

@@ -89,7 +89,7 @@ namespace NorlaNix
                                 // The inner loop stops at the first line without the ICAO. The
                                 // outer loop keeps reading, so every block of matching rows
                                 // anywhere in the file is exported.
-                                while ((line = file3.ReadLine()) != null && line.Contains(icao))
+                                while ((line = file3.ReadLine()) != null && Array.IndexOf(line.Split(','), icao) >= 0)
                                 {
                                     try
                                     {
@@ -699,7 +699,7 @@ namespace NorlaNix
                             // Only contiguous blocks of matching rows are read; the outer loop
                             // carries on to later blocks. A row that fails to parse is logged and
                             // skipped, and h is not advanced.
-                            while ((line = file1.ReadLine()) != null && line.Contains(icao))
+                            while ((line = file1.ReadLine()) != null && Array.IndexOf(line.Split(','), icao) >= 0)
                             {
                                 try
                                 {

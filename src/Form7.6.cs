@@ -81,7 +81,7 @@ namespace NorlaNix
                             if (j == 0) j = 1;
                             // Rows are read only while they come in an unbroken run. The first
                             // line without the code is consumed and ends the run.
-                            while ((line = sr.ReadLine()) != null && line.Contains(icao))
+                            while ((line = sr.ReadLine()) != null && Array.IndexOf(line.Split(','), icao) >= 0)
                             {
                                 try
                                 {
