@@ -81,10 +81,10 @@ namespace NorlaNix
                     using (StreamReader streamReader2 = new StreamReader(text))
                     {
                         string text5 = null;
+                        int num4 = 1;
                         while (!streamReader2.EndOfStream && !flag2)
                         {
                             int num3 = 0;
-                            int num4 = 1;
                             
                             // The inner loop keeps going only while consecutive lines match the
                             // ICAO. It stops at the first line that doesn't match.

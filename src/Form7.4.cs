@@ -855,10 +855,10 @@ namespace NorlaNix
 					{
 						using (StreamReader sr2 = new StreamReader(filer))
 						{
+							int a = 1;
 							while (sr2.EndOfStream == false)
 							{
 								s = 0;
-								int a = 1;
 								// Reads consecutive matching rows. The first non-matching line
 								// ends the inner loop and is discarded, so the matching rows for
 								// an airport must be contiguous in the file.

@@ -691,11 +691,11 @@ namespace NorlaNix
 
                     using (StreamReader file1 = new StreamReader(file))
                     {
+                        int h = 1;
                         while (!file1.EndOfStream && !end)
                         {
                             string line;
                             int l = 0;
-                            int h = 1;
                             // Only contiguous blocks of matching rows are read; the outer loop
                             // carries on to later blocks. A row that fails to parse is logged and
                             // skipped, and h is not advanced.
