@@ -176,6 +176,7 @@ namespace NorlaNix.Tests
         public void GateChoiceTeleportsTheAircraftToTheGate()
         {
             Simulator();
+            File.WriteAllText("g5.csv", File.ReadAllText("g5.csv").Replace("LGAV,A,1,37.937185,23.945347,30,308,", "LGAV,A,1,37.937185,23.945347,30,0,"));
             Form7 info = Lookup("LGAV");
             List<string> seen = Book.Answer(() => Book.Get<ComboBox>(info, "cbGates").SelectedIndex = 0, "Yes");
             FSUIPCConnection.Process();
@@ -183,6 +184,7 @@ namespace NorlaNix.Tests
             Assert.StartsWith("Click OK when the Gate is Clearly visible", seen[1]);
             Assert.Equal(37.937185, Written("0x0560") * 2.0951091487837895E-15, 5);
             Assert.Equal(23.945347, Written("0x0568") * 360.0 / Math.Pow(2, 64), 5);
+            Assert.Equal(uint.MaxValue, Written("0x0580"));              // heading 0: the unit just below 360
             Assert.False(Form7.teleportrw);
             Assert.True(Form7.teleportRwGate);
         }

@@ -42,7 +42,7 @@ namespace NorlaNix.Tests
             MainForm.pathfsexe = "";
             MainForm.aProfile = "form4test";
             File.WriteAllText("AircraftProfile\\form4test.csv", "00-profile-----,1,2,3,4,5,6,7,8,9\n");
-            Form4.flightchartfinished = Form4.endflightchart = Form4.analyzer = false;
+            Form4.flightchartfinished = Form4.endflightchart = Form4.analyzer = Form4.departed = false;
             FormRecord.open = false;                          // a window another test left open is gone
             messages = new Boxes(onlyMessageBoxes: true);
             state = TestSupport.StartSim();
@@ -540,6 +540,27 @@ namespace NorlaNix.Tests
             Call(form, "Raas");
             Assert.Equal("03R", Get<string>(form, "rwname"));
             Assert.Equal("21L", Get<string>(form, "rwnameOposite"));
+        }
+
+        // J14: the destination runway is entered at the landing and cleared below 40 kt, which ends the landing
+        // call-outs.
+        [Fact]
+        public void DestinationRunwayIsEnteredAtTheLandingAndClearedBelowFortyKnots()
+        {
+            Form4 form = Open(false);
+            MainForm.connectToFSUIPC = Form4.departed = true;
+            TestSupport.Set(At(35.34, 25.20, 1000, 140, 270, ground: 0));
+            Click(form, "timerWayPoint_Tick");
+            TestSupport.Set(At(35.34, 25.19, 115, 120, 270));
+            Set(form, "onRw", 1.0);
+            Click(form, "timerWayPoint_Tick");
+            Assert.Contains(" RW entered Destination", Log());
+            Set(form, "raasLanded", true);
+            TestSupport.Set(At(35.34, 25.17, 115, 20, 300));
+            Set(form, "onRw", 0.0);
+            Click(form, "timerWayPoint_Tick");
+            Assert.Contains(" RW cleared Destination", Log());
+            Assert.False(Get<bool>(form, "raasLanded"));
         }
 
         // J15: the GPX track: a header with the waypoints and a track with a point each second.

@@ -399,6 +399,12 @@ namespace NorlaNix.Tests
             FSUIPCConnection.Process();
             Assert.True(Wrote("0x0250 byte 70"));
             Assert.True(Wrote("0x0251 byte 20"));
+            using (Boxes boxes = new Boxes())
+            {
+                Type(mf, "txtGeneral", "");
+                Click(mf, "button6_Click");
+                Assert.Equal(new[] { "Traffic: \n\nNoting filled in!" }, boxes.Texts);
+            }
         }
 
         // J16, issue 18: armed at 100 Nm, the next poll within 100 Nm of the destination pauses the simulator,
@@ -410,6 +416,12 @@ namespace NorlaNix.Tests
             MainForm mf = Connected();
             mf.latitDes = 35.339719;
             mf.longiDes = 25.180297;
+            using (Boxes boxes = new Boxes())
+            {
+                Type(mf, "txtPauseDest", "100000");
+                Click(mf, "button11_Click");
+                Assert.Equal(new[] { "Attention: \n\nMaximum is 900" }, boxes.Texts);
+            }
             Type(mf, "txtPauseDest", "100");
             Click(mf, "button11_Click");
             Assert.Equal("Stop Pause FS", Text(mf, "button11"));
@@ -431,6 +443,14 @@ namespace NorlaNix.Tests
             MainForm mf = Connected();
             Click(mf, "button20_Click");
             Assert.True(Get<Timer>(mf, "timerEngineFail").Enabled);
+            using (Boxes boxes = new Boxes())
+            {
+                Type(mf, "txtE1", "");
+                Click(mf, "button21_Click");
+                Type(mf, "txtE1", "40000");
+                Click(mf, "button21_Click");
+                Assert.Equal(new[] { "Fail seconds: \n\nOnly numbers allowed!", "Fail seconds: \n\nOnly numbers allowed!" }, boxes.Texts);
+            }
             Type(mf, "txtE1", "0");
             Click(mf, "button21_Click");
             Click(mf, "timerEngineFail_Tick");
@@ -471,6 +491,15 @@ namespace NorlaNix.Tests
             Assert.InRange(mf.course, 145, 160);
             Assert.Equal(plan, MainForm.flightplanMem);
             Assert.Contains("<name>LGIR</name>", File.ReadAllText("GE\\flightplan.kml"));
+
+            // The text layout: degrees and decimal minutes, with or without seconds.
+            File.WriteAllText(plan, "[flightplan]\nwaypoint.0=, LGAV, , LGAV, A, N37* 56.17', E23* 56.68', +000308.00,\n" +
+                "waypoint.1=, LGIR, , LGIR, A, N35* 20.38' 00.00\", E25* 10.82' 00.00\", +000115.00,\n");
+            mf.FindWayPoint(plan);
+            Assert.Equal(37.936, MainForm.latWayPoint[1], 3);
+            Assert.Equal(23.945, MainForm.lonWayPoint[1], 3);
+            Assert.Equal(35.340, MainForm.latWayPoint[2], 3);
+            Assert.Equal(25.180, MainForm.lonWayPoint[2], 3);
         }
 
         // Without a plan file the window says so; a plan NorlaNix made (teleport) keeps its airports.

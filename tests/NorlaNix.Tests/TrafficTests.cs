@@ -46,7 +46,7 @@ namespace NorlaNix.Tests
         /// <summary>An AI flight to LGIR: position, state, runway and its three texts (registration, flight, type).</summary>
         sealed class Ai
         {
-            public float Lat; public byte State = 140, Runway; public string[] Texts;
+            public float Lat; public byte State = 140, Runway; public string[] Texts; public string Dep = "LGAV";
         }
 
         static Traffic OpenBoard()
@@ -72,7 +72,7 @@ namespace NorlaNix.Tests
                 BitConverter.GetBytes(3000f).CopyTo(slot1, 40 * i + 12);
                 BitConverter.GetBytes((short)180).CopyTo(slot1, 40 * i + 18);
                 slot1[40 * i + 37] = flights[i].State;
-                Encoding.ASCII.GetBytes("LGAVLGIR").CopyTo(slotC1, 20 * i + 8);
+                Encoding.ASCII.GetBytes(flights[i].Dep + "LGIR").CopyTo(slotC1, 20 * i + 8);
                 slotC1[20 * i + 16] = flights[i].Runway;
                 texts[i] = "T:airborne " + i + " " + string.Join(" ", flights[i].Texts);
             }
@@ -93,7 +93,7 @@ namespace NorlaNix.Tests
         {
             Traffic t = OpenBoard();
             AirborneCycle(t, new Ai { Lat = 35.85f, Runway = 27, Texts = new[] { "SX-DGA", "OAL123", "A320" } },   // 30.7 nm north of LGIR
-                             new Ai { Lat = 34.5909f, Runway = 27, Texts = new[] { "SX-DVB", "AEE456", "A321" } });
+                             new Ai { Lat = 34.5909f, Runway = 27, Texts = new[] { "SX-DVB", "AEE456", "A321" }, Dep = "LGXX" });   // not in the airport table
 
             Assert.Equal("Arrivels Heraklion Nikos Kazantzakis", Get<Label>(t, "lblAirport").Text);
             DataGridViewRow r = Row(t, "123");
@@ -107,6 +107,7 @@ namespace NorlaNix.Tests
             Assert.Equal(30.7, r.Cells["Dist"].Value);
             r = Row(t, "456");
             Assert.Equal("AEE", r.Cells["Airline"].Value.ToString().TrimEnd('\0'));
+            Assert.Equal("LGXX", r.Cells["From"].Value);
             Assert.Equal("A321", r.Cells["Aircraft"].Value);
             Assert.Equal("SXDVB", r.Cells["Registration"].Value);
         }
