@@ -57,7 +57,6 @@ namespace NorlaNix.Tests
 
         static long Written(string offset) => TestSupport.Writes().Where(l => l.StartsWith(offset + " ")).Select(l => long.Parse(l.Split(' ')[2])).Last();
 
-        // B2 (B1's lookups)
         [Fact]
         public void TypedIcaoShowsRunwaysFrequenciesGatesAndVisits()
         {
@@ -89,7 +88,7 @@ namespace NorlaNix.Tests
             Assert.Equal("", Text(info, "lblName"));
         }
 
-        // B1 from statistics, B3 between the logbook flight's airports
+        // From statistics, and between the logbook flight's airports
         [Fact]
         public void SwitchButtonShowsTheOtherAirportOfTheLogbookFlight()
         {
@@ -109,7 +108,7 @@ namespace NorlaNix.Tests
             Assert.Equal("Destination Airport Logbook - Flight Nr. 1  ", Text(info, "groupBox1"));
         }
 
-        // B4: the planner's query results, one of them chosen as destination
+        // The planner's query results, one of them chosen as destination
         [Fact]
         public void PlannerQueryListsTheFoundAirportsAndHandsTheChosenOneBack()
         {
@@ -141,7 +140,6 @@ namespace NorlaNix.Tests
             Form10.chosen = false;
         }
 
-        // B5
         [Fact]
         public void RunwayClickTeleportsTheAircraftToTheThreshold()
         {
@@ -171,7 +169,6 @@ namespace NorlaNix.Tests
             Assert.Equal(0, Written("0x05DC"));
         }
 
-        // B6
         [Fact]
         public void GateChoiceTeleportsTheAircraftToTheGate()
         {
@@ -189,7 +186,6 @@ namespace NorlaNix.Tests
             Assert.True(Form7.teleportRwGate);
         }
 
-        // B7
         [Fact]
         public void HeadingClickPutsTheAircraftOnTheApproachAndMakesItTheFlightPlan()
         {
@@ -211,7 +207,6 @@ namespace NorlaNix.Tests
             Assert.True(Form4.teleportDescent);
         }
 
-        // B9 (Google Earth is not here: the file is written, opening it fails)
         [Fact]
         public void GoogleEarthButtonWritesTheAirportKml()
         {
@@ -226,7 +221,6 @@ namespace NorlaNix.Tests
             Assert.True(kml.IndexOf("<Folder><name>Gates</name>") < kml.IndexOf("<Folder><name>Runways</name>"));
         }
 
-        // B10
         [Fact]
         public void AlterLogbookButtonOpensTheRepairWindow()
         {
@@ -234,7 +228,6 @@ namespace NorlaNix.Tests
             Assert.Equal(new[] { "FormAlterLogbook" }, Book.Answer(() => Book.Click(info, "button4_Click")));
         }
 
-        // B11
         [Fact]
         public void ClosingHandsTheAirportToThePlannerAndClearsTheFlags()
         {

@@ -434,7 +434,7 @@ namespace NorlaNix.Tests
             using (var saved = new Bitmap("temp\\imagechart.png"))
             {
                 Assert.Equal(new Size(1400, 825), saved.Size);                   // at least 1400 px for the logbook
-                Assert.Contains(Enumerable.Range(y - 3, 7), r => saved.GetPixel(100, r).A > 0);   // issue 19: with its traces
+                Assert.Contains(Enumerable.Range(y - 3, 7), r => saved.GetPixel(100, r).A > 0);   // with its traces
             }
             Assert.False(Get<System.Windows.Forms.Timer>(c, "timerChart2").Enabled);
             Assert.True(Get<bool>(c, "closepermitted"));

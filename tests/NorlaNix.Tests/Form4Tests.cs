@@ -17,7 +17,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace NorlaNix.Tests
 {
     /// <summary>
-    /// Flight Analysis (Form4), issue 7: its jobs J1-J18 through its own handlers, with a main window connected
+    /// Flight Analysis (Form4): its jobs through its own handlers, with a main window connected
     /// to the stand-in simulator: a Boeing 737 with two engines at a gate at Athens (LGAV), a plan LGAV-LGIR.
     /// The program runs "not activated" (no network): the analyser works within 180 Nm of LGAV and LGIR.
     /// </summary>
@@ -171,9 +171,8 @@ namespace NorlaNix.Tests
             return form;
         }
 
-        // ---------- J1-J18 ----------
 
-        // J1: opening prepares the session (options of analysis.ini, the data files found in the simulator's
+        // Opening prepares the session (options of analysis.ini, the data files found in the simulator's
         // folder, the failure flags reset, temp cleaned) and the analyser starts once the simulator and the
         // airports are ready, with the flight chart and the landing recorder.
         [Fact]
@@ -197,7 +196,7 @@ namespace NorlaNix.Tests
             Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is FormRecord);
         }
 
-        // J2: an old logbook gets the columns the flights now store, after a backup.
+        // An old logbook gets the columns the flights now store, after a backup.
         [Fact]
         public void OldLogbookGetsTheNewColumns()
         {
@@ -215,7 +214,7 @@ namespace NorlaNix.Tests
             Assert.NotEmpty(Directory.GetFiles(".", "pilotlogbook.db_BackUp*"));
         }
 
-        // J3: the analyser follows taxi-out, take-off thrust, the roll and the lift-off, filling the labels.
+        // The analyser follows taxi-out, take-off thrust, the roll and the lift-off, filling the labels.
         [Fact]
         public void AnalyserFollowsTaxiTakeOffAndLiftOff()
         {
@@ -239,7 +238,7 @@ namespace NorlaNix.Tests
             Assert.Contains("Airborn, ", Log());
         }
 
-        // J4, J10: after the touchdown, the roll-out and taxi-in, engines off and the beacon off at the gate end
+        // After the touchdown, the roll-out and taxi-in, engines off and the beacon off at the gate end
         // the flight: the flight chart stops, the report and the logbook row are made and the flight is saved in
         // the simulator.
         [Fact]
@@ -279,7 +278,7 @@ namespace NorlaNix.Tests
             }
         }
 
-        // J5: the flight goes into the logbook (Log) and the pilot's totals (Pilot) with the report's name.
+        // The flight goes into the logbook (Log) and the pilot's totals (Pilot) with the report's name.
         [Fact]
         public void LogbookGetsTheFlightAndThePilotsTotals()
         {
@@ -304,9 +303,9 @@ namespace NorlaNix.Tests
             }
         }
 
-        // J6: the PDF report, named after the date and the route, and beside it the files the logbook's windows
+        // The PDF report, named after the date and the route, and beside it the files the logbook's windows
         // open under the report's name; the ATC files take the same name; the landing chart and path stay in
-        // temp for the extended flight chart (issue 19).
+        // temp for the extended flight chart.
         [Fact]
         public void ReportIsWrittenWithTheFilesTheLogbookOpens()
         {
@@ -343,7 +342,7 @@ namespace NorlaNix.Tests
             Assert.True(File.Exists("temp\\imgfsqc1.png") && File.Exists("temp\\imgfsqcPath.png"));
         }
 
-        // J7: the flight chart records a frame per tick only in an activated program (not activated, Form4_Load
+        // The flight chart records a frame per tick only in an activated program (not activated, Form4_Load
         // turns ReStart off and the recording waits for it); at the end the full chart of the flight is drawn
         // for the report.
         [Fact]
@@ -389,7 +388,7 @@ namespace NorlaNix.Tests
             return false;
         }
 
-        // J8: with no approach chart recorded, the landing chart and path of the touchdown runway (LGIR 27) are
+        // With no approach chart recorded, the landing chart and path of the touchdown runway (LGIR 27) are
         // rebuilt from the flight chart's frames of the last 3 Nm.
         [Fact]
         public void LandingChartIsRebuiltForTheTouchdownRunway()
@@ -412,7 +411,7 @@ namespace NorlaNix.Tests
             Assert.Contains("Landing chart rebuilt from frame", Log());
         }
 
-        // J8: the take-off chart follows the climb from the roll to 1,800 ft above the runway, then stops and
+        // The take-off chart follows the climb from the roll to 1,800 ft above the runway, then stops and
         // keeps its images for the report.
         [Fact]
         public void TakeOffChartRunsToEighteenHundredFeet()
@@ -442,7 +441,7 @@ namespace NorlaNix.Tests
             Assert.True(Drawn(Get<PictureBox>(form, "PBchart").Image, Color.Green));
         }
 
-        // J9: without a network the METAR's own error path runs and tells the weather as not available; the
+        // Without a network the METAR's own error path runs and tells the weather as not available; the
         // sim's precipitation and runway surface are named.
         [Fact]
         public void WeatherWithoutNetworkAndSurfaceFromTheSimulator()
@@ -457,7 +456,7 @@ namespace NorlaNix.Tests
             Assert.Equal("Wet", Call(form, "surfaceCondition"));
         }
 
-        // J10: on FSX the ATC log saved in the simulator's flight files is extracted under the report's name.
+        // On FSX the ATC log saved in the simulator's flight files is extracted under the report's name.
         [Fact]
         public void AtcTranscriptIsExtractedUnderTheReportsName()
         {
@@ -473,7 +472,7 @@ namespace NorlaNix.Tests
             Assert.NotEmpty(files);
         }
 
-        // J11: an upload to the unreachable host runs its error path and keeps the file.
+        // An upload to the unreachable host runs its error path and keeps the file.
         [Fact]
         public void UploadWithoutNetworkKeepsTheFile()
         {
@@ -485,7 +484,7 @@ namespace NorlaNix.Tests
             Assert.Contains("FL-respond", Log());
         }
 
-        // J12: the departure runway under the aircraft and the gate it stands at come from runways.xml and g5.csv.
+        // The departure runway under the aircraft and the gate it stands at come from runways.xml and g5.csv.
         [Fact]
         public void DepartureRunwayAndGateAreFound()
         {
@@ -507,7 +506,7 @@ namespace NorlaNix.Tests
             Assert.Equal("1", Get<string>(form, "gate").Trim());
         }
 
-        // J13: the SimConnect link answers through the window's messages and fills the analyser's fields.
+        // The SimConnect link answers through the window's messages and fills the analyser's fields.
         [Fact]
         public void SimConnectFeedFillsTheFields()
         {
@@ -524,7 +523,7 @@ namespace NorlaNix.Tests
             Assert.Equal("LGIR", Get<string>(form, "icaoNav"));
         }
 
-        // J14: entering the departure runway is called out (runway awareness).
+        // Entering the departure runway is called out (runway awareness).
         [Fact]
         public void EnteringTheRunwayIsCalledOut()
         {
@@ -542,7 +541,7 @@ namespace NorlaNix.Tests
             Assert.Equal("21L", Get<string>(form, "rwnameOposite"));
         }
 
-        // J14: the destination runway is entered at the landing and cleared below 40 kt, which ends the landing
+        // The destination runway is entered at the landing and cleared below 40 kt, which ends the landing
         // call-outs.
         [Fact]
         public void DestinationRunwayIsEnteredAtTheLandingAndClearedBelowFortyKnots()
@@ -563,7 +562,7 @@ namespace NorlaNix.Tests
             Assert.False(Get<bool>(form, "raasLanded"));
         }
 
-        // J15: the GPX track: a header with the waypoints and a track with a point each second.
+        // The GPX track: a header with the waypoints and a track with a point each second.
         [Fact]
         public void GpxTrackGetsWaypointsAndPoints()
         {
@@ -577,7 +576,7 @@ namespace NorlaNix.Tests
             Assert.Contains("<trkpt lat=\"35.34\" lon=\"25.19\">", File.ReadAllText("temp\\gpx2.gpx"));
         }
 
-        // J16: the window's buttons: pause and continue the analyser, generate the report, fuel units.
+        // The window's buttons: pause and continue the analyser, generate the report, fuel units.
         [Fact]
         public void ButtonsPauseContinueReportAndFuelUnits()
         {
@@ -597,7 +596,7 @@ namespace NorlaNix.Tests
             Assert.EndsWith("Kilo", Text(form, "lblRemainF"));
         }
 
-        // J17: the confirmation dialog sets the choice and, when asked, keeps it in messagebox.ini.
+        // The confirmation dialog sets the choice and, when asked, keeps it in messagebox.ini.
         [Fact]
         public void ConfirmationDialogKeepsTheChoice()
         {
@@ -610,7 +609,7 @@ namespace NorlaNix.Tests
             Assert.Contains("log=yes", File.ReadAllLines("messagebox.ini"));
         }
 
-        // J18: the log gets one timed line per message.
+        // The log gets one timed line per message.
         [Fact]
         public void LogMessageAppendsATimedLine()
         {

@@ -262,7 +262,6 @@ namespace NorlaNix.Tests
 
         static int Row(Form6 f, int id) => Grid(f).Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == id.ToString()).Index;
 
-        // A1
         [Fact]
         public void LogbookShowsEveryFlightNewestFirstWithTheTotals()
         {
@@ -285,7 +284,7 @@ namespace NorlaNix.Tests
             Assert.Contains("Entries Logbook: 3 - Landings: 3", File.ReadAllText("temp\\Log.txt"));
         }
 
-        // A2, and the filter binds the name as it is (Form6.4.cs, Form6.5.cs: no doubled quotes)
+        // The filter binds the name as it is (Form6.4.cs, Form6.5.cs: no doubled quotes)
         [Fact]
         public void FiltersShowTheFlightsOfOneCountryCityOrAirport()
         {
@@ -319,7 +318,6 @@ namespace NorlaNix.Tests
             Assert.Equal("Country Destination : Greece, 3", Text(f, "lblFilter"));
         }
 
-        // A3
         [Fact]
         public void FuelUnitAndColourAreShownAndKeptInLogbookIni()
         {
@@ -341,7 +339,7 @@ namespace NorlaNix.Tests
             Assert.Equal("3039", Grid(again).Rows[Row(again, 1)].Cells[18].Value.ToString());
         }
 
-        // A4: the tooltip of the cell under the mouse
+        // The tooltip of the cell under the mouse
         [Fact]
         public void HoveringACellTellsWhatItHolds()
         {
@@ -363,7 +361,7 @@ namespace NorlaNix.Tests
             Assert.Equal("Double click to open the Landing Chart", Tip(first, 7));
         }
 
-        // A5, column 27: the report itself; a missing one is reported
+        // Column 27: the report itself; a missing one is reported
         [Fact]
         public void DoubleClickOnAMissingReportSaysSo()
         {
@@ -372,7 +370,7 @@ namespace NorlaNix.Tests
             Assert.Equal(new[] { "Can't find the file: " + Book.Report3 }, seen);
         }
 
-        // A5, column 0
+        // Column 0
         [Fact]
         public void DoubleClickOnTheNumberOpensTheAlterWindowForThatFlight()
         {
@@ -383,7 +381,7 @@ namespace NorlaNix.Tests
             Assert.True(Form6.singleDelete);
         }
 
-        // A5, column 1: the ATC log of an FSX flight
+        // Column 1: the ATC log of an FSX flight
         [Fact]
         public void DoubleClickOnTheAircraftShowsTheAtcLog()
         {
@@ -405,7 +403,7 @@ namespace NorlaNix.Tests
             }
         }
 
-        // A5, columns 2 and 3 (B1 from the logbook)
+        // Columns 2 and 3
         [Fact]
         public void DoubleClickOnAnAirportOpensAirportInfoForIt()
         {
@@ -419,7 +417,7 @@ namespace NorlaNix.Tests
             Assert.True(Book.Pump(() => !Text(info, "richMetar").StartsWith("Loading Metar")));
         }
 
-        // A5, column 6
+        // Column 6
         [Fact]
         public void DoubleClickOnTheDistanceOpensTheFlightChart()
         {
@@ -433,7 +431,7 @@ namespace NorlaNix.Tests
             FlightChartLog.open = false;
         }
 
-        // A5, column 7: the landing analysis, Form9, with the landing data FormTO hides (issue 15) and its additional landings
+        // Column 7: the landing analysis, Form9, with the landing data FormTO hides and its additional landings
         [Fact]
         public void DoubleClickOnTheRunwayOpensTheLandingAnalysis()
         {
@@ -478,7 +476,7 @@ namespace NorlaNix.Tests
             Assert.Equal("LGIR", Text(landing, "lblicaodep"));
         }
 
-        // Issue 15: "Most Visited" names the airport most often departed from or arrived at and opens its Airport
+        // "Most Visited" names the airport most often departed from or arrived at and opens its Airport
         // Info; on an empty logbook it stays "-"
         [Fact]
         public void MostVisitedNamesTheCommonestAirportAndOpensIt()
@@ -494,7 +492,7 @@ namespace NorlaNix.Tests
             Assert.Equal("-", Text(Logbook(), "lblMost"));
         }
 
-        // A5, column 8: the takeoff chart, and from it the additional landings (FormLandings)
+        // Column 8: the takeoff chart, and from it the additional landings (FormLandings)
         [Fact]
         public void DoubleClickOnTheRunwayLengthOpensTheTakeoffChartAndItsAdditionalLandings()
         {
@@ -521,7 +519,7 @@ namespace NorlaNix.Tests
             Assert.NotNull(Book.Open<FormLandings>());
         }
 
-        // A5, column 9
+        // Column 9
         [Fact]
         public void DoubleClickOnTheLandingSpeedShowsTheScreenshots()
         {
@@ -531,7 +529,6 @@ namespace NorlaNix.Tests
             Assert.Equal("Flight Reports\\Pictures\\" + Book.Report1, Form6.screenshotfile);
         }
 
-        // A6
         [Fact]
         public void ClickOnAFlightShowsItsReportThumbnailAndWind()
         {
@@ -575,7 +572,6 @@ namespace NorlaNix.Tests
             }
         }
 
-        // A7
         [Fact]
         public void PreviewShowsTheChartOfTheSelectedReport()
         {
@@ -594,7 +590,7 @@ namespace NorlaNix.Tests
             }
         }
 
-        // A8; issue 15: an empty night time counts as none
+        // An empty night time counts as none
         [Fact]
         public void ImportAddsTheFsxLogbookFlights()
         {
@@ -644,7 +640,6 @@ namespace NorlaNix.Tests
             }
         }
 
-        // A9
         [Fact]
         public void FillInNamesCompletesOldFlightsFromRunwaysXml()
         {
@@ -656,7 +651,7 @@ namespace NorlaNix.Tests
             Assert.Equal("0", Text(f, "lblTogo"));
         }
 
-        // A10, with the copy the dialog promises (Form6.3.cs tested the backup flag the wrong way)
+        // With the copy the dialog promises (Form6.3.cs tested the backup flag the wrong way)
         [Fact]
         public void DeleteAllFlightsEmptiesTheLogAfterMakingACopy()
         {
@@ -684,7 +679,6 @@ namespace NorlaNix.Tests
             Assert.Equal(3, Grid(f).RowCount);
         }
 
-        // A11
         [Fact]
         public void ResetTotalsLeavesOneZeroPilotRow()
         {
@@ -699,7 +693,7 @@ namespace NorlaNix.Tests
             Assert.Equal(3, Grid(f).RowCount);
         }
 
-        // A12: the alter window's results reach the grid
+        // The alter window's results reach the grid
         [Fact]
         public void AlterWindowResultsAreAppliedToTheGrid()
         {
@@ -725,7 +719,6 @@ namespace NorlaNix.Tests
             Assert.True(FormAlterLogbook.restart);
         }
 
-        // A13
         [Fact]
         public void StatisticsOpenOnceFromTheLogbook()
         {

@@ -16,7 +16,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace NorlaNix.Tests
 {
     /// <summary>
-    /// The main window's jobs (issue 5), each run through MainForm's own handlers against the stand-in
+    /// The main window's jobs, each run through MainForm's own handlers against the stand-in
     /// simulator: an FSX on the ground at Athens (LGAV) with half-full tanks and two payload stations.
     /// </summary>
     public class MainFormTests : IDisposable
@@ -124,7 +124,7 @@ namespace NorlaNix.Tests
             public void Dispose() => timer.Dispose();
         }
 
-        // J1, J7, J8: the start chain (Load, timerLoad, timerFSUIPC, StartNorlaNix, timer1) connects, loads the
+        // The start chain (Load, timerLoad, timerFSUIPC, StartNorlaNix, timer1) connects, loads the
         // airports and the plan, shows the nearest airport and the departure's runways in use, opens Flight
         // Analysis, and reconnects.
         [Fact]
@@ -153,7 +153,7 @@ namespace NorlaNix.Tests
             }
         }
 
-        // J7: the airport data of runways.xml (in the simulator's folder) fills the airport table.
+        // The airport data of runways.xml (in the simulator's folder) fills the airport table.
         [Fact]
         public void AirportsLoadFromTheSimulatorsRunwaysFile()
         {
@@ -166,7 +166,7 @@ namespace NorlaNix.Tests
             Assert.Equal(35.339719, MainForm.countLat[1], 6);
         }
 
-        // J2, J3: the SimConnect link fills the aircraft title, G-force, payload station names and the taxi-ribbon
+        // The SimConnect link fills the aircraft title, G-force, payload station names and the taxi-ribbon
         // caption (through DefWndProc), and the ribbon button sends the toggle.
         [Fact]
         public void SimConnectLinkShowsItsDataAndTogglesTheTaxiRibbons()
@@ -202,7 +202,7 @@ namespace NorlaNix.Tests
             Assert.False(MainForm.simconnected);
         }
 
-        // J5: on the first start (no settings.ini) the data files are copied from the simulator's folder and
+        // On the first start (no settings.ini) the data files are copied from the simulator's folder and
         // settings.ini is written; read back, it ends the first-run setup.
         [Fact]
         public void FirstStartCopiesTheDataFilesAndWritesTheSettings()
@@ -233,7 +233,7 @@ namespace NorlaNix.Tests
             }
         }
 
-        // J9: the aircraft's picture from AircraftPic and its debrief profile (general.csv) are loaded.
+        // The aircraft's picture from AircraftPic and its debrief profile (general.csv) are loaded.
         [Fact]
         public void AircraftPictureAndProfileAreLoaded()
         {
@@ -250,7 +250,7 @@ namespace NorlaNix.Tests
             Assert.Equal("general", MainForm.aProfile);      // Flight Analysis copies AircraftProfile\<aProfile>.csv at touchdown
         }
 
-        // J10: fuel per side and in total, and the payload of the stations, are shown.
+        // Fuel per side and in total, and the payload of the stations, are shown.
         [Fact]
         public void FuelAndWeightAreShown()
         {
@@ -266,7 +266,7 @@ namespace NorlaNix.Tests
             Assert.Equal("360", Text(mf, "txtPayload"));
         }
 
-        // J11: "Tanks full" fills every tank, and the display follows.
+        // "Tanks full" fills every tank, and the display follows.
         [Fact]
         public void TanksFullSetsTheFuel()
         {
@@ -299,7 +299,7 @@ namespace NorlaNix.Tests
             Assert.DoesNotContain(TestSupport.Writes(), l => l.StartsWith("0x0B7C"));
         }
 
-        // J12: the payload typed is shared over the stations; in the air it is refused.
+        // The payload typed is shared over the stations; in the air it is refused.
         [Fact]
         public void PayloadIsSharedOverTheStationsOnlyOnTheGround()
         {
@@ -321,7 +321,7 @@ namespace NorlaNix.Tests
             Assert.DoesNotContain(TestSupport.Writes(), l => l == "0x1400 double 50");
         }
 
-        // J13: the simulator's time and date are shown, and set from the boxes and from the computer's date.
+        // The simulator's time and date are shown, and set from the boxes and from the computer's date.
         [Fact]
         public void TimeAndDateAreShownAndSet()
         {
@@ -343,7 +343,7 @@ namespace NorlaNix.Tests
             Assert.True(Wrote("0x0240 short " + DateTime.Now.Year));
         }
 
-        // Issue 14: "Get" reads the simulator's time back into the boxes.
+        // "Get" reads the simulator's time back into the boxes.
         [Fact]
         public void GetReadsTheSimulatorsTime()
         {
@@ -357,7 +357,7 @@ namespace NorlaNix.Tests
             Assert.Equal("15", Text(mf, "txtSetMinut"));
         }
 
-        // Issue 14: with Flight Analysis open, every aircraft change is followed by the poll, the second as the first.
+        // With Flight Analysis open, every aircraft change is followed by the poll, the second as the first.
         [Fact]
         public void EveryAircraftChangeIsFollowed()
         {
@@ -372,7 +372,7 @@ namespace NorlaNix.Tests
             }
         }
 
-        // J14: "Freeze FS Time" starts and stops the freezing timer.
+        // "Freeze FS Time" starts and stops the freezing timer.
         [Fact]
         public void FreezeTimeStartsAndStops()
         {
@@ -385,7 +385,7 @@ namespace NorlaNix.Tests
             Assert.False(Get<Timer>(mf, "timerFreezeFs").Enabled);
         }
 
-        // J15: the traffic densities are shown and set.
+        // The traffic densities are shown and set.
         [Fact]
         public void TrafficDensityIsShownAndSet()
         {
@@ -407,7 +407,7 @@ namespace NorlaNix.Tests
             }
         }
 
-        // J16, issue 18: armed at 100 Nm, the next poll within 100 Nm of the destination pauses the simulator,
+        // Armed at 100 Nm, the next poll within 100 Nm of the destination pauses the simulator,
         // which reports it paused; "UnPause FS" un-pauses it.
         [Fact]
         public void PauseAtADistanceFromTheDestination()
@@ -436,7 +436,7 @@ namespace NorlaNix.Tests
             Assert.Equal("Pause FS when", Text(mf, "button11"));
         }
 
-        // J18: an engine armed with 0 seconds fails on the next tick of timerEngineFail, and is repaired.
+        // An engine armed with 0 seconds fails on the next tick of timerEngineFail, and is repaired.
         [Fact]
         public void InstantEngineFailureAndRepair()
         {
@@ -471,7 +471,7 @@ namespace NorlaNix.Tests
             "<ATCWaypointType>Airport</ATCWaypointType>\n<WorldPosition>N35° 20' 23.01\",E25° 10' 49.07\",+000115.00</WorldPosition>\n" +
             "</ATCWaypoint>\n</FlightPlan.FlightPlan>\n</SimBase.Document>\n";
 
-        // J19: the plan the simulator has loaded gives departure, destination, cruise altitude, distance, course
+        // The plan the simulator has loaded gives departure, destination, cruise altitude, distance, course
         // and the waypoints (GE\flightplan.kml).
         [Fact]
         public void FlightPlanIsReadWithDistanceAndCourse()
@@ -519,7 +519,7 @@ namespace NorlaNix.Tests
             Assert.False(Form7.teleportAircraft);
         }
 
-        // J21: the about box shows the versions and the simulator; help is recorded as pressed.
+        // The about box shows the versions and the simulator; help is recorded as pressed.
         [Fact]
         public void AboutShowsTheVersionsAndHelpIsRecorded()
         {
@@ -535,7 +535,7 @@ namespace NorlaNix.Tests
             Assert.Contains("User pressed: help", Log());
         }
 
-        // J25: an ICAO typed in the box is looked up in the airport window; one with other characters is refused.
+        // An ICAO typed in the box is looked up in the airport window; one with other characters is refused.
         [Fact]
         public void IcaoIsLookedUpInTheAirportWindow()
         {
@@ -555,7 +555,7 @@ namespace NorlaNix.Tests
             }
         }
 
-        // J26: "stop" ends the main poll.
+        // "stop" ends the main poll.
         [Fact]
         public void StopAnalysingEndsThePoll()
         {
@@ -566,7 +566,7 @@ namespace NorlaNix.Tests
             Assert.EndsWith("analyzing has ssstopped", Text(mf, "textBox2"));
         }
 
-        // J28: the system information goes to temp\Log.txt (the user's locale taken from the runtime off Windows).
+        // The system information goes to temp\Log.txt (the user's locale taken from the runtime off Windows).
         [Fact]
         public void SystemInformationIsLogged()
         {
@@ -579,14 +579,14 @@ namespace NorlaNix.Tests
             Assert.Contains("FS installed in      : " + Path.Combine(TestSupport.Home, "sim") + "/", log);
         }
 
-        // J4: the update host cannot be reached here, so the check answers no.
+        // The update host cannot be reached here, so the check answers no.
         [Fact]
         public void UpdateCheckFailsWithoutTheHost()
         {
             Assert.False(MainForm.Checkupdate());
         }
 
-        // J17 (issue 6): failure.ini arms a failure within its window and runs timerFailure; with one failure a
+        // failure.ini arms a failure within its window and runs timerFailure; with one failure a
         // flight no second is armed; with no kind chosen the timer stays off.
         [Fact]
         public void FailureSettingsArmAFailure()

@@ -74,7 +74,7 @@ namespace NorlaNix.Tests
         /// <summary>Saves; returns the message box texts shown (none when a check fails).</summary>
         static List<string> Save(Penalty p, string handler = "btnSave_Click", string answer = "OK") => Book.Answer(() => Book.Click(p, handler), answer);
 
-        // D1, with the stall and overspeed penalties from column 2 (Penalty.2.cs loaded column 1)
+        // With the stall and overspeed penalties from column 2 (Penalty.2.cs loaded column 1)
         [Fact]
         public void ProfileOpensWithTheValuesOfTheAircraftsProfile()
         {
@@ -96,7 +96,6 @@ namespace NorlaNix.Tests
                 Book.Get<ToolTip>(p, "toolTip1").GetToolTip(Book.Get<Label>(p, "label187")));
         }
 
-        // D2
         [Fact]
         public void SaveWritesTheProfileAndTheAnalysisValues()
         {
@@ -142,7 +141,7 @@ namespace NorlaNix.Tests
             Assert.Equal(new[] { "Profile saved successfully:\n" + General }, Save(p));
         }
 
-        // D2 Save As, and D1's choice of the profile whose name the aircraft's title contains
+        // Save As, and the choice of the profile whose name the aircraft's title contains
         [Fact]
         public void SaveAsMakesAProfileThatTheAircraftThenOpensWith()
         {
@@ -168,7 +167,7 @@ namespace NorlaNix.Tests
             Assert.Equal("general", Book.Get<Label>(Profile(), "lblProfile").Text);
         }
 
-        // D3: the thumbnail needs the simulator and a loaded aircraft
+        // The thumbnail needs the simulator and a loaded aircraft
         [Fact]
         public void AircraftPictureNeedsTheSimulatorAndAnAircraft()
         {
@@ -180,7 +179,6 @@ namespace NorlaNix.Tests
             Assert.Equal(new[] { "No aircraft loaded." }, Book.Answer(() => Book.Click(p, "btnAircraftPicture_Click")));
         }
 
-        // D4
         [Fact]
         public void HelpButtonsExplainNamingPicturesAndWhatIsMeasured()
         {
@@ -190,7 +188,6 @@ namespace NorlaNix.Tests
             Assert.Contains("After landing, reduce speed to 25 knots.", Book.Answer(() => Book.Click(p, "btnTakeoffLanding_Click")).Single());
         }
 
-        // D5
         [Fact]
         public void UnsavedChangesAreAskedAboutAndTheSoftTouchdownFollowsTheNormalOne()
         {

@@ -37,7 +37,6 @@ namespace NorlaNix.Tests
             return v;
         }
 
-        // C1
         [Fact]
         public void StatisticsShowTotalsAveragesRatingsAndTopLists()
         {
@@ -72,7 +71,6 @@ namespace NorlaNix.Tests
             Assert.Equal("520 Gal.", Text(v, "lblBurnAv"));             // (1,000 + 40) / 2
         }
 
-        // C2
         [Fact]
         public void CountryAndCityPicksSummariseTheVisits()
         {
@@ -85,7 +83,6 @@ namespace NorlaNix.Tests
                 "Your last Visit was on: 2024-06-17\nAirport: LGAV, Eleftherios Venizelos Intl\n\nGreece has 6 Airports and\n6 Cities with Airports.", seen.Single());
         }
 
-        // C3
         [Fact]
         public void NotVisitedCountryTellsItsAirportsAndCities()
         {
@@ -94,7 +91,6 @@ namespace NorlaNix.Tests
             Assert.Equal("Padland has 100 Airports and\n100 Cities with Airports.", seen.Single());
         }
 
-        // C4
         [Fact]
         public void TopAirportOpensAirportInfo()
         {
@@ -108,7 +104,7 @@ namespace NorlaNix.Tests
             Assert.True(Book.Pump(() => !Text(info, "richMetar").StartsWith("Loading Metar")));
         }
 
-        // C5; issue 16: the empty slot after the last airport is no city and no lowest airport
+        // The empty slot after the last airport is no city and no lowest airport
         [Fact]
         public void WorldRecordsComeFromTheSimulatorsAirports()
         {
@@ -120,7 +116,6 @@ namespace NorlaNix.Tests
             Assert.Contains("Airport with most Runways 4 :\nLGAV", records);
         }
 
-        // C6
         [Fact]
         public void UnitButtonSwitchesBetweenMetricAndImperial()
         {
@@ -135,7 +130,7 @@ namespace NorlaNix.Tests
             Assert.Equal("Show Metric, Kilo", Text(v, "button2"));
         }
 
-        // C7, and the lists are built once more, not appended again (Visits.3.cs)
+        // The lists are built once more, not appended again (Visits.3.cs)
         [Fact]
         public void LastFlightsWindowIsKeptAndRecountsWithoutRepeatingTheLists()
         {

@@ -261,7 +261,7 @@ namespace NorlaNix.Tests
             Assert.False(Get<Button>(f, "btnRepair").Enabled);
         }
 
-        // Issue 15: a repaired and a deleted flight leave the issue list (removing the selected item clears the selection)
+        // A repaired and a deleted flight leave the issue list (removing the selected item clears the selection)
         [Fact]
         public void RepairedAndDeletedFlightsLeaveTheIssueList()
         {
