@@ -168,15 +168,15 @@ namespace NorlaNix
                         for (; k < rows.Length - 1; k++)
                             data[count, k] = rows[k];
 
-                        lon = data[count, 25];
-                        lat = data[count, 26];
+                        lat = data[count, 25];
+                        lon = data[count, 26];
                         // Column 8 holds altitude in feet; dividing by 3.2808399 turns it into
                         // metres for KML. Example: 10000 ft is about 3048 m.
                         alt = (Convert.ToInt32(data[count, 8]) / 3.2808399).ToString(System.Globalization.CultureInfo.InvariantCulture);
-                        kmlAir[count] = lat + "," + lon + "," + alt;
-                        // KML coordinates are normally longitude first, but here column 26 is
-                        // written ahead of column 25.
-                        kmlGround[count] = lat + "," + lon;
+                        kmlAir[count] = lon + "," + lat + "," + alt;
+                        // KML coordinates are longitude first, so column 26 is written ahead of
+                        // column 25.
+                        kmlGround[count] = lon + "," + lat;
 
                         // The first row whose column 9 is above 20 marks takeoff; airBorn keeps
                         // later rows from moving the start time.
