@@ -632,6 +632,7 @@ namespace NorlaNix.Tests
             Assert.Equal(17920, FormRecord.IAS[0]);
 
             TestSupport.Set("0x6030 double 5", "0x0366 short 1");            // rolled out below 25 kt
+            FSUIPC.FSUIPCConnection.Process();                                 // on the ground before the finish is asked
             FormRecord.finishedRec = true;
             Assert.True(Pump(() => Get<TextBox>(r, "txtRecord").Text == "Recording Finished"));
             Assert.True(FlightChart.verticalLine);
@@ -653,6 +654,7 @@ namespace NorlaNix.Tests
             FormRecord.landing = true;
             Assert.True(Pump(() => Get<int>(r, "counterPlay") > 5));
             TestSupport.Set("0x6030 double 5", "0x0366 short 1");
+            FSUIPC.FSUIPCConnection.Process();
             FormRecord.finishedRec = true;
             Assert.True(Pump(() => Get<TextBox>(r, "txtRecord").Text == "Recording Finished"));
 
