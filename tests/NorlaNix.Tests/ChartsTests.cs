@@ -136,7 +136,7 @@ namespace NorlaNix.Tests
             return name + ".pdf";
         }
 
-        /// <summary>Points the logbook's statics at a logged flight, as a click on its chart cell does (Form6.3.cs).</summary>
+        /// <summary>Points the logbook's statics at a logged flight, as a click on its chart cell does (Form6.CellClick.cs).</summary>
         internal static void ChooseFlight(string report)
         {
             string b = report.Remove(report.Length - 4);

@@ -284,7 +284,7 @@ namespace NorlaNix.Tests
             Assert.Contains("Entries Logbook: 3 - Landings: 3", File.ReadAllText("temp\\Log.txt"));
         }
 
-        // The filter binds the name as it is (Form6.4.cs, Form6.5.cs: no doubled quotes)
+        // The filter binds the name as it is (Form6.FilterLists.cs, Form6.ViewOptions.cs: no doubled quotes)
         [Fact]
         public void FiltersShowTheFlightsOfOneCountryCityOrAirport()
         {
@@ -463,7 +463,7 @@ namespace NorlaNix.Tests
             Assert.False(Form9.formOpen);
         }
 
-        // Form6.3.cs: a flight without pictures opens on the notfound.jpg placeholder (it used to read the missing file)
+        // Form6.CellClick.cs: a flight without pictures opens on the notfound.jpg placeholder (it used to read the missing file)
         [Fact]
         public void LandingAnalysisWithoutPicturesShowsThePlaceholder()
         {
@@ -555,7 +555,7 @@ namespace NorlaNix.Tests
             }
         }
 
-        // Form6.4.cs: without a thumbnail a click opens the report from Flight Reports (it looked in Pictures and complained)
+        // Form6.FilterLists.cs: without a thumbnail a click opens the report from Flight Reports (it looked in Pictures and complained)
         [Fact]
         public void ClickOnAFlightWithoutThumbnailGoesToTheReport()
         {
@@ -651,7 +651,7 @@ namespace NorlaNix.Tests
             Assert.Equal("0", Text(f, "lblTogo"));
         }
 
-        // With the copy the dialog promises (Form6.3.cs tested the backup flag the wrong way)
+        // With the copy the dialog promises (Form6.CellClick.cs tested the backup flag the wrong way)
         [Fact]
         public void DeleteAllFlightsEmptiesTheLogAfterMakingACopy()
         {

@@ -16,7 +16,7 @@ namespace NorlaNix.Tests
     {
         const string General = "AircraftProfile\\general.csv";
 
-        /// <summary>The default profile, as MainForm.7.cs writes it at the first start.</summary>
+        /// <summary>The default profile, as MainForm.SystemInfo.cs writes it at the first start.</summary>
         static readonly string[] Default =
         {
             "00-profile-----,1,2,3,4,5,6,7,8,9", "01-devtakeoff--,15,1,25,2,35,3,45,4,25", "02-devlanding--,20,1,30,2,40,3,50,4,25",
@@ -74,7 +74,7 @@ namespace NorlaNix.Tests
         /// <summary>Saves; returns the message box texts shown (none when a check fails).</summary>
         static List<string> Save(Penalty p, string handler = "btnSave_Click", string answer = "OK") => Book.Answer(() => Book.Click(p, handler), answer);
 
-        // With the stall and overspeed penalties from column 2 (Penalty.2.cs loaded column 1)
+        // With the stall and overspeed penalties from column 2 (Penalty.ProfileLoad.cs loaded column 1)
         [Fact]
         public void ProfileOpensWithTheValuesOfTheAircraftsProfile()
         {

@@ -61,7 +61,7 @@ namespace NorlaNix.Tests
             Assert.Equal("There are 2 Countries in the World", Book.Get<ToolTip>(v, "toolTip1").GetToolTip(Book.Get<Label>(v, "lblCountryDep")));
         }
 
-        // Visits.3.cs: the payload and fuel averages are over the flights logged, not the highest flight number
+        // Visits.Statistics.cs: the payload and fuel averages are over the flights logged, not the highest flight number
         [Fact]
         public void AveragesAreOverTheLoggedFlights()
         {
@@ -130,7 +130,7 @@ namespace NorlaNix.Tests
             Assert.Equal("Show Metric, Kilo", Text(v, "button2"));
         }
 
-        // The lists are built once more, not appended again (Visits.3.cs)
+        // The lists are built once more, not appended again (Visits.Statistics.cs)
         [Fact]
         public void LastFlightsWindowIsKeptAndRecountsWithoutRepeatingTheLists()
         {
