@@ -339,23 +339,23 @@ namespace NorlaNix
             // relative to the working directory.
             File.AppendAllText("temp\\Log.txt", icaoD + " " + icaoA + Environment.NewLine);
 
-            int xxx = 0;
+            int airportIndex = 0;
 
             // Array.BinarySearch needs MainForm.countIcao sorted under the default string
             // comparer, and countLat and countLon must be parallel to it. An ICAO code that is not
             // present gives a negative result, and indexing with it throws
             // IndexOutOfRangeException.
-            xxx = Array.BinarySearch(MainForm.countIcao, Form6.icaoLogDep);
-            double depLat = MainForm.countLat[xxx];
+            airportIndex = Array.BinarySearch(MainForm.countIcao, Form6.icaoLogDep);
+            double depLat = MainForm.countLat[airportIndex];
 
-            xxx = Array.BinarySearch(MainForm.countIcao, Form6.icaoLogDep);
-            double depLon = MainForm.countLon[xxx];
+            airportIndex = Array.BinarySearch(MainForm.countIcao, Form6.icaoLogDep);
+            double depLon = MainForm.countLon[airportIndex];
 
-            xxx = Array.BinarySearch(MainForm.countIcao, Form6.icaoLogDes);
-            double arrLat = MainForm.countLat[xxx];
+            airportIndex = Array.BinarySearch(MainForm.countIcao, Form6.icaoLogDes);
+            double arrLat = MainForm.countLat[airportIndex];
 
-            xxx = Array.BinarySearch(MainForm.countIcao, Form6.icaoLogDes);
-            double arrLon = MainForm.countLon[xxx];
+            airportIndex = Array.BinarySearch(MainForm.countIcao, Form6.icaoLogDes);
+            double arrLon = MainForm.countLon[airportIndex];
 
             string kml = "GE\\FlightPlan.kml";
             File.WriteAllText(kml, "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + Environment.NewLine);

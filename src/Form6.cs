@@ -31,12 +31,12 @@ namespace NorlaNix
 
         private int rowIndex;
         private int columnIndex;
-        private string[] countryDep = new string[MainForm.xxx];
-        private string[] countryDes = new string[MainForm.xxx];
-        private string[] cityDep = new string[MainForm.xxx];
-        private string[] cityDes = new string[MainForm.xxx];
-        private string[] airportDep = new string[MainForm.xxx];
-        private string[] airportDes = new string[MainForm.xxx];
+        private string[] countryDep = new string[MainForm.airportsLoaded];
+        private string[] countryDes = new string[MainForm.airportsLoaded];
+        private string[] cityDep = new string[MainForm.airportsLoaded];
+        private string[] cityDes = new string[MainForm.airportsLoaded];
+        private string[] airportDep = new string[MainForm.airportsLoaded];
+        private string[] airportDes = new string[MainForm.airportsLoaded];
 
 
 

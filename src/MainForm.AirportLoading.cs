@@ -37,7 +37,7 @@ namespace NorlaNix
     public partial class MainForm
     {
         /// <summary>
-        /// Fills countCtry[xxx] for a three-character ident. Any ident whose last two characters
+        /// Fills countCtry[airportsLoaded] for a three-character ident. Any ident whose last two characters
         /// parse as a number is first set to "United States" (for example "A12" gives "12"). A
         /// match in the table below then overwrites that result.
         /// </summary>
@@ -51,99 +51,99 @@ namespace NorlaNix
             {
                 f = icao.Remove(0, 1);
                 i = Convert.ToInt16(f);
-                countCtry[xxx] = "United States";
+                countCtry[airportsLoaded] = "United States";
             }
             catch
             { }
             // Exact, case-sensitive matches only. An ident not listed keeps whatever the numeric
-            // test or the caller left in countCtry[xxx].
-            if (icao == "ABO") { countCtry[xxx] = "Puerto Rico"; }
-            else if (icao == "AIO") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "ANG") { countCtry[xxx] = "Palau"; }
-            else if (icao == "AZG") { countCtry[xxx] = "Mexico"; }
-            else if (icao == "BD7") { countCtry[xxx] = "Canada"; }
-            else if (icao == "BF3") { countCtry[xxx] = "Canada"; }
-            else if (icao == "BG6") { countCtry[xxx] = "Canada"; }
-            else if (icao == "BIA") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "BL8") { countCtry[xxx] = "Canada"; }
-            else if (icao == "BLI") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "BUO") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "C23") { countCtry[xxx] = "Palau"; }
-            else if (icao == "CGM") { countCtry[xxx] = "Philippines"; }
-            else if (icao == "CPG") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "CPR") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "CPX") { countCtry[xxx] = "Puerto Rico"; }
-            else if (icao == "DF4") { countCtry[xxx] = "Canada"; }
-            else if (icao == "EF5") { countCtry[xxx] = "Canada"; }
-            else if (icao == "EG6") { countCtry[xxx] = "Canada"; }
-            else if (icao == "ERU") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "ERV") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "ESA") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "EX2") { countCtry[xxx] = "Canada"; }
-            else if (icao == "FAQ") { countCtry[xxx] = "American Samoa"; }
-            else if (icao == "FE3") { countCtry[xxx] = "Canada"; }
-            else if (icao == "FIN") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "FL6") { countCtry[xxx] = "Canada"; }
-            else if (icao == "FL7") { countCtry[xxx] = "Canada"; }
-            else if (icao == "FN6") { countCtry[xxx] = "Canada"; }
-            else if (icao == "FT6") { countCtry[xxx] = "Canada"; }
-            else if (icao == "FT7") { countCtry[xxx] = "Canada"; }
-            else if (icao == "FU5") { countCtry[xxx] = "Canada"; }
-            else if (icao == "FU7") { countCtry[xxx] = "Canada"; }
-            else if (icao == "FX5") { countCtry[xxx] = "Canada"; }
-            else if (icao == "FY6") { countCtry[xxx] = "Canada"; }
-            else if (icao == "FZ4") { countCtry[xxx] = "Canada"; }
-            else if (icao == "FZ6") { countCtry[xxx] = "Canada"; }
-            else if (icao == "GBE") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "GJA") { countCtry[xxx] = "Honduras"; }
-            else if (icao == "GNA") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "GON") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "GPA") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "GRN") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "GSP") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "HFD") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "JB4") { countCtry[xxx] = "Canada"; }
-            else if (icao == "JCB") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "JD4") { countCtry[xxx] = "Canada"; }
-            else if (icao == "JL3") { countCtry[xxx] = "Canada"; }
-            else if (icao == "JON") { countCtry[xxx] = "Johnston Atoll"; }
-            else if (icao == "JS2") { countCtry[xxx] = "Canada"; }
-            else if (icao == "JSL") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "KDP") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "KDR") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "KKU") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "KL2") { countCtry[xxx] = "Canada"; }
-            else if (icao == "KR7") { countCtry[xxx] = "Canada"; }
-            else if (icao == "KRI") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "KV4") { countCtry[xxx] = "Canada"; }
-            else if (icao == "MHD") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "MKO") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "MMV") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "MYY") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "N55") { countCtry[xxx] = "Marshall Islands"; }
-            else if (icao == "NDR") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "NIS") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "NRR") { countCtry[xxx] = "Puerto Rico"; }
-            else if (icao == "NTI") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "OBY") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "PDZ") { countCtry[xxx] = "Venezuela"; }
-            else if (icao == "SAO") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "SDR") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "SEH") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "SFA") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "TAD") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "TAP") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "TK3") { countCtry[xxx] = "Canada"; }
-            else if (icao == "TLF") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "ULL") { countCtry[xxx] = "United Kingdom"; }
-            else if (icao == "VIV") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "WAI") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "WGL") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "WTP") { countCtry[xxx] = "Papua New Guinea"; }
-            else if (icao == "X63") { countCtry[xxx] = "Puerto Rico"; }
-            else if (icao == "X64") { countCtry[xxx] = "Puerto Rico"; }
-            else if (icao == "XCN") { countCtry[xxx] = "Philippines"; }
-            else if (icao == "Z08") { countCtry[xxx] = "American Samoa"; }
+            // test or the caller left in countCtry[airportsLoaded].
+            if (icao == "ABO") { countCtry[airportsLoaded] = "Puerto Rico"; }
+            else if (icao == "AIO") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "ANG") { countCtry[airportsLoaded] = "Palau"; }
+            else if (icao == "AZG") { countCtry[airportsLoaded] = "Mexico"; }
+            else if (icao == "BD7") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "BF3") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "BG6") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "BIA") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "BL8") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "BLI") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "BUO") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "C23") { countCtry[airportsLoaded] = "Palau"; }
+            else if (icao == "CGM") { countCtry[airportsLoaded] = "Philippines"; }
+            else if (icao == "CPG") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "CPR") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "CPX") { countCtry[airportsLoaded] = "Puerto Rico"; }
+            else if (icao == "DF4") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "EF5") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "EG6") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "ERU") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "ERV") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "ESA") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "EX2") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "FAQ") { countCtry[airportsLoaded] = "American Samoa"; }
+            else if (icao == "FE3") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "FIN") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "FL6") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "FL7") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "FN6") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "FT6") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "FT7") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "FU5") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "FU7") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "FX5") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "FY6") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "FZ4") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "FZ6") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "GBE") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "GJA") { countCtry[airportsLoaded] = "Honduras"; }
+            else if (icao == "GNA") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "GON") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "GPA") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "GRN") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "GSP") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "HFD") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "JB4") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "JCB") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "JD4") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "JL3") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "JON") { countCtry[airportsLoaded] = "Johnston Atoll"; }
+            else if (icao == "JS2") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "JSL") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "KDP") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "KDR") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "KKU") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "KL2") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "KR7") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "KRI") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "KV4") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "MHD") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "MKO") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "MMV") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "MYY") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "N55") { countCtry[airportsLoaded] = "Marshall Islands"; }
+            else if (icao == "NDR") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "NIS") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "NRR") { countCtry[airportsLoaded] = "Puerto Rico"; }
+            else if (icao == "NTI") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "OBY") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "PDZ") { countCtry[airportsLoaded] = "Venezuela"; }
+            else if (icao == "SAO") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "SDR") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "SEH") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "SFA") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "TAD") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "TAP") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "TK3") { countCtry[airportsLoaded] = "Canada"; }
+            else if (icao == "TLF") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "ULL") { countCtry[airportsLoaded] = "United Kingdom"; }
+            else if (icao == "VIV") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "WAI") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "WGL") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "WTP") { countCtry[airportsLoaded] = "Papua New Guinea"; }
+            else if (icao == "X63") { countCtry[airportsLoaded] = "Puerto Rico"; }
+            else if (icao == "X64") { countCtry[airportsLoaded] = "Puerto Rico"; }
+            else if (icao == "XCN") { countCtry[airportsLoaded] = "Philippines"; }
+            else if (icao == "Z08") { countCtry[airportsLoaded] = "American Samoa"; }
         }
 
         private void bgwFindAirports_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -185,7 +185,7 @@ namespace NorlaNix
         }
         /// <summary>
         /// Reads the runways file twice. The first pass counts airports so every per-airport array
-        /// can be sized. The second pass fills index xxx for each airport block. It does nothing
+        /// can be sized. The second pass fills index airportsLoaded for each airport block. It does nothing
         /// once runwaysLoaded is set.
         /// </summary>
         private void bgwFindAirports_DoWork(object sender, DoWorkEventArgs e)
@@ -234,7 +234,7 @@ namespace NorlaNix
                 }
                
                 // Starting at 1 gives one extra slot beyond the counted airports. The "</data>"
-                // handler writes its closing row into that slot at index xxx.
+                // handler writes its closing row into that slot at index airportsLoaded.
                 allAirports = 1;    
                 if (File.Exists(fexe))
                 {
@@ -255,7 +255,7 @@ namespace NorlaNix
                     cccount = allAirports / 100 + 1;
 
 
-                    // All these arrays share the airport index xxx. They must stay the same
+                    // All these arrays share the airport index airportsLoaded. They must stay the same
                     // length, allAirports.
                     countNameA = new string[allAirports];
                     countIcaoA = new string[allAirports];
@@ -307,7 +307,7 @@ namespace NorlaNix
                             if (l.Contains("<ICAO id="))
                             {
                                 i = 0;
-                                i = xxx;
+                                i = airportsLoaded;
                                 i = i / cccount;
                                 // Only multiples of ten are reported, which limits how often the
                                 // UI thread is updated.
@@ -321,8 +321,8 @@ namespace NorlaNix
                                 l = l.Trim();
                                 l = l.Remove(0, 10);
                                 l2 = l.Remove(l.Length - 2);
-                                countIcao[xxx] = airportsCriteria[xxx] = l2;
-                                countLine[xxx] = linecounter;
+                                countIcao[airportsLoaded] = airportsCriteria[airportsLoaded] = l2;
+                                countLine[airportsLoaded] = linecounter;
                                 // b marks that we are inside an airport block. Tag lines outside a
                                 // block are ignored.
                                 b = true;
@@ -337,64 +337,64 @@ namespace NorlaNix
                                     // tag. Each field below follows the same pattern, with the
                                     // close tag one character longer than the open tag.
                                     l = l.Remove(l.Length - 11); //Name of single airport
-                                    countName[xxx] = l.TrimEnd('\'');
+                                    countName[airportsLoaded] = l.TrimEnd('\'');
                                     // An empty name is replaced by the ident, so lists never show
                                     // a blank airport.
-                                    if (countName[xxx] == "")
+                                    if (countName[airportsLoaded] == "")
                                     {
                                         countNoName++;
-                                        countName[xxx] = countIcao[xxx];
+                                        countName[airportsLoaded] = countIcao[airportsLoaded];
                                     }
                                 }
                                 if (l.Contains("<Country>"))
                                 {
                                     l = l.Trim();
                                     l = l.Remove(0, 9);
-                                    countCtry[xxx] = l.Remove(l.Length - 10); //Name of country
+                                    countCtry[airportsLoaded] = l.Remove(l.Length - 10); //Name of country
                                     // On version 13 the file's country is ignored and always
                                     // recomputed from the ident. Three-character idents try the
                                     // local table first and fall back to findcountry if that
                                     // leaves nothing.
-                                    if (countCtry[xxx] == "" | Fsversion.Value == 13)
+                                    if (countCtry[airportsLoaded] == "" | Fsversion.Value == 13)
                                     {
-                                        if (countIcao[xxx].Length == 3)
+                                        if (countIcao[airportsLoaded].Length == 3)
                                         {
-                                            find3country(countIcao[xxx]);
+                                            find3country(countIcao[airportsLoaded]);
                                         }
-                                        if (countCtry[xxx] == "" | Fsversion.Value == 13)
+                                        if (countCtry[airportsLoaded] == "" | Fsversion.Value == 13)
                                         {
-                                            icaoCode = countIcao[xxx];
+                                            icaoCode = countIcao[airportsLoaded];
                                             findcountry(icaoCode);
                                         }
 
                                     }
 
-                                    if (countIcao[xxx] == "WMIL") { countCtry[xxx] = "Netherlands"; }
+                                    if (countIcao[airportsLoaded] == "WMIL") { countCtry[airportsLoaded] = "Netherlands"; }
 
                                     // This name is excluded because title-casing would change the
                                     // letter after the apostrophe.
-                                    if ((countCtry[xxx] != "Cote d'Ivoire"))
+                                    if ((countCtry[airportsLoaded] != "Cote d'Ivoire"))
                                     {
                                         var culture = CultureInfo.GetCultureInfo("en-US");
-                                        countCtry[xxx] = ToTitleCaseWithExceptions(countCtry[xxx]);
+                                        countCtry[airportsLoaded] = ToTitleCaseWithExceptions(countCtry[airportsLoaded]);
                                     }
-                                    counttry[xxx] = countCtry[xxx];
+                                    counttry[airportsLoaded] = countCtry[airportsLoaded];
                                 }
                                 if (l.Contains("<State>"))
                                 {
                                     l = l.Trim();
                                     l = l.Remove(0, 7);
-                                    countStat[xxx] = l.Remove(l.Length - 8); //Name of state
-                                    if (countStat[xxx] != "")
+                                    countStat[airportsLoaded] = l.Remove(l.Length - 8); //Name of state
+                                    if (countStat[airportsLoaded] != "")
                                     {
-                                        statte[xxx] = countStat[xxx];
+                                        statte[airportsLoaded] = countStat[airportsLoaded];
                                     }
                                     else
                                     {
                                         // An empty state becomes the airport index. This keeps
                                         // uniqueCity distinct for each airport instead of merging
                                         // stateless cities.
-                                        countStat[xxx] = statte[xxx] = xxx.ToString();
+                                        countStat[airportsLoaded] = statte[airportsLoaded] = airportsLoaded.ToString();
                                     }
                                 }
                                 if (l.Contains("<City>"))
@@ -402,11 +402,11 @@ namespace NorlaNix
                                     l = l.Trim();
                                     l = l.Remove(0, 6);
                                     l = l.Remove(l.Length - 7);
-                                    countCity[xxx] = l.TrimEnd('\'');
-                                    if (countCity[xxx] != "")
+                                    countCity[airportsLoaded] = l.TrimEnd('\'');
+                                    if (countCity[airportsLoaded] != "")
                                     {
                                         nocity = false;
-                                        citty[xxx] = countCity[xxx];
+                                        citty[airportsLoaded] = countCity[airportsLoaded];
                                     }
                                     else
                                     {
@@ -414,14 +414,14 @@ namespace NorlaNix
                                         // An airport with no city uses its own name as the city.
                                         // This depends on ICAOName appearing before City in the
                                         // block.
-                                        citty[xxx] = countCity[xxx] = countName[xxx];
+                                        citty[airportsLoaded] = countCity[airportsLoaded] = countName[airportsLoaded];
                                         countCityRenamed += 1;
                                         countNoCity += 1;
                                     }
                                     // Both keys use the country as already set. So Country must
                                     // come before City in the file for the keys to include it.
-                                    countCtryCity[xxx] = countCtry[xxx] + countCity[xxx] + countName[xxx];
-                                    uniqueCity[xxx] = countCtry[xxx] + statte[xxx] + countCity[xxx];
+                                    countCtryCity[airportsLoaded] = countCtry[airportsLoaded] + countCity[airportsLoaded] + countName[airportsLoaded];
+                                    uniqueCity[airportsLoaded] = countCtry[airportsLoaded] + statte[airportsLoaded] + countCity[airportsLoaded];
                                 }
                                 if (l.Contains("point-of-interest"))
                                 {
@@ -429,9 +429,9 @@ namespace NorlaNix
                                         // Point-of-interest entries are relabelled "POI" and
                                         // countCtryCity is rebuilt. uniqueCity keeps the country
                                         // set earlier.
-                                        countCtry[xxx] = "POI";
-                                        countCtryCity[xxx] = countCtry[xxx] + countCity[xxx] + countName[xxx];
-                                        counttry[xxx] = countCtry[xxx];
+                                        countCtry[airportsLoaded] = "POI";
+                                        countCtryCity[airportsLoaded] = countCtry[airportsLoaded] + countCity[airportsLoaded] + countName[airportsLoaded];
+                                        counttry[airportsLoaded] = countCtry[airportsLoaded];
                                 }
                                 if (l.Contains("-heliport"))
                                 {
@@ -446,14 +446,14 @@ namespace NorlaNix
                                     // en-GB forces "." as the decimal separator whatever the
                                     // user's locale. Without it, "51.47" could fail to parse or be
                                     // misread on a comma locale.
-                                    countLon[xxx] = Convert.ToDouble(l, CultureInfo.CreateSpecificCulture("en-GB"));
+                                    countLon[airportsLoaded] = Convert.ToDouble(l, CultureInfo.CreateSpecificCulture("en-GB"));
                                 }
                                 if (l.Contains("<Latitude>"))
                                 {
                                     l = l.Trim();
                                     l = l.Remove(0, 10);
                                     l = l.Remove(l.Length - 11);
-                                    countLat[xxx] = Convert.ToDouble(l, CultureInfo.CreateSpecificCulture("en-GB"));
+                                    countLat[airportsLoaded] = Convert.ToDouble(l, CultureInfo.CreateSpecificCulture("en-GB"));
                                 }
                                 if (l.Contains("<Altitude>"))
                                 {
@@ -463,21 +463,21 @@ namespace NorlaNix
                                     magconst = Convert.ToDouble(l, CultureInfo.CreateSpecificCulture("en-GB"));
                                     // The elevation is rounded into a 16-bit value. Anything
                                     // outside -32768..32767 throws and stops the load.
-                                    countElev[xxx] = Convert.ToInt16(magconst);
+                                    countElev[airportsLoaded] = Convert.ToInt16(magconst);
                                 }
                                 if (l.Contains("<MagVar>"))
                                 {
                                     l = l.Trim();
                                     l = l.Remove(0, 8);
                                     l = l.Remove(l.Length - 9);
-                                    countMagv[xxx] = Convert.ToDouble(l, CultureInfo.CreateSpecificCulture("en-GB"));
+                                    countMagv[airportsLoaded] = Convert.ToDouble(l, CultureInfo.CreateSpecificCulture("en-GB"));
                                 }
                                 if (l.Contains("<Runway"))
                                 {
                                     // Runways are not counted for this one ident, so it is dropped
                                     // as runway-less at the end of its block.
-                                    if (countIcao[xxx] != "NRQ")
-                                        countRw[xxx]++;
+                                    if (countIcao[airportsLoaded] != "NRQ")
+                                        countRw[airportsLoaded]++;
                                 }
                                 //Longest runway
                                 if (l.Contains("<Len>"))
@@ -490,7 +490,7 @@ namespace NorlaNix
                                     // reset at "</ICAO>". countLen ends up as the longest runway.
                                     if (ilen > ii)
                                     {
-                                        countLen[xxx] = ilen;
+                                        countLen[airportsLoaded] = ilen;
                                         ii = ilen;
                                     }
                                 }
@@ -503,7 +503,7 @@ namespace NorlaNix
                                     // hard (1). Other surfaces leave it at 0.
                                     if (l == "Asphalt" | l == "Concrete" | l == "Bituminous" | l == "Tarmac" | l == "Macadam")
                                     {
-                                        countSur[xxx] = 1; //concrete = 1
+                                        countSur[airportsLoaded] = 1; //concrete = 1
                                     }
                                 }
                                 if (l.Contains("<ILSFreq>"))
@@ -514,24 +514,24 @@ namespace NorlaNix
                                     // An empty ILSFreq element does not count as ILS.
                                     if (l != "")
                                     {
-                                        countIls[xxx] = 1; //IlS = 1
+                                        countIls[airportsLoaded] = 1; //IlS = 1
                                     }
                                 }
 
                             }
-                            // Closes the block. An airport with no runways steps xxx back before
+                            // Closes the block. An airport with no runways steps airportsLoaded back before
                             // the increment, so its slot is reused by the next airport.
                             if (l.Contains("</ICAO>"))
                             {
                                 ii = 0;
                                 b = false;
-                                if (countRw[xxx] == 0)
+                                if (countRw[airportsLoaded] == 0)
                                 {
                                     countNoRw++;
-                                    xxx--;
+                                    airportsLoaded--;
                                 }
 
-                                xxx += 1;
+                                airportsLoaded += 1;
                             }
 
 
@@ -539,8 +539,8 @@ namespace NorlaNix
                             // stops reading.
                             if (l.Contains("</data>"))
                             {
-                                countName[xxx] = "city";
-                                countCity[xxx] = "Airport";
+                                countName[airportsLoaded] = "city";
+                                countCity[airportsLoaded] = "Airport";
                              
                                 break;
                             }

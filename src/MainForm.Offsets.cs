@@ -593,7 +593,7 @@ namespace NorlaNix
         public static double elevDep = 33000.0;
         public static double magvarDes = 0.00;
         public static double magvarDep = 0.00;
-        public static int xxx = 0;
+        public static int airportsLoaded = 0;
         public static double wichEngine = 0.00;
         public static double wichgear = 0.00;
         public static double wichTank = 0.00;

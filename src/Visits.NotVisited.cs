@@ -72,7 +72,7 @@ namespace NorlaNix
             fileDate2 = checkDate(file);
             con.Close();
 
-            countrycity = new string[MainForm.xxx];
+            countrycity = new string[MainForm.airportsLoaded];
 
             while (ssls < MainForm.allAirports)
             {
@@ -161,7 +161,7 @@ namespace NorlaNix
             fileDate2 = checkDate(file);
             con.Close();
 
-            countrycity = new string[MainForm.xxx];
+            countrycity = new string[MainForm.airportsLoaded];
 
             while (ssls < MainForm.allAirports)
             {
@@ -321,12 +321,12 @@ namespace NorlaNix
             string longest = "";
             string highest = "";
 
-            int[] lonLen = new int[MainForm.xxx];
-            int[] heiElev = new int[MainForm.xxx];
-            int[] lowElev = new int[MainForm.xxx];
-            string[] conIcao = new string[MainForm.xxx];
+            int[] lonLen = new int[MainForm.airportsLoaded];
+            int[] heiElev = new int[MainForm.airportsLoaded];
+            int[] lowElev = new int[MainForm.airportsLoaded];
+            string[] conIcao = new string[MainForm.airportsLoaded];
 
-            while (m < MainForm.xxx)
+            while (m < MainForm.airportsLoaded)
             {
                 // Only entries with countSur equal to 1 are copied, and one ICAO code is left out.
                 // Slots that are skipped stay 0 or null, so they never win Max unless every entry
@@ -355,7 +355,7 @@ namespace NorlaNix
             aeHei = Array.IndexOf(MainForm.countIcao, highest);
             // The lowest elevation and the most runways are taken over every loaded airport, without
             // the countSur filter.
-            int low = MainForm.countElev.Take(MainForm.xxx).Min();
+            int low = MainForm.countElev.Take(MainForm.airportsLoaded).Min();
             int aeLow = MainForm.countElev.ToList().IndexOf(low);
             int rw = MainForm.countRw.Max();
             int aeRw = MainForm.countRw.ToList().IndexOf(rw);
@@ -364,7 +364,7 @@ namespace NorlaNix
             mss = "There are in the World :\n\n     " +
                 String.Format("{0:N0}", countries) + " Countries.\n" +
                 String.Format("{0:N0}", cities) + " Cities with Airports.\n" +
-                String.Format("{0:N0}", MainForm.xxx) + " Airports.\n\n" +
+                String.Format("{0:N0}", MainForm.airportsLoaded) + " Airports.\n\n" +
                 "Longest Hard Runway " + String.Format("{0:N0}", lon) + " Ft. :" + "\n" + MainForm.countIcao[aeLon] + ", " + MainForm.countName[aeLon] +
                 ", " + MainForm.countCity[aeLon] + ", " + MainForm.countCtry[aeLon] + ".\n\n" +
 

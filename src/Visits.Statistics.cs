@@ -27,9 +27,9 @@ public partial class Visits : Form
         cities = MainForm.uniqueCity.Distinct().Count() - 1;
         countries = MainForm.counttry.Distinct().Count() - 1;
         string txtairport = "";
-        // The airport total comes from MainForm.xxx. N0 adds thousands separators, so 41234 is
+        // The airport total comes from MainForm.airportsLoaded. N0 adds thousands separators, so 41234 is
         // shown as "41,234".
-        txtairport = "There are " + string.Format("{0:N0}", MainForm.xxx) + " Airports";
+        txtairport = "There are " + string.Format("{0:N0}", MainForm.airportsLoaded) + " Airports";
         toolTip1.SetToolTip(label56, txtairport);
         toolTip1.SetToolTip(label55, txtairport);
         toolTip1.SetToolTip(lblDepartA, txtairport);

@@ -211,13 +211,13 @@ namespace NorlaNix
 
         private int landing = 0;
         private string date = System.DateTime.Now.ToString("HH:mm:ss");
-        private string[] countrycity = new string[MainForm.xxx];
+        private string[] countrycity = new string[MainForm.airportsLoaded];
         private string[] airportDep = new string[1000];
         private string[] airportDes = new string[1000];
-        private string[] countryDep = new string[MainForm.xxx];
-        private string[] countryDes = new string[MainForm.xxx];
-        private string[] cityDep = new string[MainForm.xxx];
-        private string[] cityDes = new string[MainForm.xxx];
+        private string[] countryDep = new string[MainForm.airportsLoaded];
+        private string[] countryDes = new string[MainForm.airportsLoaded];
+        private string[] cityDep = new string[MainForm.airportsLoaded];
+        private string[] cityDes = new string[MainForm.airportsLoaded];
         private int countCountryDep = 0;
         private int countCountryDes = 0;
         private int countryDepNotExist = 0;
@@ -700,8 +700,8 @@ namespace NorlaNix
             
 
             // Rebuilt for each selection. The loop indexes up to allAirports, so this only works
-            // while MainForm.xxx is at least allAirports.
-            countrycity = new string[MainForm.xxx];
+            // while MainForm.airportsLoaded is at least allAirports.
+            countrycity = new string[MainForm.airportsLoaded];
             while (count < MainForm.allAirports)
             {
                 // countDep counts the known airports in this country. The joined key feeds the
@@ -714,9 +714,9 @@ namespace NorlaNix
                 count++;
             }
             // Distinct() counts the nulls in unset slots as one value, and the -1 drops that
-            // value. The array here is sized MainForm.xxx, not allAirports. Slots from allAirports
+            // value. The array here is sized MainForm.airportsLoaded, not allAirports. Slots from allAirports
             // upward are therefore never set and always add that null, so the -1 is right whenever
-            // xxx is larger than allAirports.
+            // airportsLoaded is larger than allAirports.
             count1 = countrycity.Distinct().Count() - 1;
 
 
@@ -790,7 +790,7 @@ namespace NorlaNix
             
             // Same as the departure side: the fresh array must hold at least allAirports entries,
             // since the loop writes by airport index.
-            countrycity = new string[MainForm.xxx];
+            countrycity = new string[MainForm.airportsLoaded];
             while (count < MainForm.allAirports)
             {
                 // countDes is the number of known airports in the arrival country.
@@ -802,7 +802,7 @@ namespace NorlaNix
                 count++;
             }
             // Same rule as the departure side: the -1 removes the single null that Distinct()
-            // keeps for the untouched slots of the MainForm.xxx-sized array.
+            // keeps for the untouched slots of the MainForm.airportsLoaded-sized array.
             count1 = countrycity.Distinct().Count() - 1;
 
             messageBox(country, date1, date2, arrivel, arrivel2, airportArrivel, airportArrivel2, city, city2, countDes, count1);

@@ -38,7 +38,7 @@ namespace NorlaNix.Tests
             File.Delete("analysis.ini");
             File.Delete("messagebox.ini");
             MainForm.runwaysLoaded = MainForm.bgwstarted = MainForm.simconnected = false;
-            MainForm.allAirports = MainForm.xxx = 0;
+            MainForm.allAirports = MainForm.airportsLoaded = 0;
             MainForm.pathfsexe = "";
             MainForm.aProfile = "form4test";
             File.WriteAllText("AircraftProfile\\form4test.csv", "00-profile-----,1,2,3,4,5,6,7,8,9\n");

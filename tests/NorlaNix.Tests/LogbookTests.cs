@@ -46,7 +46,7 @@ namespace NorlaNix.Tests
             MainForm.simversion = "FSX";
             MainForm.runwaysLoaded = false;
             MainForm.bgwstarted = false;
-            MainForm.xxx = MainForm.allAirports = 0;
+            MainForm.airportsLoaded = MainForm.allAirports = 0;
             MainForm.pathfsexe = "";
             MainForm.nameAircraft = "Loading";
             MainForm mf = new MainForm();

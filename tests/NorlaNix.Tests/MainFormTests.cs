@@ -37,7 +37,7 @@ namespace NorlaNix.Tests
             MainForm.bgwstarted = false;
             MainForm.allAirports = 0;
             MainForm.pathfsexe = "";
-            MainForm.xxx = 0;
+            MainForm.airportsLoaded = 0;
             Form4.taxiout = "";
             Form4.form4open = false;
             state = TestSupport.StartSim();
