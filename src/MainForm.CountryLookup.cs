@@ -15,8 +15,8 @@ namespace NorlaNix
         /// </summary>
         private void findcountry(string icao)
 		{
-			int rr = 0;
-			string hughmantoo = "";
+			int parsedNumber = 0;
+			string codeAfterPrefix = "";
 			
 			// Substring(0, 3) on the next line throws ArgumentOutOfRangeException for codes
 			// shorter than three characters, so callers must pass at least three characters. A
@@ -1209,12 +1209,12 @@ namespace NorlaNix
 					// Remove(0, 2) is safe here because the code is at least three characters
 					// long. For a three-character code the remainder is one character, for example
 					// "N55" leaves "5".
-					hughmantoo = ticao.Remove(0, 2);
+					codeAfterPrefix = ticao.Remove(0, 2);
 					// Convert.ToInt16 throws FormatException for letters, such as "AB1X", and
 					// OverflowException beyond 32767, such as "QQ40000". Surrounding whitespace
-					// and a leading sign are accepted, so "QQ-5" parses. The parsed value in rr is
+					// and a leading sign are accepted, so "QQ-5" parses. The parsed value in parsedNumber is
 					// not used again; only the success of the parse matters.
-					rr = System.Convert.ToInt16(hughmantoo);
+					parsedNumber = System.Convert.ToInt16(codeAfterPrefix);
 					countCtry[airportsLoaded] = "United States";
 				}
 
