@@ -138,7 +138,7 @@ namespace NorlaNix
                 {
                     // If the constructor throws, my_simconnect stays null, so a later call tries
                     // again.
-                    my_simconnect = new SimConnect("Managed Data Request", Handle, 1026, null, 0);
+                    my_simconnect = new SimConnect("Managed Data Request", Handle, WM_USER_SIMCONNECT, null, 0);
                     initDataRequest();
 
                     LogMessage(" Simconnect connected in Analysis ");

@@ -361,12 +361,12 @@ namespace NorlaNix
 
 			// SimConnect is only opened when the main form reports a simulator connection and this
 			// form has none yet. Messages go to this window's handle with the user-message id
-			// 1026, so the window procedure must pass that id on to SimConnect.
+			// WM_USER_SIMCONNECT, which the window procedure passes on to SimConnect.
 			if ((my_simconnect == null) && MainForm.simconnected)
 			{
 				try
 				{
-					my_simconnect = new SimConnect("Managed Data Request", this.Handle, 1026, null, 0);
+					my_simconnect = new SimConnect("Managed Data Request", this.Handle, WM_USER_SIMCONNECT, null, 0);
 					initDataRequest();
 					 time = DateTime.Now.ToString("HH:mm:ss");
 				}

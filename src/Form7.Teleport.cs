@@ -291,9 +291,8 @@ namespace NorlaNix
         }
         private void btnConnect_Click(object sender, EventArgs e)
         {
-            // 0x0402 is WM_USER + 2. It has to equal WM_USER_SIMCONNECT, or DefWndProc will never
-            // dispatch the messages.
-            my_simconnect = new SimConnect("SetData", this.Handle, 0x0402, null, 0);
+            // The messages come with WM_USER_SIMCONNECT, the id DefWndProc dispatches.
+            my_simconnect = new SimConnect("SetData", this.Handle, WM_USER_SIMCONNECT, null, 0);
             my_simconnect.AddToDataDefinition(DEFINITIONS.Struct1, "Plane Altitude", "feet", SIMCONNECT_DATATYPE.FLOAT64, 0.0f, SimConnect.SIMCONNECT_UNUSED);
             my_simconnect.RegisterDataDefineStruct<Struct1>(DEFINITIONS.Struct1);
         }
