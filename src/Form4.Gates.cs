@@ -551,9 +551,9 @@ namespace NorlaNix
             if (rbGal.Checked)
             {
                 fuel = "gal";
-
-                if (MainForm.simversion != "FS9")
-                {
+            }
+            if (rbGal.Checked && MainForm.simversion != "FS9")
+            {
                    
                         // Below 10 gallons, the value is recomputed from pounds to show one
                         // decimal, e.g. 30 lbs / 6.7 lbs per gal = 4.5 Gal. From 10 upward, the
@@ -614,22 +614,12 @@ namespace NorlaNix
                             lblRemainF.Text = string.Format("{0:N0}", MainForm.Fueltotal.Value) + " Gal.";
                         }
 
-                }
-                else
-                {
-                    lblFueltaxout.Text = string.Format("{0:N0}", fuelTaxout) + " Gal.";
-                    lblFuelclimb.Text = string.Format("{0:N0}", fuelClimb) + " Gal.";
-                    lblFuelcruise.Text = string.Format("{0:N0}", fuelCruise) + " Gal.";
-                    lblFueldescent.Text = string.Format("{0:N0}", fuelDescent) + " Gal.";
-                    lblFueltaxin.Text = string.Format("{0:N0}", fuelTaxin) + " Gal.";
-                    lblFueltotal.Text = string.Format("{0:N0}", fuelstart - MainForm.Fueltotal.Value) + " Gal.";
-                    lblRemainF.Text = string.Format("{0:N0}", MainForm.Fueltotal.Value) + " Gal.";
-                }
             }
             else
             {
-                // When the gallon button is unchecked, the labels are still rewritten in gallons;
-                // the newly checked button's handler then overwrites them.
+                // Under FS9 the labels show whole gallons. When the gallon button is unchecked,
+                // they are still rewritten in gallons; the newly checked button's handler then
+                // overwrites them.
                 lblFueltaxout.Text = string.Format("{0:N0}", fuelTaxout) + " Gal.";
                 lblFuelclimb.Text = string.Format("{0:N0}", fuelClimb) + " Gal.";
                 lblFuelcruise.Text = string.Format("{0:N0}", fuelCruise) + " Gal.";
