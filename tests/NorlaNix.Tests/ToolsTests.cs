@@ -373,6 +373,7 @@ namespace NorlaNix.Tests
                 var f = new FormDataBase();
                 f.Show();
                 Click(f, "btnStart_Click");
+                Click(f, "btnStart_Click");                                     // again while it runs
                 Assert.True(Pump(() => Get<Label>(f, "lblLinecount").Text == "You must now restart NorlaNix"));
                 string[] xml = File.ReadAllLines("runways.xml");
                 Assert.Contains("<ICAOName>Eleftherios Venizelos</ICAOName>", xml.Select(l => l.Trim()));
