@@ -81,9 +81,9 @@ namespace NorlaNix
             double longiDegree = 0;
             double longiMinute = 1;
             double longiWestEast = 1;
-            double longiMinuteD = 0.0;
-            double longiDegreeD = 0.0;
-            double longiSecondD = 0.0;
+            double degrees = 0.0;
+            double minutes = 0.0;
+            double seconds = 0.0;
             string line = "";
             string lonDegree = "";
             string lonMinute = "";
@@ -277,31 +277,31 @@ namespace NorlaNix
                                     /////////////////////////Degree
                                     lonMinute = charRead.Split('*')[0];
                                     lonMinuteCF = System.Text.RegularExpressions.Regex.Replace(lonMinute, "[^0-9]", "");
-                                    longiMinuteD = Convert.ToDouble(lonMinuteCF);
+                                    degrees = Convert.ToDouble(lonMinuteCF);
                                     lonMinute = charRead.Substring(charRead.IndexOf("*") + 1);
                                     lonMinute = lonMinute.Split('\'')[0];
                                     lonMinuteCF = System.Text.RegularExpressions.Regex.Replace(lonMinute, "[^0-9.]", "");
-                                    longiDegreeD = Convert.ToDouble(lonMinuteCF);
+                                    minutes = Convert.ToDouble(lonMinuteCF);
                                     // Seconds are optional: "N37* 56.17'" has none and reads as 0.
                                     lonMinute = charRead.Substring(charRead.IndexOf("'") + 1);
                                     lonMinuteCF = "0" + System.Text.RegularExpressions.Regex.Replace(lonMinute, "[^0-9.]", "");
-                                    longiSecondD = Convert.ToDouble(lonMinuteCF);
-                                    latWayPoint[countWayPoint] = (longiMinuteD + (longiDegreeD / 60) + ((longiSecondD + read) / 3600)) * longiDegree;
+                                    seconds = Convert.ToDouble(lonMinuteCF);
+                                    latWayPoint[countWayPoint] = (degrees + (minutes / 60) + ((seconds + read) / 3600)) * longiDegree;
 
                                     //Degree                                
                                     lonMinute = lonDegree.Split('*')[0];
                                     lonMinuteCF = System.Text.RegularExpressions.Regex.Replace(lonMinute, "[^0-9]", "");
                                     // Longitude degrees are not limited to two digits here,
                                     // because every digit before '*' is kept.
-                                    longiMinuteD = Convert.ToDouble(lonMinuteCF, CultureInfo.CreateSpecificCulture("en-GB"));
+                                    degrees = Convert.ToDouble(lonMinuteCF, CultureInfo.CreateSpecificCulture("en-GB"));
                                     lonMinute = lonDegree.Substring(lonDegree.IndexOf("*") + 1);
                                     lonMinute = lonMinute.Split('\'')[0];
                                     lonMinuteCF = System.Text.RegularExpressions.Regex.Replace(lonMinute, "[^0-9.]", "");
-                                    longiDegreeD = Convert.ToDouble(lonMinuteCF, CultureInfo.CreateSpecificCulture("en-GB"));
+                                    minutes = Convert.ToDouble(lonMinuteCF, CultureInfo.CreateSpecificCulture("en-GB"));
                                     lonMinute = lonDegree.Substring(lonDegree.IndexOf("'") + 1);
                                     lonMinuteCF = "0" + System.Text.RegularExpressions.Regex.Replace(lonMinute, "[^0-9.]", "");
-                                    longiSecondD = Convert.ToDouble(lonMinuteCF, CultureInfo.CreateSpecificCulture("en-GB"));
-                                    lonWayPoint[countWayPoint] = (longiMinuteD + (longiDegreeD / 60) + ((longiSecondD + read) / 3600)) * longiMinute;
+                                    seconds = Convert.ToDouble(lonMinuteCF, CultureInfo.CreateSpecificCulture("en-GB"));
+                                    lonWayPoint[countWayPoint] = (degrees + (minutes / 60) + ((seconds + read) / 3600)) * longiMinute;
 
                                     // Each waypoint after the first logs its distance from the
                                     // previous one, rounded to one decimal. The first waypoint
@@ -395,13 +395,13 @@ namespace NorlaNix
                                     /////////////////////////////////Latitude
                                     lonDegreeCF = lonDegree.Substring(LengthLine - 2, 2);
                                     lonMinuteCF = System.Text.RegularExpressions.Regex.Replace(lonDegreeCF, "[^0-9]", "");
-                                    longiMinuteD = Convert.ToDouble(lonMinuteCF, CultureInfo.CreateSpecificCulture("en-GB"));
+                                    degrees = Convert.ToDouble(lonMinuteCF, CultureInfo.CreateSpecificCulture("en-GB"));
                                     lonDegreeCF = lonDegree.Substring(LengthMinute - 2, 2);
                                     lonMinuteCF = System.Text.RegularExpressions.Regex.Replace(lonDegreeCF, "[^0-9]", "");
-                                    longiDegreeD = Convert.ToDouble(lonMinuteCF, CultureInfo.CreateSpecificCulture("en-GB"));
+                                    minutes = Convert.ToDouble(lonMinuteCF, CultureInfo.CreateSpecificCulture("en-GB"));
                                     lonDegreeCF = lonDegree.Substring(LengthSpace - 2, 5);
-                                    longiSecondD = Convert.ToDouble(lonDegreeCF, CultureInfo.CreateSpecificCulture("en-GB"));
-                                    latWayPoint[countWayPoint] = (longiMinuteD + (longiDegreeD / 60) + (longiSecondD / 3600)) * longiDegree;
+                                    seconds = Convert.ToDouble(lonDegreeCF, CultureInfo.CreateSpecificCulture("en-GB"));
+                                    latWayPoint[countWayPoint] = (degrees + (minutes / 60) + (seconds / 3600)) * longiDegree;
 
                                     memLengthLine = 0;
                                     LengthLine = -1;
@@ -418,13 +418,13 @@ namespace NorlaNix
                                     //////////////////////////////////Longitude
                                     lonDegreeCF = lonMinute.Substring(LengthLine - 3, 3); // E44° 25.43' 00.00", +000036.00
                                     lonMinuteCF = System.Text.RegularExpressions.Regex.Replace(lonDegreeCF, "[^0-9]", "");
-                                    longiMinuteD = Convert.ToDouble(lonMinuteCF, CultureInfo.CreateSpecificCulture("en-GB"));
+                                    degrees = Convert.ToDouble(lonMinuteCF, CultureInfo.CreateSpecificCulture("en-GB"));
                                     lonDegreeCF = lonMinute.Substring(LengthMinute - 2, 2);
                                     lonMinuteCF = System.Text.RegularExpressions.Regex.Replace(lonDegreeCF, "[^0-9]", "");
-                                    longiDegreeD = Convert.ToDouble(lonMinuteCF, CultureInfo.CreateSpecificCulture("en-GB"));
+                                    minutes = Convert.ToDouble(lonMinuteCF, CultureInfo.CreateSpecificCulture("en-GB"));
                                     lonDegreeCF = lonMinute.Substring(LengthSpace - 2, 5);
-                                    longiSecondD = Convert.ToDouble(lonDegreeCF, CultureInfo.CreateSpecificCulture("en-GB"));
-                                    lonWayPoint[countWayPoint] = (longiMinuteD + (longiDegreeD / 60) + (longiSecondD / 3600)) * longiMinute;
+                                    seconds = Convert.ToDouble(lonDegreeCF, CultureInfo.CreateSpecificCulture("en-GB"));
+                                    lonWayPoint[countWayPoint] = (degrees + (minutes / 60) + (seconds / 3600)) * longiMinute;
                                     double firstWaypoint = 0;
                                     if (countWayPoint > 1)
                                     {
@@ -581,9 +581,9 @@ namespace NorlaNix
             int LengthSpaceFirst = -2;
             int LengthMaxConfigFiles = -2;
             int LengthSpace = -2;
-            double longiMinuteD = 0.0;
-            double longiDegreeD = 0.0;
-            double longiSecondD = 0.0;
+            double degrees = 0.0;
+            double minutes = 0.0;
+            double seconds = 0.0;
             double latiMinuteD = 0.0;
             string charRead = "";
             int read = 0;
@@ -651,17 +651,17 @@ namespace NorlaNix
                                 /////////////////////////////////Latitude
                                 charReadlat = lonDegree.Substring(LengthLine - 2, 2);
                                 charReadlat = System.Text.RegularExpressions.Regex.Replace(charReadlat, "[^0-9]", "");
-                                longiMinuteD = Convert.ToDouble(charReadlat, CultureInfo.CreateSpecificCulture("en-GB"));
+                                degrees = Convert.ToDouble(charReadlat, CultureInfo.CreateSpecificCulture("en-GB"));
                                 charReadlat = lonDegree.Substring(LengthMinute - 2, 2);
                                 charReadlat = System.Text.RegularExpressions.Regex.Replace(charReadlat, "[^0-9]", "");
-                                longiDegreeD = Convert.ToDouble(charReadlat, CultureInfo.CreateSpecificCulture("en-GB"));
+                                minutes = Convert.ToDouble(charReadlat, CultureInfo.CreateSpecificCulture("en-GB"));
                                 charReadlat = lonDegree.Substring(LengthSpace - 2, 2);
                                 charReadlat = System.Text.RegularExpressions.Regex.Replace(charReadlat, "[^0-9]", "");
-                                longiSecondD = Convert.ToDouble(charReadlat, CultureInfo.CreateSpecificCulture("en-GB"));
+                                seconds = Convert.ToDouble(charReadlat, CultureInfo.CreateSpecificCulture("en-GB"));
                                 charReadlat = lonDegree.Substring(LengthSpace + 1, 2);
                                 charReadlat = System.Text.RegularExpressions.Regex.Replace(charReadlat, "[^0-9]", "");
                                 latiMinuteD = Convert.ToDouble(charReadlat, CultureInfo.CreateSpecificCulture("en-GB"));
-                                latitDep = (longiMinuteD + (longiDegreeD / 60) + ((longiSecondD + latiMinuteD) / 3600)) * latiDegree;
+                                latitDep = (degrees + (minutes / 60) + ((seconds + latiMinuteD) / 3600)) * latiDegree;
 
                                 memLengthLine = 0;
                                 LengthLine = -1;
@@ -678,18 +678,18 @@ namespace NorlaNix
                                 ////////////////////////////////Longitude
                                 charReadlon = lonMinute.Substring(LengthLine - 3, 3); // E44° 25.43' 00.00", +000036.00
                                 charReadlon = System.Text.RegularExpressions.Regex.Replace(charReadlon, "[^0-9]", "");
-                                longiMinuteD = Convert.ToDouble(charReadlon, CultureInfo.CreateSpecificCulture("en-GB"));
+                                degrees = Convert.ToDouble(charReadlon, CultureInfo.CreateSpecificCulture("en-GB"));
                                 charReadlon = lonMinute.Substring(LengthMinute - 2, 2);
                                 charReadlon = System.Text.RegularExpressions.Regex.Replace(charReadlon, "[^0-9]", "");
-                                longiDegreeD = Convert.ToDouble(charReadlon, CultureInfo.CreateSpecificCulture("en-GB"));
+                                minutes = Convert.ToDouble(charReadlon, CultureInfo.CreateSpecificCulture("en-GB"));
                                 charReadlon = lonMinute.Substring(LengthSpace - 2, 2);
                                 charReadlon = System.Text.RegularExpressions.Regex.Replace(charReadlon, "[^0-9]", "");
-                                longiSecondD = Convert.ToDouble(charReadlon, CultureInfo.CreateSpecificCulture("en-GB"));
+                                seconds = Convert.ToDouble(charReadlon, CultureInfo.CreateSpecificCulture("en-GB"));
                                 charReadlon = lonMinute.Substring(LengthSpace + 1, 2);
                                 charReadlon = System.Text.RegularExpressions.Regex.Replace(charReadlon, "[^0-9]", "");
                                 latiMinuteD = Convert.ToDouble(charReadlon, CultureInfo.CreateSpecificCulture("en-GB"));
 
-                                longiDep = (longiMinuteD + (longiDegreeD / 60) + ((longiSecondD + latiMinuteD) / 3600)) * longiDegree;
+                                longiDep = (degrees + (minutes / 60) + ((seconds + latiMinuteD) / 3600)) * longiDegree;
                                 // From here on, only <DestinationLLA> lines are examined for
                                 // coordinates.
                                 READ2 = true;
@@ -739,15 +739,15 @@ namespace NorlaNix
                                 /////////////////////////////////Latitude
                                 charReadlat = lonDegree.Substring(LengthLine - 2, 2);
                                 charReadlat = System.Text.RegularExpressions.Regex.Replace(charReadlat, "[^0-9]", "");
-                                longiMinuteD = Convert.ToDouble(charReadlat, CultureInfo.CreateSpecificCulture("en-GB"));
+                                degrees = Convert.ToDouble(charReadlat, CultureInfo.CreateSpecificCulture("en-GB"));
                                 charReadlat = lonDegree.Substring(LengthMinute - 2, 2);
                                 charReadlat = System.Text.RegularExpressions.Regex.Replace(charReadlat, "[^0-9]", "");
-                                longiDegreeD = Convert.ToDouble(charReadlat, CultureInfo.CreateSpecificCulture("en-GB"));
+                                minutes = Convert.ToDouble(charReadlat, CultureInfo.CreateSpecificCulture("en-GB"));
                                 // Unlike the departure, the destination reads five characters
                                 // around the first '.' as one decimal value.
                                 charReadlat = lonDegree.Substring(LengthSpace - 2, 5);
-                                longiSecondD = Convert.ToDouble(charReadlat, CultureInfo.CreateSpecificCulture("en-GB"));
-                                latitDes = (longiMinuteD + (longiDegreeD / 60) + (longiSecondD / 3600)) * latiMinute;
+                                seconds = Convert.ToDouble(charReadlat, CultureInfo.CreateSpecificCulture("en-GB"));
+                                latitDes = (degrees + (minutes / 60) + (seconds / 3600)) * latiMinute;
                                 memLengthLine = 0;
                                 LengthLine = -1;
                                 LengthMinute = -1;
@@ -763,13 +763,13 @@ namespace NorlaNix
                                 //////////////////////////////////Longitude
                                 charReadlon = lonMinute.Substring(LengthLine - 3, 3); // E44° 25.43' 00.00", +000036.00
                                 charReadlon = System.Text.RegularExpressions.Regex.Replace(charReadlon, "[^0-9]", "");
-                                longiMinuteD = Convert.ToDouble(charReadlon, CultureInfo.CreateSpecificCulture("en-GB"));
+                                degrees = Convert.ToDouble(charReadlon, CultureInfo.CreateSpecificCulture("en-GB"));
                                 charReadlon = lonMinute.Substring(LengthMinute - 2, 2);
                                 charReadlon = System.Text.RegularExpressions.Regex.Replace(charReadlon, "[^0-9]", "");
-                                longiDegreeD = Convert.ToDouble(charReadlon, CultureInfo.CreateSpecificCulture("en-GB"));
+                                minutes = Convert.ToDouble(charReadlon, CultureInfo.CreateSpecificCulture("en-GB"));
                                 charReadlon = lonMinute.Substring(LengthSpace - 2, 5);
-                                longiSecondD = Convert.ToDouble(charReadlon, CultureInfo.CreateSpecificCulture("en-GB"));
-                                longiDes = (longiMinuteD + (longiDegreeD / 60) + (longiSecondD / 3600)) * longiMinute;
+                                seconds = Convert.ToDouble(charReadlon, CultureInfo.CreateSpecificCulture("en-GB"));
+                                longiDes = (degrees + (minutes / 60) + (seconds / 3600)) * longiMinute;
 
                                 // dist and distDest are set only when a destination line is parsed
                                 // after a departure line. If no such line is found, they keep
