@@ -152,9 +152,10 @@ namespace NorlaNix {
                                     }
                                 }
 
-                                // The degree, minute and second fields are taken as fixed-width
-                                // slices just before the "*", "." and "'" marks. Each slice is
-                                // stripped to digits before conversion.
+                                // The degree, minute and hundredths-of-a-minute fields are taken as
+                                // fixed-width slices just before the "*", "." and "'" marks. Each
+                                // slice is stripped to digits before conversion; a hundredth of a
+                                // minute is 0.6 seconds.
                                 latafstand = lat.Substring(sterren - 2, 2);
                                 latafstand = Regex.Replace(latafstand, "[^0-9]", "");
                                 latcalc = Convert.ToDouble(latafstand);
@@ -165,10 +166,10 @@ namespace NorlaNix {
 
                                 latafstand = lat.Substring(seconden - 2, 2);
                                 latafstand = Regex.Replace(latafstand, "[^0-9]", "");
-                                latcalcsec = Convert.ToDouble(latafstand);
+                                latcalcsec = Convert.ToDouble(latafstand) * 0.6;
 
                                 // Degrees, minutes and seconds are combined as d + m/60 + s/3600.
-                                // Example: 52° 18' 36" gives 52.31. The total term is always 0.
+                                // Example: N52* 18.60' gives 52.31. The total term is always 0.
                                 latitDep = (latcalc + (latcalcmin / 60) + ((latcalcsec + total) / 3600)) * sggLat;
 
                                 teller = 0;
@@ -206,7 +207,7 @@ namespace NorlaNix {
 
                                 lonafstand = lon.Substring(seconden - 2, 2);
                                 lonafstand = Regex.Replace(lonafstand, "[^0-9]", "");
-                                loncalcsec = Convert.ToDouble(lonafstand);
+                                loncalcsec = Convert.ToDouble(lonafstand) * 0.6;
 
                                 longiDep = (loncalc + (loncalcmin / 60) + ((loncalcsec + total) / 3600)) * sggLon;
                                 flag = true;
@@ -273,7 +274,7 @@ namespace NorlaNix {
 
                                 latafstand = lat.Substring(seconden - 2, 2);
                                 latafstand = Regex.Replace(latafstand, "[^0-9]", "");
-                                latcalcsec = Convert.ToDouble(latafstand);
+                                latcalcsec = Convert.ToDouble(latafstand) * 0.6;
 
                                 latitDes = (latcalc + (latcalcmin / 60) + ((latcalcsec + total) / 3600)) * sggLat2;
 
@@ -310,7 +311,7 @@ namespace NorlaNix {
 
                                 lonafstand = lon.Substring(seconden - 2, 2);
                                 lonafstand = Regex.Replace(lonafstand, "[^0-9]", "");
-                                loncalcsec = Convert.ToDouble(lonafstand);
+                                loncalcsec = Convert.ToDouble(lonafstand) * 0.6;
 
                                 longiDes = (loncalc + (loncalcmin / 60) + ((loncalcsec + total) / 3600)) * sggLon2;
 

@@ -493,8 +493,13 @@ namespace NorlaNix.Tests
             Assert.Contains("<name>LGIR</name>", File.ReadAllText("GE\\flightplan.kml"));
 
             // The text layout: degrees and decimal minutes, with or without seconds.
-            File.WriteAllText(plan, "[flightplan]\nwaypoint.0=, LGAV, , LGAV, A, N37* 56.17', E23* 56.68', +000308.00,\n" +
+            File.WriteAllText(plan, "[flightplan]\ndeparture_id=LGAV, N37* 56.17', E23* 56.68', +000308.00\n" +
+                "destination_id=LGIR, N35* 20.38', E25* 10.82', +000115.00\n" +
+                "waypoint.0=, LGAV, , LGAV, A, N37* 56.17', E23* 56.68', +000308.00,\n" +
                 "waypoint.1=, LGIR, , LGIR, A, N35* 20.38' 00.00\", E25* 10.82' 00.00\", +000115.00,\n");
+            mf.FindLonLat_FS9(plan);
+            Assert.Equal(37.936, mf.latitDep, 3);
+            Assert.Equal(25.180, mf.longiDes, 3);
             mf.FindWayPoint(plan);
             Assert.Equal(37.936, MainForm.latWayPoint[1], 3);
             Assert.Equal(23.945, MainForm.lonWayPoint[1], 3);
