@@ -821,8 +821,11 @@ namespace NorlaNix
                                     }
                                 }
                                 // The finished canvas replaces the displayed image only after
-                                // every layer has been drawn.
+                                // every layer has been drawn, and the canvas it replaces is
+                                // disposed unless it is the kept background.
+                                var oldPath = pbHorizontalPath.Image;
                                 pbHorizontalPath.Image = imagePath;
+                                if (oldPath != null && oldPath != imagePath && oldPath != horizontalpathReset) oldPath.Dispose();
                             }
                             #endregion
                         }
