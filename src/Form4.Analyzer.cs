@@ -2961,7 +2961,7 @@ namespace NorlaNix
 								spoilerarmed = "No";
 								WayPoint("SpoilersDisArmed");
 							}
-							else if (!(MainForm.pmdg737 || MainForm.pmdg747 || MainForm.pmdg777 || MainForm.pmdg20737) && (MainForm.Spoilers.Value < 4700 || MainForm.Spoilers.Value > 4900 || (MainForm.pmdg20737 && MainForm.SpoilerArmedPmdg20737.Value == 0)))
+							else if (!(MainForm.pmdg737 || MainForm.pmdg747 || MainForm.pmdg777 || MainForm.pmdg20737) && (MainForm.Spoilers.Value < 4700 || MainForm.Spoilers.Value > 4900))
 							{
 								spoilerarmed = "No";
 								WayPoint("SpoilersDisArmed");
