@@ -76,9 +76,9 @@ namespace NorlaNix
                     string name = "";
                     using (var sr = new StreamReader(g5))
                     {
+                        j = 1;
                         while (!sr.EndOfStream & !found)
                         {
-                            if (j == 0) j = 1;
                             // Rows are read only while they come in an unbroken run. The first
                             // line without the code is consumed and ends the run.
                             while ((line = sr.ReadLine()) != null && Array.IndexOf(line.Split(','), icao) >= 0)
