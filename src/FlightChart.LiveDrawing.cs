@@ -70,9 +70,9 @@ namespace NorlaNix
                     flap = flappoint + (Form4.FLAP[A]);
                     spoil = Convert.ToInt32(spoilpoint - (Form4.SPOIL[A] / 2.5));
                     aoa = Convert.ToInt32(aoapoint - (Form4.AOA[A] / 2.5));
-                    // This seed scales G-force differently from the per-frame formula in the loop,
-                    // so the first segment can start at a different height.
-                    gforce = Convert.ToInt32(gforcepoint - (Math.Round(Form4.GFORCE[A] * 1.6666) / 10)) + 14;
+                    // This seed scales G-force with the same formula as the per-frame loop, so the
+                    // first segment starts at the same height.
+                    gforce = Convert.ToInt32(gforcepoint - (Math.Round(Form4.GFORCE[A]) / 5)) + 20;
                     bank = Convert.ToInt32(bankpoint - Form4.BANK[A]);
                     rud = Convert.ToInt32(rudpoint - (Form4.RUD[A] / 2.5));
                     wind = Convert.ToInt32(windpoint - Form4.WIND[A]);
@@ -789,7 +789,12 @@ namespace NorlaNix
                             altPen.Color = Color.Green;
                         }
                         g1.DrawLine(altPen, alt1, alt2);
+                        Image oldArrow = PBarrow.Image;
                         PBarrow.Image = RotateImage(imgArrow, winddir);
+                        if (oldArrow != null && oldArrow != imgArrow && oldArrow != PBarrow.Image)
+                        {
+                            oldArrow.Dispose();
+                        }
                         // The wind arrow angle is made relative to the course plus 90 degrees,
                         // then wrapped into the range 1 to 360. Example: 300 + 100 + 90 = 490
                         // becomes 130.
@@ -803,8 +808,18 @@ namespace NorlaNix
                             winddir = winddir - 360;
                         }
 
+                        Image oldArrowCrs = PBarrowCrs.Image;
                         PBarrowCrs.Image = RotateImage(imgArrowCrs, winddir);
+                        if (oldArrowCrs != null && oldArrowCrs != imgArrowCrs && oldArrowCrs != PBarrowCrs.Image)
+                        {
+                            oldArrowCrs.Dispose();
+                        }
+                        Image oldArrowHdg = PBarrowHdg.Image;
                         PBarrowHdg.Image = RotateImage(imgArrowHdg, heading);
+                        if (oldArrowHdg != null && oldArrowHdg != imgArrowHdg && oldArrowHdg != PBarrowHdg.Image)
+                        {
+                            oldArrowHdg.Dispose();
+                        }
                         // The distance-axis unit is written once, at frame 5.
                         if (counter == 5)
                         {
@@ -1596,6 +1611,11 @@ namespace NorlaNix
                         try
                         {
                             y = 0; width = 1320; height = 825;
+                            src.Dispose();
+                            if (imagechartlife != null)
+                            {
+                                imagechartlife.Dispose();
+                            }
                             src = new Bitmap(dest1);
                             imagechartlife = src.Clone(new Rectangle(x, y, width, height), src.PixelFormat);
                             imagechartlife.Save(@"temp\imgFChartClimb.png", ImageFormat.Png);
@@ -1617,6 +1637,7 @@ namespace NorlaNix
 
                     src.Dispose();
                     dest1.Dispose();
+                    dest2.Dispose();
                     imagechartlife.Dispose();
                     GC.Collect();
                     // Signals other code that the chart files are written.
