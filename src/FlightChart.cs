@@ -432,7 +432,7 @@ namespace NorlaNix
         using (ImageAttributes imageAttr = new ImageAttributes())
         {
           imageAttr.SetWrapMode(WrapMode.TileFlipXY);
-          graphics.DrawImage(image, r, 0, 0, image.Width, image.Height, GraphicsUnit.Pixel);
+          graphics.DrawImage(image, r, 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, imageAttr);
         }
       }
       return bitmap;
@@ -628,8 +628,9 @@ namespace NorlaNix
       {
         // The box is given a temporary TopMost owner so the message appears above the simulator
         // and other windows.
-        System.Windows.Forms.MessageBox.Show((IWin32Window) new System.Windows.Forms.Form() { TopMost= true }, 
-          "You can't close this Window.\n\nIt's essential for generating the Flight Chart.", "NorlaNix", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        using (System.Windows.Forms.Form owner = new System.Windows.Forms.Form() { TopMost= true })
+          System.Windows.Forms.MessageBox.Show((IWin32Window) owner, 
+            "You can't close this Window.\n\nIt's essential for generating the Flight Chart.", "NorlaNix", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         e.Cancel = true;
         this.timerFormOpen.Start();
       }
