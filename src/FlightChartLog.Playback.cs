@@ -608,6 +608,7 @@ namespace NorlaNix
                             }
                             index = index + 1;
                         }
+                        img.Dispose();
                         img = new Bitmap(load2.Width, 825);
                         using (Graphics g = Graphics.FromImage(img))
                         {
@@ -622,6 +623,7 @@ namespace NorlaNix
             else
             {
                 // Removing the line redraws the plain stored charts.
+                img1.Dispose();
                 using (Graphics g = Graphics.FromImage(img))
                 {
                     g.DrawImage(load1, new Point(0, 0));
