@@ -466,8 +466,11 @@ namespace NorlaNix
             this.toolTip10.OwnerDraw = true;
             this.toolTip10.Popup += delegate (object sender2, PopupEventArgs ee)
             {
-                Size size = System.Windows.Forms.TextRenderer.MeasureText(this.toolTip10.GetToolTip(ee.AssociatedControl), new Font("Consolas", 9f, FontStyle.Bold));
-                ee.ToolTipSize = new Size(size.Width + 6, size.Height + 4);
+                using (Font measureFont = new Font("Consolas", 9f, FontStyle.Bold))
+                {
+                    Size size = System.Windows.Forms.TextRenderer.MeasureText(this.toolTip10.GetToolTip(ee.AssociatedControl), measureFont);
+                    ee.ToolTipSize = new Size(size.Width + 6, size.Height + 4);
+                }
             };
             this.toolTip10.Draw += delegate (object sender2, DrawToolTipEventArgs ee)
             {
@@ -584,15 +587,21 @@ namespace NorlaNix
             else if (File.Exists(text3))
             {
                 PictureBox pictureBox = new PictureBox();
-                Bitmap bitmap = new Bitmap(text3);
-                bitmap = new Bitmap(bitmap, new Size(100, 50));
+                Bitmap bitmap;
+                using (Bitmap sourceBitmap = new Bitmap(text3))
+                {
+                    bitmap = new Bitmap(sourceBitmap, new Size(100, 50));
+                }
                 pbAircraft.Image = (Image)bitmap;
             }
             else if (File.Exists(text4))
             {
                 PictureBox pictureBox2 = new PictureBox();
-                Bitmap bitmap2 = new Bitmap(text4);
-                bitmap2 = new Bitmap(bitmap2, new Size(100, 50));
+                Bitmap bitmap2;
+                using (Bitmap sourceBitmap2 = new Bitmap(text4))
+                {
+                    bitmap2 = new Bitmap(sourceBitmap2, new Size(100, 50));
+                }
                 pbAircraft.Image = (Image)bitmap2;
             }
             else
