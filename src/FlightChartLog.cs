@@ -137,6 +137,8 @@ namespace NorlaNix
                     flagW.DrawImage(imgCrs, new System.Drawing.Point(0, 0));
                     Pen border2 = new Pen(Color.LightGray, 4);
                     flagW.DrawEllipse(border2, 1, 1, 146, 146);
+                    flagW.Dispose();
+                    border2.Dispose();
                     // These quality settings go on a second Graphics object that is disposed right
                     // away with nothing drawn through it. They do not affect the images already
                     // drawn through flagW.
@@ -161,6 +163,8 @@ namespace NorlaNix
                     flag2.DrawImage(imgl2, new System.Drawing.Point(0, 0));
                     border2 = new Pen(Color.LightGray, 4);
                     flag2.DrawEllipse(border2, 1, 1, 147, 146);
+                    flag2.Dispose();
+                    border2.Dispose();
                     using (Graphics quality2 = Graphics.FromImage(bitmap1))
                     {
                         quality2.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceCopy;
@@ -217,11 +221,12 @@ namespace NorlaNix
                     FontFamily fontFamily = new FontFamily("Calibri");
                     Font font1 = new Font(fontFamily, 12, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel);
                     lblFrame.Text = trackBar1.Value.ToString();
+                    font1.Dispose();
+                    fontFamily.Dispose();
 
-                    // The overlay gets the bitmap built on the previous call, because imgLine is
-                    // only replaced by a new bitmap a few lines below. The readout therefore lags
-                    // one move behind, except at slider value 1, which is reassigned at the end of
-                    // the method.
+                    // The overlay gets a new bitmap here, which is drawn into below before the
+                    // control repaints, so the readout matches the current position.
+                    imgLine = new Bitmap(400, 825, PixelFormat.Format32bppPArgb);
                     PBline.Image = imgLine;
                     // The 32100 to 32900 range matches where PBline2 is shown further down, which
                     // is the seam between the two chart images.
@@ -231,8 +236,6 @@ namespace NorlaNix
                     }
 
 
-
-                    imgLine = new Bitmap(400, 825, PixelFormat.Format32bppPArgb);
 
                     using (font1 = new Font("Calibri", 11))
                     using (Graphics graph2img = Graphics.FromImage(imgLine))
@@ -258,8 +261,8 @@ namespace NorlaNix
                             if (cbAltMeter.Checked)
                             {
                                 // Feet to metres: divides by 3.2808399, so 1000 ft gives 305. altg
-                                // is overwritten here and converted again by the cbAltMeter block
-                                // further down.
+                                // is overwritten here, so the cbAltMeter block further down leaves
+                                // it as it is.
                                 double ind = System.Convert.ToDouble(altg);
                                 ind = Math.Round(ind / 3.2808399);
                                 altg = System.Convert.ToString(ind);
@@ -378,7 +381,7 @@ namespace NorlaNix
                             // Burned fuel is the fuel in row 0 minus the fuel now, in the units
                             // the file records. The Lbs and Kg conversions below treat those units
                             // as pounds.
-                            int startFuel = System.Convert.ToInt32(data[0, 35]);
+                            double startFuel = System.Convert.ToDouble(data[0, 35]);
                             double abf = System.Convert.ToDouble(data[tbv, 35]);
                             burned = startFuel - abf;
                             abf = System.Convert.ToDouble(data[0, 35]) / 100;
@@ -609,9 +612,12 @@ namespace NorlaNix
                             ind = Math.Round(ind / 3.2808399);
                             alti = System.Convert.ToString(ind);
 
-                            ind = System.Convert.ToDouble(altg);
-                            ind = Math.Round(ind / 3.2808399);
-                            altg = System.Convert.ToString(ind);
+                            if (btnAgl.Text != "Remove AGL line")
+                            {
+                                ind = System.Convert.ToDouble(altg);
+                                ind = Math.Round(ind / 3.2808399);
+                                altg = System.Convert.ToString(ind);
+                            }
 
                             ind = System.Convert.ToDouble(elev);
                             ind = Math.Round(ind / 3.2808399);
@@ -800,7 +806,7 @@ namespace NorlaNix
                             // Where row 0 holds a 12-character time, each visited row is cut to
                             // its first 8 characters. This changes the data array itself, so it
                             // holds for the Z-Time text and for later calls too.
-                            if (data[0, 0].Length == 12 & tbv > 0)
+                            if (data[0, 0].Length == 12 & tbv > 0 && data[tbv, 0].Length > 8)
                             {
                                 data[tbv, 0] = data[tbv, 0].Remove(8);
                             }
