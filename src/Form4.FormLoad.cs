@@ -301,8 +301,11 @@ namespace NorlaNix
             // draw text on tooltip control
             tooltipParameter.Popup += (sender2, ee) =>
             {
-                Size size = TextRenderer.MeasureText(tooltipParameter.GetToolTip(ee.AssociatedControl), new Font("Consolas", 9, FontStyle.Bold));
-                ee.ToolTipSize = new Size(size.Width + 6, size.Height + 4);
+                using (Font fontMeasure = new Font("Consolas", 9, FontStyle.Bold))
+                {
+                    Size size = TextRenderer.MeasureText(tooltipParameter.GetToolTip(ee.AssociatedControl), fontMeasure);
+                    ee.ToolTipSize = new Size(size.Width + 6, size.Height + 4);
+                }
             };
             tooltipParameter.Draw += (sender2, ee) =>
             {
@@ -601,10 +604,8 @@ namespace NorlaNix
                         string productionState = "";
                         try
                         {
-                            ManagementObjectSearcher wmiProduct = new ManagementObjectSearcher(@"root\SecurityCenter2", "SELECT * FROM AntiVirusProduct");
-
-                            ManagementObjectCollection instances = wmiProduct.Get();
-
+                            using (ManagementObjectSearcher wmiProduct = new ManagementObjectSearcher(@"root\SecurityCenter2", "SELECT * FROM AntiVirusProduct"))
+                            using (ManagementObjectCollection instances = wmiProduct.Get())
                             foreach (ManagementObject instance in instances)
                             {
                                 displayName = Convert.ToString(instance["displayName"]);
@@ -630,21 +631,26 @@ namespace NorlaNix
                             emailBody += "FSUIPC: " + MainForm.fsuipc + "\n";
                             emailBody += "WideFS: " + MainForm.widefs + "\n";
 
-                            SmtpClient smtp = new SmtpClient();
-                            smtp.Host = "smtp.mijnhostingpartner.nl";
-                            smtp.Port = 25; // default
-                            smtp.EnableSsl = true;
-                            smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
-                            smtp.Credentials = new NetworkCredential(fromEmailAddress, "SMTP_PASSWORD_PLACEHOLDER");
-                            smtp.Timeout = 20000;
-                            smtp.Send(fromEmailAddress, toEmailaddress, emailSubject, emailBody);
+                            using (SmtpClient smtp = new SmtpClient())
+                            {
+                                smtp.Host = "smtp.mijnhostingpartner.nl";
+                                smtp.Port = 25; // default
+                                smtp.EnableSsl = true;
+                                smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
+                                smtp.Credentials = new NetworkCredential(fromEmailAddress, "SMTP_PASSWORD_PLACEHOLDER");
+                                smtp.Timeout = 20000;
+                                smtp.Send(fromEmailAddress, toEmailaddress, emailSubject, emailBody);
+                            }
                         }
                         catch (Exception Ex)
                         {
 
                         }
                         LogMessage(" Virus scanner is blocking ");
-                        System.Windows.Forms.MessageBox.Show(new System.Windows.Forms.Form() { TopMost = true }, "Your Virusscanner is probably blocking NorlaNix\n\nTurn the virusscanner off or make sure the virusscanner\nconsiders the NorlaNix program as trusted!\n\nNorlaNix is not Activated!", "NorlaNix", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        using (System.Windows.Forms.Form ownerForm = new System.Windows.Forms.Form() { TopMost = true })
+                        {
+                            System.Windows.Forms.MessageBox.Show(ownerForm, "Your Virusscanner is probably blocking NorlaNix\n\nTurn the virusscanner off or make sure the virusscanner\nconsiders the NorlaNix program as trusted!\n\nNorlaNix is not Activated!", "NorlaNix", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        }
 
                     }
                 }

@@ -36,9 +36,11 @@ namespace System.Management
     }
 
     /// <summary>Always empty.</summary>
-    public class ManagementObjectCollection : IEnumerable<ManagementObject>
+    public class ManagementObjectCollection : IEnumerable<ManagementObject>, IDisposable
     {
         internal ManagementObjectCollection() { }
+
+        public void Dispose() { }
 
         public IEnumerator<ManagementObject> GetEnumerator() => new List<ManagementObject>().GetEnumerator();
 
