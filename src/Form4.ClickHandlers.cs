@@ -104,8 +104,8 @@ namespace NorlaNix
         {
             double deltaX = x2 - x1;
             double deltaY = y2 - y1;
-            double angleInDegrees = Math.Atan(deltaY / deltaX) / Math.PI * 180;
-            if (deltaX < 0 || deltaY < 0)
+            double angleInDegrees = deltaX == 0 && deltaY == 0 ? 0 : Math.Atan(deltaY / deltaX) / Math.PI * 180;
+            if (deltaX < 0 || (deltaY < 0 && deltaX > 0))
             {
                 angleInDegrees += 180;
             }
