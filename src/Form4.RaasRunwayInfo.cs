@@ -51,6 +51,7 @@ namespace NorlaNix
             }
             catch
             {
+                rwd = "";
             }
         }
 
@@ -97,9 +98,9 @@ namespace NorlaNix
                     while (!reader.EndOfStream)
                     {
                         atlast = reader.ReadLine();
-                        // Any line that contains the code text starts the search, not only the
-                        // airport's own identifier tag.
-                        if (atlast.Contains(modelicao) & found == false)
+                        // Only an airport identifier tag line that contains the code text starts
+                        // the search.
+                        if (modelicao != "" & atlast.Contains("<ICAO") & atlast.Contains(modelicao) & found == false)
                         {
                             LogMessage(" Aircraft at: " + modelicao);
                             found = true;
