@@ -164,18 +164,18 @@ namespace NorlaNix
                         // request fails when the stream is closed.
                         request.ContentLength = data.Length;
 
-                        Stream stream = request.GetRequestStream();
-                        stream.Write(data, 0, data.Length);
-                        stream.Close();
+                        using (Stream stream = request.GetRequestStream())
+                        {
+                            stream.Write(data, 0, data.Length);
+                        }
 
-                        // The response itself is never closed; only the reader around its stream
-                        // is.
-                        WebResponse response = request.GetResponse();
-                        stream = response.GetResponseStream();
-
-                        StreamReader sr = new StreamReader(stream);
-                        result = sr.ReadToEnd();
-                        sr.Close();
+                        // The response and the reader around its stream are both closed, even
+                        // when reading throws.
+                        using (WebResponse response = request.GetResponse())
+                        using (StreamReader sr = new StreamReader(response.GetResponseStream()))
+                        {
+                            result = sr.ReadToEnd();
+                        }
                     }
                     catch (Exception)
                     {
