@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Media;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace NorlaNix
@@ -75,11 +76,16 @@ public void Raas()
 						string gateLetter1 = "";
 						string gateLetter2 = "";
 						string soundFolder = "sound//";
+						string gateName = GateName[1];
+						string gateNumber = GateNumber[1];
+						// The clips play on a worker thread so the form and the polling loop keep running.
+						Task.Run(() =>
+						{
 						SoundPlayer soundPlayer = new SoundPlayer(soundFolder);
 						// Names of one or two characters are spoken letter by letter after the
 						// intro. Each Substring sits in its own empty catch, so a shorter name or
 						// a missing wav file only skips that one clip.
-						if (GateName[1].Length < 3)
+						if (gateName.Length < 3)
 						{
 							try
 							{
@@ -91,7 +97,7 @@ public void Raas()
 							}
 							try
 							{
-								gateLetter1 = GateName[1].Substring(0, 1);
+								gateLetter1 = gateName.Substring(0, 1);
 								soundPlayer.SoundLocation = soundFolder + gateLetter1 + ".wav";
 								soundPlayer.PlaySync();
 							}
@@ -100,7 +106,7 @@ public void Raas()
 							}
 							try
 							{
-								gateLetter2 = GateName[1].Substring(1, 1);
+								gateLetter2 = gateName.Substring(1, 1);
 								soundPlayer.SoundLocation = soundFolder + gateLetter2 + ".wav";
 								soundPlayer.PlaySync();
 							}
@@ -108,7 +114,7 @@ public void Raas()
 							{
 							}
 						}
-						if (GateName[1].Length > 2)
+						if (gateName.Length > 2)
 						{
 							try
 							{
@@ -123,7 +129,7 @@ public void Raas()
 						// Substring past the end throws, and that clip is skipped.
 						try
 						{
-							gateDigit1 = GateNumber[1].Substring(0, 1);
+							gateDigit1 = gateNumber.Substring(0, 1);
 							soundPlayer.SoundLocation = soundFolder + gateDigit1 + ".wav";
 							soundPlayer.PlaySync();
 						}
@@ -132,7 +138,7 @@ public void Raas()
 						}
 						try
 						{
-							gateDigit2 = GateNumber[1].Substring(1, 1);
+							gateDigit2 = gateNumber.Substring(1, 1);
 							soundPlayer.SoundLocation = soundFolder + gateDigit2 + ".wav";
 							soundPlayer.PlaySync();
 						}
@@ -141,13 +147,14 @@ public void Raas()
 						}
 						try
 						{
-							gateDigit3 = GateNumber[1].Substring(2, 1);
+							gateDigit3 = gateNumber.Substring(2, 1);
 							soundPlayer.SoundLocation = soundFolder + gateDigit3 + ".wav";
 							soundPlayer.PlaySync();
 						}
 						catch
 						{
 						}
+						});
 					}
                 }
                 catch
