@@ -309,9 +309,17 @@ namespace NorlaNix
 
                 ilshdg = myString[yy, 4];
                 rwHdg = Convert.ToDouble(ilshdg, System.Globalization.CultureInfo.CreateSpecificCulture("en-GB"));
-                // This is a plain difference with no wrap, so 355 against 5 gives 350 and falls
-                // outside the window.
+                // The difference is wrapped into -180 to 180, so 355 against 5 gives -10 and falls
+                // inside the window.
                 deviationcrs = rwHdg - courseplane;
+                if (deviationcrs > 180)
+                {
+                    deviationcrs -= 360;
+                }
+                if (deviationcrs < -180)
+                {
+                    deviationcrs += 360;
+                }
                 if (deviationcrs <= search & deviationcrs >= search1)
                 {
                     idx = 1;
@@ -372,10 +380,10 @@ namespace NorlaNix
                         }
                         else { };
 
-                        // This needs an exact double match between the file frequency and the
-                        // decoded NAV1 value. It also needs navlat1set, so without a tuned
+                        // This compares the file frequency and the decoded NAV1 value rounded to
+                        // two decimals. It also needs navlat1set, so without a tuned
                         // localiser this branch never picks the runway.
-                        if (ilsfreq == ilsfreqPlane & navlat1set == true)
+                        if (Math.Round(ilsfreq, 2) == Math.Round(ilsfreqPlane, 2) & navlat1set == true)
                         {
                             runWayWidth = Convert.ToInt16(RwWidth[yy]);
                             rwW = Convert.ToString(runWayWidth);
