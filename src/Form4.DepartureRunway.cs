@@ -687,6 +687,11 @@ namespace NorlaNix
                                     // found, endLat and endLon keep their earlier values.
                                     break;
                                 }
+
+                                if (value3.Contains("</ICAO>"))
+                                {
+                                    break;
+                                }
                             }
                         }
                     }
