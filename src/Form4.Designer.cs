@@ -101,6 +101,11 @@ namespace NorlaNix
                 System.IO.File.AppendAllText(fileName, MainForm.log + System.Environment.NewLine);
                 System.IO.File.AppendAllText(fileName, MainForm.sim + System.Environment.NewLine);
             }
+
+            picturebox.Image.Dispose();
+            label1.Font.Dispose();
+            form.Icon.Dispose();
+            form.Dispose();
         }
 
         protected override System.Windows.Forms.CreateParams CreateParams
