@@ -407,6 +407,11 @@ namespace NorlaNix
             dataGridView1.Refresh();
             var date = DateTime.Now.ToString("HH:mm:ss");
             System.IO.File.AppendAllText(@"temp\Log.txt", (date + " BGW completed " + Environment.NewLine));
+            if (e.Error != null)
+            {
+                System.IO.File.AppendAllText(@"temp\Log.txt", (date + " BGW Logbook error: " + e.Error.Message + Environment.NewLine));
+                MessageBox.Show("Loading the logbook failed: " + e.Error.Message);
+            }
         }
 
         protected override void Dispose(bool disposing)
