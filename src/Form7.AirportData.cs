@@ -869,7 +869,12 @@ namespace NorlaNix
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                // write errors to temp/log.txt
+                File.AppendAllText("temp\\Log.txt", ex.ToString() + Environment.NewLine);
+                count = 0;
+            }
             txtIcao.Focus();
             // The first four characters are selected so that typing replaces the code straight
             // away.
