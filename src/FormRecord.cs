@@ -243,7 +243,10 @@ namespace NorlaNix
             if (!permissionToClose)
             {
                 // A throwaway TopMost owner keeps the message box above the simulator window.
-                MessageBox.Show(new Form { TopMost = true }, "You can't close this Window.\n\nIt's essential for Landing Analysis.", "NorlaNix", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                using (Form owner = new Form { TopMost = true })
+                {
+                    MessageBox.Show(owner, "You can't close this Window.\n\nIt's essential for Landing Analysis.", "NorlaNix", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
                 e.Cancel = true;
             }
             else
