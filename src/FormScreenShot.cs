@@ -97,7 +97,8 @@ public class FormScreenShot : Form
 		{
 			new PictureBox();
 			Bitmap bitmap = new Bitmap(text2);
-			bitmap = (Bitmap)(pbAircraft.Image = new Bitmap(bitmap, new Size(100, 50)));
+			pbAircraft.Image = new Bitmap(bitmap, new Size(100, 50));
+			bitmap.Dispose();
 		}
 		else if (File.Exists(path2))
 		{
@@ -118,7 +119,8 @@ public class FormScreenShot : Form
 			num4 /= 1360.0;
 			num2 = Convert.ToInt32((double)num5 / num4);
 			ScaleImage(bitmap3, 1360, num2);
-			bitmap3 = (Bitmap)(pB1.Image = new Bitmap(bitmap3, new Size(1360, num2)));
+			pB1.Image = new Bitmap(bitmap3, new Size(1360, num2));
+			bitmap3.Dispose();
 			pB1.Width = 1360;
 			pB1.Height = num2;
 			Size = new Size(1430, num2 + 150);
@@ -134,7 +136,8 @@ public class FormScreenShot : Form
             num4 /= 1360.0;
             num2 = Convert.ToInt32((double)num5 / num4);
             ScaleImage(bitmap3, 1360, num2);
-            bitmap3 = (Bitmap)(pB1.Image = new Bitmap(bitmap3, new Size(1360, num2)));
+            pB1.Image = new Bitmap(bitmap3, new Size(1360, num2));
+            bitmap3.Dispose();
             pB1.Width = 1360;
             pB1.Height = num2;
             Size = new Size(1430, num2 + 150);
@@ -160,7 +163,8 @@ public class FormScreenShot : Form
 			num6 /= 1360.0;
 			num2 = Convert.ToInt32((double)num7 / num6);
 			ScaleImage(bitmap4, 1360, num2);
-			bitmap4 = (Bitmap)(pB2.Image = new Bitmap(bitmap4, new Size(1360, num2)));
+			pB2.Image = new Bitmap(bitmap4, new Size(1360, num2));
+			bitmap4.Dispose();
 			pB2.Width = 1360;
 			pB2.Height = num2;
 			// The second row starts below the first and uses this shot's height for both rows;
