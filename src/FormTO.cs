@@ -258,17 +258,23 @@ namespace NorlaNix
 			text8 = text6 + "_A.jpg";
 			if (File.Exists(text7))
 			{
-				Bitmap bitmap = new Bitmap(text7);
+				Bitmap bitmap;
 				// Scaled to the 100x50 picture box; the aspect ratio is not kept.
-				bitmap = new Bitmap(bitmap, new Size(100, 50));
+				using (Bitmap source = new Bitmap(text7))
+				{
+					bitmap = new Bitmap(source, new Size(100, 50));
+				}
 				pbAircraft.Image = bitmap;
 			}
 			else
 			{
 				if (File.Exists(text8))
 				{
-					Bitmap bitmap2 = new Bitmap(text8);
-					bitmap2 = new Bitmap(bitmap2, new Size(100, 50));
+					Bitmap bitmap2;
+					using (Bitmap source2 = new Bitmap(text8))
+					{
+						bitmap2 = new Bitmap(source2, new Size(100, 50));
+					}
 					pbAircraft.Image = bitmap2;
 				}
 				else
@@ -353,22 +359,22 @@ namespace NorlaNix
 			num = Convert.ToDouble(text);
 			// Form6.distance is taken as nautical miles, e.g. 100 Nm gives 185.2 Km.
 			num2 = num * 1.852;
-			// These lookups sit outside the try below, so an ICAO code missing from countIcao
-			// throws out of the tick before the timer is stopped.
-			int num3 = Array.BinarySearch<string>(MainForm.countIcao, Form6.icaoLogDep);
-			double lat = MainForm.countLat[num3];
-			double lon = MainForm.countLon[num3];
-			num3 = Array.BinarySearch<string>(MainForm.countIcao, Form6.icaoLogDes);
-			double lat2 = MainForm.countLat[num3];
-			double lon2 = MainForm.countLon[num3];
-			double num4 = 0.0;
-			double num5 = 0.0;
-			num4 = Distance(lat, lon, lat2, lon2);
-			num4 = Math.Round(num4);
-			// Km is derived from the already rounded Nm, e.g. 100 Nm gives 185 Km.
-			num5 = Math.Round(num4 * 1.852);
+			// These lookups sit inside the try below, so an ICAO code missing from countIcao
+			// is logged as an error and the timer is still stopped.
 			try
 			{
+				int num3 = Array.BinarySearch<string>(MainForm.countIcao, Form6.icaoLogDep);
+				double lat = MainForm.countLat[num3];
+				double lon = MainForm.countLon[num3];
+				num3 = Array.BinarySearch<string>(MainForm.countIcao, Form6.icaoLogDes);
+				double lat2 = MainForm.countLat[num3];
+				double lon2 = MainForm.countLon[num3];
+				double num4 = 0.0;
+				double num5 = 0.0;
+				num4 = Distance(lat, lon, lat2, lon2);
+				num4 = Math.Round(num4);
+				// Km is derived from the already rounded Nm, e.g. 100 Nm gives 185 Km.
+				num5 = Math.Round(num4 * 1.852);
 				findAirportData(Form6.icaoLogDep);
 				lblNamedep.Text = Name;
 				lblCitydep.Text = city;
