@@ -118,8 +118,8 @@ namespace NorlaNix
             // Liters Center
             lblLiterC.Text = SetPoint(Convert.ToString(Math.Round(dc * 3.785411)));
             // Liters Right
-            lblLiterR.Text = SetPoint(Convert.ToString(Math.Round(dr * 3.785441)));
-            lblTotaalLiter.Text = SetPoint(Convert.ToString(Math.Round(alliters * 3.785441)));
+            lblLiterR.Text = SetPoint(Convert.ToString(Math.Round(dr * 3.785411)));
+            lblTotaalLiter.Text = SetPoint(Convert.ToString(Math.Round(alliters * 3.785411)));
 
             //Total fuel percent 
             l = Math.Round(l, 0);
@@ -597,7 +597,8 @@ namespace NorlaNix
                 LogMessage(" New items added ");
                 // The message box is owned by a topmost form so it is not hidden behind the
                 // simulator window.
-                MessageBox.Show(new Form { TopMost = true }, "New items added. Check your Aircraft Profiles.\n\n" +
+                using (var ownerForm = new Form { TopMost = true })
+                MessageBox.Show(ownerForm, "New items added. Check your Aircraft Profiles.\n\n" +
                     "And save the Profle", "NorlaNix",
                                  MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }    
