@@ -10,7 +10,7 @@ namespace NorlaNix.login_form
         {
             System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection();
 
-            con.ConnectionString = "Data Source=RALRIDOR-PC\\SQLEXPRESS;Initial Catalog=STUDENT;Integrated Security=True";
+            this.con.ConnectionString = "Data Source=RALRIDOR-PC\\SQLEXPRESS;Initial Catalog=STUDENT;Integrated Security=True";
         }
 
         private void Form1_Load(object sender, System.EventArgs e)
@@ -20,6 +20,7 @@ namespace NorlaNix.login_form
 
             // Open throws if the server cannot be reached, and nothing here catches it.
             con.Open();
+            con.Dispose();
         }
     }
 }
