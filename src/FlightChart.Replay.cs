@@ -376,9 +376,13 @@ namespace NorlaNix
                         g.DrawLine(windPen, wind1, wind2);
                         //WIND
 
+                        Image oldArrow = PBarrow.Image, oldArrowCrs = PBarrowCrs.Image, oldArrowHdg = PBarrowHdg.Image;
                         PBarrow.Image = RotateImage(imgArrow, winddir);
                         PBarrowCrs.Image = RotateImage(imgArrowCrs, crs);
                         PBarrowHdg.Image = RotateImage(imgArrowHdg, heading);
+                        oldArrow?.Dispose();
+                        oldArrowCrs?.Dispose();
+                        oldArrowHdg?.Dispose();
 
                         if (counter % 40 == 0 | counter == 1)
                         {
