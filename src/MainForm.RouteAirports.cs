@@ -884,9 +884,9 @@ namespace NorlaNix {
                 
                 lblLiterC.Text = SetPoint(Convert.ToString(Math.Round(weightC * 3.785411)));
                 
-                lblLiterR.Text = SetPoint(Convert.ToString(Math.Round(weightR * 3.785441)));
+                lblLiterR.Text = SetPoint(Convert.ToString(Math.Round(weightR * 3.785411)));
                 
-                lblTotaalLiter.Text = SetPoint(Convert.ToString(Math.Round(FuelGal * 3.785441)));
+                lblTotaalLiter.Text = SetPoint(Convert.ToString(Math.Round(FuelGal * 3.785411)));
 
 
                 int col1 = 0;
