@@ -104,7 +104,8 @@ public class FormScreenShot : Form
 		{
 			new PictureBox();
 			Bitmap bitmap2 = new Bitmap(path2);
-			bitmap2 = (Bitmap)(pbAircraft.Image = new Bitmap(bitmap2, new Size(100, 50)));
+			pbAircraft.Image = new Bitmap(bitmap2, new Size(100, 50));
+			bitmap2.Dispose();
 		}
 		if (File.Exists(filePictureScreenShot1))
 		{
