@@ -367,6 +367,14 @@ namespace NorlaNix
                     // The runway heading is checked against the course from the aircraft to the
                     // runway start point, not only against the aircraft track.
                     deviationcrs = rwHdg - crsRw;
+                    if (deviationcrs > 180)
+                    {
+                        deviationcrs -= 360;
+                    }
+                    if (deviationcrs < -180)
+                    {
+                        deviationcrs += 360;
+                    }
                     if (deviationcrs <= search & deviationcrs >= search1)
                     {
                         ilsFreq = myString[yy, 5];
