@@ -282,8 +282,12 @@ namespace NorlaNix.Tests
         {
             FlightChartLog f = OpenChartLog();
             Image plain = f.PBFlightChart.Image;
+            TrackBar bar = Get<TrackBar>(f, "trackBar1");
+            bar.Value = 300;
+            Click(f, "trackBar1_Scroll");
             Click(f, "btnAgl_Click");
             Assert.Equal("Remove AGL line", Get<Button>(f, "btnAgl").Text);
+            Assert.Same(Get<Image>(f, "imgLine"), Get<PictureBox>(f, "PBline").Image);       // the readout drawn with the line, not the one before
             Assert.True(Get<Button>(f, "btnColorLine").Visible);
             Assert.NotSame(plain, f.PBFlightChart.Image);
             Assert.Equal(Color.FromArgb(255, 0, 0, 0), ((Bitmap)f.PBFlightChart.Image).GetPixel(300, 727 - 300));  // 5000 ft AGL at frame 300
@@ -291,6 +295,9 @@ namespace NorlaNix.Tests
             Assert.Equal(2, Get<int>(f, "color"));
             Assert.Equal(Color.Olive, Get<Button>(f, "btnColorLine").BackColor);
             Assert.Equal(Color.Olive.ToArgb(), ((Bitmap)f.PBFlightChart.Image).GetPixel(300, 727 - 300).ToArgb());
+            Get<CheckBox>(f, "cbAltMeter").Checked = true;
+            Click(f, "trackBar1_Scroll");
+            Assert.Equal("1524", Get<string>(f, "altg"));                                   // 5000 ft AGL in metres, converted once
             Click(f, "btnAgl_Click");
             Assert.Equal("Show AGL line", Get<Button>(f, "btnAgl").Text);
             Assert.False(Get<Button>(f, "btnColorLine").Visible);

@@ -127,6 +127,12 @@ namespace NorlaNix.Tests
             Assert.Equal("1", Get<Label>(f, "lblDeparturedep").Text);                   // flights from LGAV in the logbook
             Assert.Equal("1", Get<Label>(f, "lblArriveldep").Text);                     // flights to LGAV
             Assert.Equal("1", Get<Label>(f, "lblArrivel").Text);
+
+            Form6.icaoLogDes = "ZZZZ";                                                    // not in the airport table
+            f = new FormTO();
+            f.Show();
+            Assert.True(Pump(() => !Get<System.Windows.Forms.Timer>(f, "timer1").Enabled));
+            Assert.Contains(" Found Data Airports error ", File.ReadAllText("temp\\Log.txt"));
         }
 
         [Fact]
