@@ -791,10 +791,7 @@ namespace NorlaNix
                         g1.DrawLine(altPen, alt1, alt2);
                         Image oldArrow = PBarrow.Image;
                         PBarrow.Image = RotateImage(imgArrow, winddir);
-                        if (oldArrow != null && oldArrow != imgArrow && oldArrow != PBarrow.Image)
-                        {
-                            oldArrow.Dispose();
-                        }
+                        oldArrow?.Dispose();
                         // The wind arrow angle is made relative to the course plus 90 degrees,
                         // then wrapped into the range 1 to 360. Example: 300 + 100 + 90 = 490
                         // becomes 130.
@@ -810,16 +807,10 @@ namespace NorlaNix
 
                         Image oldArrowCrs = PBarrowCrs.Image;
                         PBarrowCrs.Image = RotateImage(imgArrowCrs, winddir);
-                        if (oldArrowCrs != null && oldArrowCrs != imgArrowCrs && oldArrowCrs != PBarrowCrs.Image)
-                        {
-                            oldArrowCrs.Dispose();
-                        }
+                        oldArrowCrs?.Dispose();
                         Image oldArrowHdg = PBarrowHdg.Image;
                         PBarrowHdg.Image = RotateImage(imgArrowHdg, heading);
-                        if (oldArrowHdg != null && oldArrowHdg != imgArrowHdg && oldArrowHdg != PBarrowHdg.Image)
-                        {
-                            oldArrowHdg.Dispose();
-                        }
+                        oldArrowHdg?.Dispose();
                         // The distance-axis unit is written once, at frame 5.
                         if (counter == 5)
                         {
