@@ -201,9 +201,8 @@ namespace NorlaNix
                     }
 
 
-                    // Reads the row 50 samples ahead of the cursor. When fewer than 50 rows are
-                    // left this index is out of range, the catch below takes it, and nothing past
-                    // this point in the block is drawn.
+                    // Reads the row 50 samples ahead of the cursor. data has 50 spare rows, so
+                    // near the end these are empty rows, read as 0.
                     val = System.Convert.ToInt32(data[tbv + 50, 6]);
                     vs = System.Convert.ToInt32(val);
                     // From here on pit1 holds the pitch 50 rows ahead, which is what the Pitch
