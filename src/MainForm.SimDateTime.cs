@@ -598,9 +598,9 @@ namespace NorlaNix
                 // The message box is owned by a topmost form so it is not hidden behind the
                 // simulator window.
                 using (var ownerForm = new Form { TopMost = true })
-                MessageBox.Show(ownerForm, "New items added. Check your Aircraft Profiles.\n\n" +
-                    "And save the Profle", "NorlaNix",
-                                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(ownerForm, "New items added. Check your Aircraft Profiles.\n\n" +
+                        "And save the Profle", "NorlaNix",
+                                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }    
         }
 
