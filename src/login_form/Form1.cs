@@ -8,8 +8,6 @@ namespace NorlaNix.login_form
 
         public Form1()
         {
-            System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection();
-
             this.con.ConnectionString = "Data Source=RALRIDOR-PC\\SQLEXPRESS;Initial Catalog=STUDENT;Integrated Security=True";
         }
 
