@@ -25,47 +25,47 @@ namespace NorlaNix
             CultureInfo cInfo = new CultureInfo("en-GB");
             System.Threading.Thread.CurrentThread.CurrentCulture = cInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = cInfo;
-            string text = "";
-            text = "g5.csv";
+            string gatesFilePath = "";
+            gatesFilePath = "g5.csv";
             countGates = 0;
-            string text3 = "";
-            int result = 0;
-            bool flag2 = false;
+            string lastLine = "";
+            int trailingFieldCount = 0;
+            bool endReading = false;
             // Lookup order for the file: the sim folder first, then the program folder. A g5.csv
             // in the working directory wins over both because it is checked last.
-            text = MainForm.pathfsexe + "\\g5.csv";
-            if (!File.Exists(text))
+            gatesFilePath = MainForm.pathfsexe + "\\g5.csv";
+            if (!File.Exists(gatesFilePath))
             {
-                text = MainForm.Pathexe.Value + "g5.csv";
+                gatesFilePath = MainForm.Pathexe.Value + "g5.csv";
             }
             if (File.Exists("g5.csv"))
             {
-                text = "g5.csv";
+                gatesFilePath = "g5.csv";
             }
             try
             {
-                if (File.Exists(text))
+                if (File.Exists(gatesFilePath))
                 {
-                    using (StreamReader streamReader = new StreamReader(text))
+                    using (StreamReader countReader = new StreamReader(gatesFilePath))
                     {
                         // First pass only counts the lines that mention the ICAO so the arrays can
-                        // be sized. When it ends, text3 holds the file's last line, which the
+                        // be sized. When it ends, lastLine holds the file's last line, which the
                         // trailing-comma test below relies on.
-                        while (!streamReader.EndOfStream && !flag2)
+                        while (!countReader.EndOfStream && !endReading)
                         {
-                            text3 = streamReader.ReadLine();
-                            if (text3.Contains(icao)) { countGates = countGates + 1; }
+                            lastLine = countReader.ReadLine();
+                            if (lastLine.Contains(icao)) { countGates = countGates + 1; }
                         }
     
                     }
 
-                    // A trailing comma yields an empty last field after Split, so result = 1 drops
+                    // A trailing comma yields an empty last field after Split, so trailingFieldCount = 1 drops
                     // that field from each row.
-                    if (text3.EndsWith(","))
+                    if (lastLine.EndsWith(","))
                     {
-                        result = 1;
+                        trailingFieldCount = 1;
                     }
-                    LogMessage(" " + text + "  " + icao + " contains " + countGates.ToString() + " Parking Spots");
+                    LogMessage(" " + gatesFilePath + "  " + icao + " contains " + countGates.ToString() + " Parking Spots");
 
                     // Slot 0 is never filled, so the gate data starts at index 1 and the arrays
                     // need one extra element.
@@ -78,41 +78,41 @@ namespace NorlaNix
                     GateType = new string[countGates ];
                     IndexGate = new string[countGates ];
 
-                    using (StreamReader streamReader2 = new StreamReader(text))
+                    using (StreamReader gateReader = new StreamReader(gatesFilePath))
                     {
-                        string text5 = null;
-                        int num4 = 1;
-                        while (!streamReader2.EndOfStream && !flag2)
+                        string gateLine = null;
+                        int gateSlot = 1;
+                        while (!gateReader.EndOfStream && !endReading)
                         {
-                            int num3 = 0;
+                            int fieldIndex = 0;
                             
                             // The inner loop keeps going only while consecutive lines match the
                             // ICAO. It stops at the first line that doesn't match.
-                            while (((text5 = streamReader2.ReadLine()) != null && Array.IndexOf(text5.Split(','), icao) >= 0))
+                            while (((gateLine = gateReader.ReadLine()) != null && Array.IndexOf(gateLine.Split(','), icao) >= 0))
                             {                           
                             try
                             {
                                    
                                     // Gate columns used: 1 name, 2 number, 3 lat, 4 lon, 7 type. A
-                                    // short or unparsable row is logged and skipped, and num4 is
+                                    // short or unparsable row is logged and skipped, and gateSlot is
                                     // not advanced for it.
-                                    string[] array = text5.Split(new char[] { ',' });
+                                    string[] rowFields = gateLine.Split(new char[] { ',' });
 
-                                    string[] array2 = new string[array.Length - result];
-                                    for (num3 = 0; num3 < array.Length - result; num3++)
+                                    string[] keptFields = new string[rowFields.Length - trailingFieldCount];
+                                    for (fieldIndex = 0; fieldIndex < rowFields.Length - trailingFieldCount; fieldIndex++)
                                     {
-                                        array2[num3] = array[num3];
+                                        keptFields[fieldIndex] = rowFields[fieldIndex];
                                     }
-                                    GateName[num4] = array2[1];
-                                    GateNumber[num4] = array2[2];
-                                    GateLat[num4] = Convert.ToDouble(array2[3]);
-                                    GateLon[num4] = Convert.ToDouble(array2[4]);
+                                    GateName[gateSlot] = keptFields[1];
+                                    GateNumber[gateSlot] = keptFields[2];
+                                    GateLat[gateSlot] = Convert.ToDouble(keptFields[3]);
+                                    GateLon[gateSlot] = Convert.ToDouble(keptFields[4]);
                                     
-                                    GateType[num4] = array2[7];
-                                    IndexGate[num4] = num4.ToString() ?? "";     
+                                    GateType[gateSlot] = keptFields[7];
+                                    IndexGate[gateSlot] = gateSlot.ToString() ?? "";     
                                     
                                     
-                                    num4++;
+                                    gateSlot++;
                                   
                                 }
                                 catch (Exception ex)
@@ -124,16 +124,16 @@ namespace NorlaNix
                         }
 
                     }
-                    int num5 = 1;
-                    while (num5 < countGates)
+                    int gateIndex = 1;
+                    while (gateIndex < countGates)
                     {
 
                         // The aircraft position is read before the distances are computed, and
                         // lat/lon stay stored for the KML placemark and the METAR fallback.
                         lat = MainForm.lattitudeAircraft.Value;
                         lon = MainForm.longitudeAircraft.Value;
-                        GateDistance[num5] = Distance(lat, lon, GateLat[num5], GateLon[num5]);
-                        num5++;
+                        GateDistance[gateIndex] = Distance(lat, lon, GateLat[gateIndex], GateLon[gateIndex]);
+                        gateIndex++;
                     }
                     // ToArray gives each sort a fresh copy of the unsorted distances as keys, so
                     // every companion array is reordered the same way. GateDistance itself must be
@@ -145,70 +145,70 @@ namespace NorlaNix
                     Array.Sort(GateDistance.ToArray(), GateLon);
                     Array.Sort(GateDistance.ToArray(), GateType);
                     Array.Sort(GateDistance);
-                    string str = "";
+                    string typeLabel = "";
 
                     // Maps the numeric parking type of the nearest entry to a label. Any value
                     // outside 0-12 falls back to "Ramp".
                     if (countGates < 2)
                     {
-                        str = "Ramp";
+                        typeLabel = "Ramp";
                     }
                     else if (GateType[1] == "0")
                     {
-                        str = "None";
+                        typeLabel = "None";
                     }
                     else if (GateType[1] == "1")
                     {
-                        str = "Ramp GA";
+                        typeLabel = "Ramp GA";
                     }
                     else if (GateType[1] == "2")
                     {
-                        str = "Ramp GA Small";
+                        typeLabel = "Ramp GA Small";
                     }
                     else if (GateType[1] == "3")
                     {
-                        str = "Ramp Medium";
+                        typeLabel = "Ramp Medium";
                     }
                     else if (GateType[1] == "4")
                     {
-                        str = "Ramp GA Large";
+                        typeLabel = "Ramp GA Large";
                     }
                     else if (GateType[1] == "5")
                     {
-                        str = "Ramp GA Cargo";
+                        typeLabel = "Ramp GA Cargo";
                     }
                     else if (GateType[1] == "6")
                     {
-                        str = "Ramp GA Mil Cargo";
+                        typeLabel = "Ramp GA Mil Cargo";
                     }
                     else if (GateType[1] == "7")
                     {
-                        str = "Ramp GA MIL Combat";
+                        typeLabel = "Ramp GA MIL Combat";
                     }
                     else if (GateType[1] == "8")
                     {
-                        str = "Small";
+                        typeLabel = "Small";
                     }
                     else if (GateType[1] == "9")
                     {
-                        str = "Medium";
+                        typeLabel = "Medium";
                     }
                     else if (GateType[1] == "10")
                     {
-                        str = "Large";
+                        typeLabel = "Large";
                     }
                     else if (GateType[1] == "11")
                     {
-                        str = "Dock";
+                        typeLabel = "Dock";
                     }
                     else if (GateType[1] == "12")
                     {
-                        str = "FUEL";
+                        typeLabel = "FUEL";
 
                     }
                     else
                     {
-                        str = "Ramp";
+                        typeLabel = "Ramp";
                     }
                     if (countGates > 1)
                         LogMessage(" Gate 1 Distance: " + GateDistance[1].ToString() + " Name: " + GateName[1] + "  Number: " + GateNumber[1] + "  Type: " + GateType[1] + "  Lat: " + GateLat[1].ToString() + "  Lon: " + GateLon[1].ToString());
@@ -242,66 +242,66 @@ namespace NorlaNix
                             // and gate sizes show just name plus number.
                             if (GateType[1] == "0")
                             {
-                                str = "Park";
+                                typeLabel = "Park";
 
                             }
                             else if(GateType[1] == "1")
                             {
-                                str = "";
+                                typeLabel = "";
                             }
                             else if (GateType[1] == "2")
                             {
-                                str = "";
+                                typeLabel = "";
                             }
                             else if (GateType[1] == "3")
                             {
-                                str = "";
+                                typeLabel = "";
                             }
                             else if (GateType[1] == "4")
                             {
-                                str = "";
+                                typeLabel = "";
                             }
                             else if (GateType[1] == "5")
                             {
-                                str = "";
+                                typeLabel = "";
                             }
                             else if (GateType[1] == "6")
                             {
-                                str = "";
+                                typeLabel = "";
                             }
                             else if (GateType[1] == "7")
                             {
-                                str = "";
+                                typeLabel = "";
                             }
                             else if (GateType[1] == "8")
                             {
-                                str = "";
+                                typeLabel = "";
                             }
                             else if (GateType[1] == "9")
                             {
-                                str = "";
+                                typeLabel = "";
                             }
                             else if (GateType[1] == "10")
                             {
-                                str = "";
+                                typeLabel = "";
                             }
                             else if (GateType[1] == "11")
                             {
-                                str = "Dock";
+                                typeLabel = "Dock";
 
                             }
                             else if (GateType[1] == "12")
                             {
-                                str = "FUEL";
+                                typeLabel = "FUEL";
                             }
                             else
                             {
-                                str = "";
+                                typeLabel = "";
                             }
 
 
 
-                        gate = GateName[1] + GateNumber[1] + " " + str;
+                        gate = GateName[1] + GateNumber[1] + " " + typeLabel;
                         // Once departed, the departure label is left as it was.
                         if (!departed)
                         {
@@ -338,7 +338,7 @@ namespace NorlaNix
                 }
                 else
                 {
-                    LogMessage(" File: " + text + " Not exist");
+                    LogMessage(" File: " + gatesFilePath + " Not exist");
                 }
                 // Cleared even when the file is missing. An exception skips this line and is
                 // swallowed silently.
@@ -361,10 +361,10 @@ namespace NorlaNix
             System.Threading.Thread.CurrentThread.CurrentUICulture = cInfo;
             string src = "";
             src = "r5.csv";
-            string text3 = "";
-            int num3 = 0;
-            int result = 0;
-            bool flag2 = false;
+            string lastLine = "";
+            int matchingRunwayCount = 0;
+            int trailingFieldCount = 0;
+            bool endReading = false;
             src = MainForm.pathfsexe + "\\r5.csv";
             if (!File.Exists(src))
             {
@@ -378,76 +378,76 @@ namespace NorlaNix
             {
                 if (File.Exists(src))
                 {
-                    using (StreamReader streamReader = new StreamReader(src))
+                    using (StreamReader countReader = new StreamReader(src))
                     {
-                        while (!streamReader.EndOfStream && !flag2)
+                        while (!countReader.EndOfStream && !endReading)
                         {
-                            text3 = streamReader.ReadLine();
-                            if (text3.Contains(icao))
+                            lastLine = countReader.ReadLine();
+                            if (lastLine.Contains(icao))
                             {
-                                num3++;
+                                matchingRunwayCount++;
                             }
 
                         }
                         // Sized count + 1 because slot 0 stays empty and runway data starts at
                         // index 1. With no matching lines, each array has just the one unused
                         // slot.
-                        RwDistance = new double[num3 + 1];
-                        RwName = new string[num3 + 1];
-                        RwLat = new double[num3 + 1];
-                        RwLon = new double[num3 + 1];
-                        RwHdg = new double[num3 + 1];
-                        RwLength = new double[num3 + 1];
-                        RwLatEnd = new double[num3 + 1];
-                        RwLonEnd = new double[num3 + 1];
-                        RwWidth = new double[num3 + 1];
-                        RwElev = new double[num3 + 1];
-                        IndexRw = new int[num3 + 1];
+                        RwDistance = new double[matchingRunwayCount + 1];
+                        RwName = new string[matchingRunwayCount + 1];
+                        RwLat = new double[matchingRunwayCount + 1];
+                        RwLon = new double[matchingRunwayCount + 1];
+                        RwHdg = new double[matchingRunwayCount + 1];
+                        RwLength = new double[matchingRunwayCount + 1];
+                        RwLatEnd = new double[matchingRunwayCount + 1];
+                        RwLonEnd = new double[matchingRunwayCount + 1];
+                        RwWidth = new double[matchingRunwayCount + 1];
+                        RwElev = new double[matchingRunwayCount + 1];
+                        IndexRw = new int[matchingRunwayCount + 1];
                     }
 
                     // Same rule as for the gates: a trailing comma on the file's last line means
                     // one empty field is dropped from every row.
-                    if (text3.EndsWith(","))
+                    if (lastLine.EndsWith(","))
                     {
-                        result = 1;
+                        trailingFieldCount = 1;
                     }
-                    using (StreamReader streamReader2 = new StreamReader(src))
+                    using (StreamReader runwayReader = new StreamReader(src))
                     {
-                        string text5 = null;
+                        string runwayLine = null;
                             
-                        while (!streamReader2.EndOfStream && !flag2)
+                        while (!runwayReader.EndOfStream && !endReading)
                         {
-                            int num4 = 0;
-                            int num5 = 1;
-                            while ((text5 = streamReader2.ReadLine()) != null && Array.IndexOf(text5.Split(','), icao) >= 0)
+                            int fieldIndex = 0;
+                            int runwaySlot = 1;
+                            while ((runwayLine = runwayReader.ReadLine()) != null && Array.IndexOf(runwayLine.Split(','), icao) >= 0)
                             {
                                
                                 try
                                 {
                                     
-                                    string[] array = text5.Split(new char[] { ',' });
-                                    string[] array2 = new string[array.Length - result];
-                                    for (num4 = 0; num4 < array.Length - result; num4++)
+                                    string[] rowFields = runwayLine.Split(new char[] { ',' });
+                                    string[] keptFields = new string[rowFields.Length - trailingFieldCount];
+                                    for (fieldIndex = 0; fieldIndex < rowFields.Length - trailingFieldCount; fieldIndex++)
                                     {
-                                        array2[num4] = array[num4];
+                                        keptFields[fieldIndex] = rowFields[fieldIndex];
                                     }
 
                                     // Runway columns used: 1 name, 2 lat, 3 lon, 4 elevation, 5
                                     // heading, 6 length, 8 width, 10 and 11 the far-end lat/lon.
                                     // Columns 7 and 9 are ignored.
-                                    RwName[num5] = array2[1];
-                                    RwLat[num5] = Convert.ToDouble(array2[2], CultureInfo.CreateSpecificCulture("en-GB"));
-                                    RwLon[num5] = Convert.ToDouble(array2[3], CultureInfo.CreateSpecificCulture("en-GB"));
-                                    RwElev[num5] = Convert.ToDouble(array2[4], CultureInfo.CreateSpecificCulture("en-GB"));
-                                    RwHdg[num5] = Convert.ToDouble(array2[5], CultureInfo.CreateSpecificCulture("en-GB"));
-                                    RwLength[num5] = Convert.ToDouble(array2[6], CultureInfo.CreateSpecificCulture("en-GB"));
-                                    RwWidth[num5] = Convert.ToDouble(array2[8], CultureInfo.CreateSpecificCulture("en-GB"));
-                                    RwLatEnd[num5] = Convert.ToDouble(array2[10], CultureInfo.CreateSpecificCulture("en-GB"));
-                                    RwLonEnd[num5] = Convert.ToDouble(array2[11], CultureInfo.CreateSpecificCulture("en-GB"));
+                                    RwName[runwaySlot] = keptFields[1];
+                                    RwLat[runwaySlot] = Convert.ToDouble(keptFields[2], CultureInfo.CreateSpecificCulture("en-GB"));
+                                    RwLon[runwaySlot] = Convert.ToDouble(keptFields[3], CultureInfo.CreateSpecificCulture("en-GB"));
+                                    RwElev[runwaySlot] = Convert.ToDouble(keptFields[4], CultureInfo.CreateSpecificCulture("en-GB"));
+                                    RwHdg[runwaySlot] = Convert.ToDouble(keptFields[5], CultureInfo.CreateSpecificCulture("en-GB"));
+                                    RwLength[runwaySlot] = Convert.ToDouble(keptFields[6], CultureInfo.CreateSpecificCulture("en-GB"));
+                                    RwWidth[runwaySlot] = Convert.ToDouble(keptFields[8], CultureInfo.CreateSpecificCulture("en-GB"));
+                                    RwLatEnd[runwaySlot] = Convert.ToDouble(keptFields[10], CultureInfo.CreateSpecificCulture("en-GB"));
+                                    RwLonEnd[runwaySlot] = Convert.ToDouble(keptFields[11], CultureInfo.CreateSpecificCulture("en-GB"));
                                     // indexrw ends up holding the index of the last runway that
                                     // was stored.
-                                    indexrw = IndexRw[num5] = num5;          
-                                    num5++;
+                                    indexrw = IndexRw[runwaySlot] = runwaySlot;          
+                                    runwaySlot++;
                                 }
                                 catch (Exception ex)
                                 {
@@ -713,7 +713,7 @@ namespace NorlaNix
             bool connectMetar = true;
             string Metar2 = "";
             string METARa = "";
-            string text = "";
+            string cloudCover = "";
             stopwatch1.Restart(); 
             stopwatch1.Start(); 
             using (WebClient webClient = new WebClient())
@@ -748,8 +748,8 @@ namespace NorlaNix
                             // Distances are taken from the stored aircraft lat/lon and truncated
                             // to whole numbers for sorting and display.
                             distanceWs[i] = Convert.ToInt32(Distance(lat, lon, MainForm.countLat[i], MainForm.countLon[i]));
-                            int num = i;
-                            i = num + 1;
+                            int currentIndex = i;
+                            i = currentIndex + 1;
                         }
                         // The distances are copied as keys so that icaoWs follows the same order;
                         // distanceWs is sorted last.
@@ -762,8 +762,8 @@ namespace NorlaNix
                         // characters is appended and the loop stops.
                         while (i < 10)// loop if no Metar try nearest 10 stations
                         {
-                            int num = i;
-                            i = num + 1;
+                            int currentIndex = i;
+                            i = currentIndex + 1;
                             stopwatch1.Restart(); 
                             stopwatch1.Start(); 
                             string webpage = "https://aviationweather.gov/api/data/metar?ids=" + icaoWs[i];
@@ -797,67 +797,67 @@ namespace NorlaNix
 
                         
 
-                            text = METAR;
+                            cloudCover = METAR;
                             try
                             {
                                 // The first match wins, so the clear-sky codes are checked before
                                 // the cover amounts, and the heaviest cover is checked first. "CB"
                                 // is also matched inside any other word containing it.
-                                if (text.Contains("CAVOK"))
+                                if (cloudCover.Contains("CAVOK"))
                                 {
-                                    text = "Sky Clear";
+                                    cloudCover = "Sky Clear";
                                 }
-                                else if (text.Contains("SKC"))
+                                else if (cloudCover.Contains("SKC"))
                                 {
-                                    text = "Sky Clear";
+                                    cloudCover = "Sky Clear";
                                 }
-                                else if (text.Contains("NCD"))
+                                else if (cloudCover.Contains("NCD"))
                                 {
-                                    text = "Sky Clear";
+                                    cloudCover = "Sky Clear";
                                 }
-                                else if (text.Contains("CLR"))
+                                else if (cloudCover.Contains("CLR"))
                                 {
-                                    text = "Clear";
+                                    cloudCover = "Clear";
                                 }
-                                else if (text.Contains("NSC"))
+                                else if (cloudCover.Contains("NSC"))
                                 {
-                                    text = "Sky Clear";
+                                    cloudCover = "Sky Clear";
                                 }
-                                else if (text.Contains("OVC"))
+                                else if (cloudCover.Contains("OVC"))
                                 {
-                                    text = "Overcast";
+                                    cloudCover = "Overcast";
                                 }
-                                else if (text.Contains("BKN"))
+                                else if (cloudCover.Contains("BKN"))
                                 {
-                                    text = "Broken";
+                                    cloudCover = "Broken";
                                 }
-                                else if (text.Contains("SCT"))
+                                else if (cloudCover.Contains("SCT"))
                                 {
-                                    text = "Scattered";
+                                    cloudCover = "Scattered";
                                 }
-                                else if (text.Contains("FEW"))
+                                else if (cloudCover.Contains("FEW"))
                                 {
-                                    text = "Few Clouds";
+                                    cloudCover = "Few Clouds";
                                 }
-                                else if (text.Contains("TCU"))
+                                else if (cloudCover.Contains("TCU"))
                                 {
-                                    text = "Cumulus";
+                                    cloudCover = "Cumulus";
                                 }
-                                else if (text.Contains("CB"))
+                                else if (cloudCover.Contains("CB"))
                                 {
-                                    text = "Cumulonimbus";
+                                    cloudCover = "Cumulonimbus";
                                 }
-                                else if (text.Contains("VV"))
+                                else if (cloudCover.Contains("VV"))
                                 {
-                                    text = "Clouds";
+                                    cloudCover = "Clouds";
                                 }
 
-                                else { text = "NA"; }
+                                else { cloudCover = "NA"; }
 
                             }
                             catch
                             {
-                                text = "No Data";
+                                cloudCover = "No Data";
                             }
 
                             try
@@ -882,7 +882,7 @@ namespace NorlaNix
                                 dewpoint = 999;
                             }
                         }
-                        clouds = text;
+                        clouds = cloudCover;
                     }
                     else
                     {
@@ -942,45 +942,45 @@ namespace NorlaNix
         // Create a Placemark for Google Earth in the temp folder
         private void btnGoogleEarth_Click(object sender, EventArgs e)
         {
-            string text = "temp\\NorlaNix-Aircraft.kml";
-            File.WriteAllText(text, "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + Environment.NewLine);
-            File.AppendAllText(text, "<kml xmlns=\"http://www.opengis.net/kml/2.2\"  xmlns:gx=\"http://www.google.com/kml/ext/2.2\" xmlns:kml=\"http://www.opengis.net/kml/2.2\"" + Environment.NewLine);
-            File.AppendAllText(text, "xmlns:atom=\"http://www.w3.org/2005/Atom\">" + Environment.NewLine);
-            File.AppendAllText(text, "<Document>" + Environment.NewLine);
-            File.AppendAllText(text, "<Placemark> " + Environment.NewLine);
-            File.AppendAllText(text, "<name> </name>" + Environment.NewLine);
-            File.AppendAllText(text, "<LookAt>" + Environment.NewLine);
+            string kmlPath = "temp\\NorlaNix-Aircraft.kml";
+            File.WriteAllText(kmlPath, "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "<kml xmlns=\"http://www.opengis.net/kml/2.2\"  xmlns:gx=\"http://www.google.com/kml/ext/2.2\" xmlns:kml=\"http://www.opengis.net/kml/2.2\"" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "xmlns:atom=\"http://www.w3.org/2005/Atom\">" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "<Document>" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "<Placemark> " + Environment.NewLine);
+            File.AppendAllText(kmlPath, "<name> </name>" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "<LookAt>" + Environment.NewLine);
             // KML uses longitude before latitude, both in the LookAt and in the coordinates. The
             // '.' decimal output relies on the en-GB culture set on this thread.
-            File.AppendAllText(text, "<longitude>" + lon.ToString() + "</longitude> " + Environment.NewLine);
-            File.AppendAllText(text, "<latitude>" + lat.ToString() + "</latitude>" + Environment.NewLine);
-            File.AppendAllText(text, "<range>6000</range>" + Environment.NewLine);
-            File.AppendAllText(text, "<tilt>65</tilt>" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "<longitude>" + lon.ToString() + "</longitude> " + Environment.NewLine);
+            File.AppendAllText(kmlPath, "<latitude>" + lat.ToString() + "</latitude>" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "<range>6000</range>" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "<tilt>65</tilt>" + Environment.NewLine);
             // The view heading is the sum of the two heading values, converted to a short integer.
-            File.AppendAllText(text, "<heading>" + Convert.ToInt16(heading + mheading).ToString() + "</heading>" + Environment.NewLine);
-            File.AppendAllText(text, "</LookAt>" + Environment.NewLine);
-            File.AppendAllText(text, "<Style id=\"mystyle\">" + Environment.NewLine);
-            File.AppendAllText(text, "<IconStyle>" + Environment.NewLine);
-            File.AppendAllText(text, "<scale>1.0</scale>" + Environment.NewLine);
-            File.AppendAllText(text, "<Icon>" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "<heading>" + Convert.ToInt16(heading + mheading).ToString() + "</heading>" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "</LookAt>" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "<Style id=\"mystyle\">" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "<IconStyle>" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "<scale>1.0</scale>" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "<Icon>" + Environment.NewLine);
 
             // The icon path is absolute, so the placemark only shows the plane image on this
             // machine.
-            File.AppendAllText(text, "<href>" + MainForm.NorlaNixPath + "\\plane.png</href>" + Environment.NewLine);
-            File.AppendAllText(text, "</Icon>" + Environment.NewLine);
-            File.AppendAllText(text, "</IconStyle>" + Environment.NewLine);
-            File.AppendAllText(text, "</Style> " + Environment.NewLine);
-            File.AppendAllText(text, "<Point>" + Environment.NewLine); ;
-            File.AppendAllText(text, "<coordinates>" + Environment.NewLine); ;
-            File.AppendAllText(text, lon.ToString() + "," + lat.ToString() + Environment.NewLine); ;
-            File.AppendAllText(text, "</coordinates>" + Environment.NewLine);
-            File.AppendAllText(text, "</Point>" + Environment.NewLine);
-            File.AppendAllText(text, "</Placemark>" + Environment.NewLine);
-            File.AppendAllText(text, "</Document>" + Environment.NewLine);
-            File.AppendAllText(text, "</kml>" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "<href>" + MainForm.NorlaNixPath + "\\plane.png</href>" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "</Icon>" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "</IconStyle>" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "</Style> " + Environment.NewLine);
+            File.AppendAllText(kmlPath, "<Point>" + Environment.NewLine); ;
+            File.AppendAllText(kmlPath, "<coordinates>" + Environment.NewLine); ;
+            File.AppendAllText(kmlPath, lon.ToString() + "," + lat.ToString() + Environment.NewLine); ;
+            File.AppendAllText(kmlPath, "</coordinates>" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "</Point>" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "</Placemark>" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "</Document>" + Environment.NewLine);
+            File.AppendAllText(kmlPath, "</kml>" + Environment.NewLine);
 
             // Opens the file with whatever program is registered for .kml.
-            Process.Start(text);
+            Process.Start(kmlPath);
         }
 
         private void ckbAutoRefreshGE_CheckedChanged(object sender, EventArgs e)
