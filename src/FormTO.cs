@@ -153,14 +153,14 @@ namespace NorlaNix
 					SQLiteCommand sqliteCommand = new SQLiteCommand("SELECT COUNT(ALL Departure) FROM Log WHERE Departure = @icao ", sqliteConnection);
 					sqliteCommand.CommandType = CommandType.Text;
 					sqliteCommand.Parameters.AddWithValue("@icao", icao);
-					int num = 0;
-					num = Convert.ToInt32(sqliteCommand.ExecuteScalar());
-					departure = num;
+					int flightCount = 0;
+					flightCount = Convert.ToInt32(sqliteCommand.ExecuteScalar());
+					departure = flightCount;
 					sqliteCommand = new SQLiteCommand("SELECT COUNT(ALL Arrivel) FROM Log WHERE Arrivel = @icao ", sqliteConnection);
 					sqliteCommand.CommandType = CommandType.Text;
 					sqliteCommand.Parameters.AddWithValue("@icao", icao);
-					num = Convert.ToInt32(sqliteCommand.ExecuteScalar());
-					arrivel = num;
+					flightCount = Convert.ToInt32(sqliteCommand.ExecuteScalar());
+					arrivel = flightCount;
 				}
 				catch
 				{
@@ -175,17 +175,17 @@ namespace NorlaNix
 		public void findAirportData(string icao)
 		{
 			icaofind = false;
-			int num5 = 0;
+			int airportIndex = 0;
 			// countIcao must be sorted for BinarySearch, and the code must be in it: a miss gives
 			// a negative index and the lookups throw. Results go into instance fields (Name is the
 			// form's own property), so each call overwrites the last airport's values.
-			num5 = Array.BinarySearch<string>(MainForm.countIcao, icao);
-			country = MainForm.countCtry[num5];
-			city = MainForm.countCity[num5];
-			Name = MainForm.countName[num5];
-			elev = MainForm.countElev[num5];
-			count = MainForm.countRw[num5];
-			rwlength = MainForm.countLen[num5];
+			airportIndex = Array.BinarySearch<string>(MainForm.countIcao, icao);
+			country = MainForm.countCtry[airportIndex];
+			city = MainForm.countCity[airportIndex];
+			Name = MainForm.countName[airportIndex];
+			elev = MainForm.countElev[airportIndex];
+			count = MainForm.countRw[airportIndex];
+			rwlength = MainForm.countLen[airportIndex];
 		}
 
 		private void FormTO_Load(object sender, EventArgs e)
@@ -198,10 +198,10 @@ namespace NorlaNix
 			formOpen = true;
 			pictureBox1.Image = Form6.imgChartPB;
 			pbLandingPath.Image = Form6.landingPath;
-			string text = Form6.landingroll;
-			string text2 = Form6.fuelburn;
-			string text3 = Form6.remainfuel;
-			string text4 = Form6.payload;
+			string landingRollText = Form6.landingroll;
+			string fuelBurnText = Form6.fuelburn;
+			string remainFuelText = Form6.remainfuel;
+			string payloadText = Form6.payload;
 			lblicaodep.Text = Form6.icaoLogDep;
 			lblicao.Text = Form6.icaoLogDes;
 			lblAircraft.Text = Form6.aircraft;
@@ -211,119 +211,119 @@ namespace NorlaNix
 			lblGforce.Text = Form6.gforce + " G";
 			// Feet to metres, e.g. 1,500 Ft gives 457 M. The text must be a whole number or
 			// Convert.ToInt32 throws.
-			lblLandingroll.Text = Convert.ToInt32(text).ToString("N0") + " Ft.  /  " + (Convert.ToInt32(text) * 0.3048).ToString("N0") + " M.";
+			lblLandingroll.Text = Convert.ToInt32(landingRollText).ToString("N0") + " Ft.  /  " + (Convert.ToInt32(landingRollText) * 0.3048).ToString("N0") + " M.";
 			lblCl.Text = Form6.centerline + " Ft. off";
 			lblCr.Text = Form6.centerroll + " Ft. off";
 			lblBounce.Text = Form6.bounce;
 			lblFlaps.Text = Form6.flaps;
-			string text5 = "";
+			string fuelUnit = "";
 			// Precedence is kilo, then gallon, then lbs; with none set the numbers get no unit.
 			if (Form6.kilo)
 			{
-				text5 = " Kilo";
+				fuelUnit = " Kilo";
 			}
 			else
 			{
 				if (Form6.gal)
 				{
-					text5 = " Gallon";
+					fuelUnit = " Gallon";
 				}
 				else
 				{
 					if (Form6.lbs)
 					{
-						text5 = " Lbs";
+						fuelUnit = " Lbs";
 					}
 				}
 			}
-			lblFuelburn.Text = Convert.ToInt32(text2).ToString("N0") + text5;
-			lblRemainfuel.Text = Convert.ToInt32(text3).ToString("N0") + text5;
+			lblFuelburn.Text = Convert.ToInt32(fuelBurnText).ToString("N0") + fuelUnit;
+			lblRemainfuel.Text = Convert.ToInt32(remainFuelText).ToString("N0") + fuelUnit;
 			lblFlighttime.Text = Form6.flighttime;
 			lblTimeleft.Text = Form6.timeleft;
 			// Pounds to kilograms, e.g. 10,000 Lbs gives 4,536 Kilo.
-			lblPayload.Text = Convert.ToInt32(text4).ToString("N0") + " Lbs.   " + (Convert.ToInt32(text4) * 0.45359237).ToString("N0") + " Kilo";
-			string text6 = Form6.landings;
-			string str = "Flight Reports\\Pictures\\";
-			string text7 = "";
-			string text8 = "";
-			string text9 = "";
-			string text10 = "";
-			string text11 = "";
-			int num3 = 0;
-			text6 = str + text6;
+			lblPayload.Text = Convert.ToInt32(payloadText).ToString("N0") + " Lbs.   " + (Convert.ToInt32(payloadText) * 0.45359237).ToString("N0") + " Kilo";
+			string landingsPath = Form6.landings;
+			string picturesFolder = "Flight Reports\\Pictures\\";
+			string aircraftPngPath = "";
+			string aircraftJpgPath = "";
+			string slot1Path = "";
+			string slot2Path = "";
+			string slot3Path = "";
+			int highestSlot = 0;
+			landingsPath = picturesFolder + landingsPath;
 			// Drops the last four characters of the landings name so the suffixes below can be
 			// added.
-			text6 = text6.Remove(text6.Length - 4);
-			text7 = text6 + "_A.png";
-			text8 = text6 + "_A.jpg";
-			if (File.Exists(text7))
+			landingsPath = landingsPath.Remove(landingsPath.Length - 4);
+			aircraftPngPath = landingsPath + "_A.png";
+			aircraftJpgPath = landingsPath + "_A.jpg";
+			if (File.Exists(aircraftPngPath))
 			{
-				Bitmap bitmap;
+				Bitmap aircraftThumbnail;
 				// Scaled to the 100x50 picture box; the aspect ratio is not kept.
-				using (Bitmap source = new Bitmap(text7))
+				using (Bitmap pngSource = new Bitmap(aircraftPngPath))
 				{
-					bitmap = new Bitmap(source, new Size(100, 50));
+					aircraftThumbnail = new Bitmap(pngSource, new Size(100, 50));
 				}
-				pbAircraft.Image = bitmap;
+				pbAircraft.Image = aircraftThumbnail;
 			}
 			else
 			{
-				if (File.Exists(text8))
+				if (File.Exists(aircraftJpgPath))
 				{
-					Bitmap bitmap2;
-					using (Bitmap source2 = new Bitmap(text8))
+					Bitmap aircraftJpgThumbnail;
+					using (Bitmap jpgSource = new Bitmap(aircraftJpgPath))
 					{
-						bitmap2 = new Bitmap(source2, new Size(100, 50));
+						aircraftJpgThumbnail = new Bitmap(jpgSource, new Size(100, 50));
 					}
-					pbAircraft.Image = bitmap2;
+					pbAircraft.Image = aircraftJpgThumbnail;
 				}
 				else
 				{
 					pbAircraft.Visible = false;
 				}
 			}
-			// For each slot an _L file is tried before a _T file. num3 ends as the highest slot
+			// For each slot an _L file is tried before a _T file. highestSlot ends as the highest slot
 			// found, so a lone slot 3 still shows 4.
-			text9 = text6 + "_L1.png";
-			if (!File.Exists(text9))
+			slot1Path = landingsPath + "_L1.png";
+			if (!File.Exists(slot1Path))
 			{
-				text9 = text6 + "_T1.png";
-				if (File.Exists(text9))
+				slot1Path = landingsPath + "_T1.png";
+				if (File.Exists(slot1Path))
 				{
-					num3 = 1;
+					highestSlot = 1;
 				}
 			}
 			else
 			{
-				num3 = 1;
+				highestSlot = 1;
 			}
-			text10 = text6 + "_L2.png";
-			if (!File.Exists(text10))
+			slot2Path = landingsPath + "_L2.png";
+			if (!File.Exists(slot2Path))
 			{
-				text10 = text6 + "_T2.png";
-				if (File.Exists(text10))
+				slot2Path = landingsPath + "_T2.png";
+				if (File.Exists(slot2Path))
 				{
-					num3 = 2;
+					highestSlot = 2;
 				}
 			}
 			else
 			{
-				num3 = 2;
+				highestSlot = 2;
 			}
-			text11 = text6 + "_L3.png";
-			if (!File.Exists(text11))
+			slot3Path = landingsPath + "_L3.png";
+			if (!File.Exists(slot3Path))
 			{
-				text11 = text6 + "_T3.png";
-				if (File.Exists(text11))
+				slot3Path = landingsPath + "_T3.png";
+				if (File.Exists(slot3Path))
 				{
-					num3 = 3;
+					highestSlot = 3;
 				}
 			}
 			else
 			{
-				num3 = 3;
+				highestSlot = 3;
 			}
-			lblLandings.Text = (num3 + 1).ToString() ?? "";
+			lblLandings.Text = (highestSlot + 1).ToString() ?? "";
 			timer1.Start();
 		}
 
@@ -341,47 +341,47 @@ namespace NorlaNix
 		{
 			// Haversine distance with a 6376.5 km radius, returned in nautical miles. Example: 1
 			// degree of latitude is about 111.29 km, or 60.09 Nm.
-			double num = 6376.5;
-			double num2 = toRadian(Latitude2 - Latitude1);
-			double num3 = toRadian(Longitude2 - Longitude1);
-			double d = Math.Sin(num2 / 2.0) * Math.Sin(num2 / 2.0) + Math.Cos(toRadian(Latitude1)) * Math.Cos(toRadian(Latitude2)) * Math.Sin(num3 / 2.0) * Math.Sin(num3 / 2.0);
+			double earthRadiusKm = 6376.5;
+			double deltaLatRad = toRadian(Latitude2 - Latitude1);
+			double deltaLonRad = toRadian(Longitude2 - Longitude1);
+			double haversineTerm = Math.Sin(deltaLatRad / 2.0) * Math.Sin(deltaLatRad / 2.0) + Math.Cos(toRadian(Latitude1)) * Math.Cos(toRadian(Latitude2)) * Math.Sin(deltaLonRad / 2.0) * Math.Sin(deltaLonRad / 2.0);
 			// Min caps rounding error so Asin never gets more than 1.
-			double d2 = 2.0 * Math.Asin(Math.Min(1.0, Math.Sqrt(d)));
-			double num4 = num * d2;
-			return num4 / 1.852;
+			double centralAngle = 2.0 * Math.Asin(Math.Min(1.0, Math.Sqrt(haversineTerm)));
+			double distanceKm = earthRadiusKm * centralAngle;
+			return distanceKm / 1.852;
 		}
 
 		private void timer1_Tick(object sender, EventArgs e)
 		{
-			string text = Form6.distance;
-			double num = 0.0;
-			double num2 = 0.0;
-			num = Convert.ToDouble(text);
+			string flownDistanceText = Form6.distance;
+			double flownDistanceNm = 0.0;
+			double flownDistanceKm = 0.0;
+			flownDistanceNm = Convert.ToDouble(flownDistanceText);
 			// Form6.distance is taken as nautical miles, e.g. 100 Nm gives 185.2 Km.
-			num2 = num * 1.852;
+			flownDistanceKm = flownDistanceNm * 1.852;
 			// These lookups sit inside the try below, so an ICAO code missing from countIcao
 			// is logged as an error and the timer is still stopped.
 			try
 			{
-				int num3 = Array.BinarySearch<string>(MainForm.countIcao, Form6.icaoLogDep);
-				double lat = MainForm.countLat[num3];
-				double lon = MainForm.countLon[num3];
-				num3 = Array.BinarySearch<string>(MainForm.countIcao, Form6.icaoLogDes);
-				double lat2 = MainForm.countLat[num3];
-				double lon2 = MainForm.countLon[num3];
-				double num4 = 0.0;
-				double num5 = 0.0;
-				num4 = Distance(lat, lon, lat2, lon2);
-				num4 = Math.Round(num4);
+				int airportIndex = Array.BinarySearch<string>(MainForm.countIcao, Form6.icaoLogDep);
+				double depLat = MainForm.countLat[airportIndex];
+				double depLon = MainForm.countLon[airportIndex];
+				airportIndex = Array.BinarySearch<string>(MainForm.countIcao, Form6.icaoLogDes);
+				double desLat = MainForm.countLat[airportIndex];
+				double desLon = MainForm.countLon[airportIndex];
+				double directDistanceNm = 0.0;
+				double directDistanceKm = 0.0;
+				directDistanceNm = Distance(depLat, depLon, desLat, desLon);
+				directDistanceNm = Math.Round(directDistanceNm);
 				// Km is derived from the already rounded Nm, e.g. 100 Nm gives 185 Km.
-				num5 = Math.Round(num4 * 1.852);
+				directDistanceKm = Math.Round(directDistanceNm * 1.852);
 				findAirportData(Form6.icaoLogDep);
 				lblNamedep.Text = Name;
 				lblCitydep.Text = city;
 				lblCountrydep.Text = country;
 				lblElev.Text = elev.ToString("N0") + " Ft";
-				lblDistance.Text = string.Format("{0:N0}", num) + " Nm.    " + string.Format("{0:N0}", num2) + " Km.";
-				lblDistanceFp.Text = string.Format("{0:N0}", num4) + " Nm.    " + string.Format("{0:N0}", num5) + " Km.";
+				lblDistance.Text = string.Format("{0:N0}", flownDistanceNm) + " Nm.    " + string.Format("{0:N0}", flownDistanceKm) + " Km.";
+				lblDistanceFp.Text = string.Format("{0:N0}", directDistanceNm) + " Nm.    " + string.Format("{0:N0}", directDistanceKm) + " Km.";
 				lblRunwaysdep.Text = count.ToString() ?? "";
 				count = 0;
 				findAirportData(Form6.icaoLogDes);
@@ -391,11 +391,11 @@ namespace NorlaNix
 				lblRunways.Text = count.ToString() ?? "";
 				// Converted before the "0" check, so non-numeric text throws even when the label
 				// would show NA.
-				double num6 = Convert.ToDouble(Form6.runwaylength);
+				double runwayLengthFt = Convert.ToDouble(Form6.runwaylength);
 				if (Form6.runwaylength != "0")
 				{
 					// Feet to metres, e.g. 10,000 Ft gives 3,048 M.
-					lblRunwayLength.Text = string.Format("{0:N0}", num6) + " Ft.  /  " + string.Format("{0:N0}", num6 / 3.2808399) + " M.";
+					lblRunwayLength.Text = string.Format("{0:N0}", runwayLengthFt) + " Ft.  /  " + string.Format("{0:N0}", runwayLengthFt / 3.2808399) + " M.";
 				}
 				else
 				{
