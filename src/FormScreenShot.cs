@@ -36,12 +36,12 @@ public class FormScreenShot : Form
 	/// </summary>
 	public static Image ScaleImage(Image image, int width, int height)
 	{
-		var bitmap = new Bitmap(width, height);
-		using (var graphics = Graphics.FromImage(bitmap))
+		var scaledBitmap = new Bitmap(width, height);
+		using (var graphics = Graphics.FromImage(scaledBitmap))
 		{
 			graphics.DrawImage(image, 0, 0, width, height);
 		}
-		return bitmap;
+		return scaledBitmap;
 	}
 
 	public FormScreenShot()
@@ -62,86 +62,86 @@ public class FormScreenShot : Form
 	{
 		date = DateTime.Now.ToString("HH:mm:ss");
 		File.AppendAllText("temp\\Log.txt", date + " Open Screenshots " + Environment.NewLine);
-		string text = Form6.screenshotfile;
-		string str = "Flight Reports\\Pictures\\";
-		string text2 = "";
-        string path2 = "";
+		string screenshotPath = Form6.screenshotfile;
+		string picturesFolder = "Flight Reports\\Pictures\\";
+		string aircraftPath = "";
+        string aircraftJpgPath = "";
         int num = 0;
-		int num2 = 0;
-		int num3 = 0;
-		text = Form6.screenshotfile;
+		int scaledHeight = 0;
+		int screenshotPathLength = 0;
+		screenshotPath = Form6.screenshotfile;
 		// True when a saved report is shown; otherwise the current flight's files in temp are
 		// used.
 		if (Form6.logScreenShot)
 		{
-			num3 = text.Length;
+			screenshotPathLength = screenshotPath.Length;
 			// Strips the last four characters, the report file's extension, so the base name can
 			// take the suffixes below; the name needs at least four characters.
-			text = text.Remove(text.Length - 4);
-			text2 = text + "_A.png";
-			path2 = text + "_A.jpg";
-			filePictureScreenShot1 = text + "_SC1.png";
-			filePictureScreenShot5 = text + "_SC5.png";
-            filePictureScreenShot11 = text + "_SC1.jpg";
-            filePictureScreenShot55 = text + "_SC5.jpg";
+			screenshotPath = screenshotPath.Remove(screenshotPath.Length - 4);
+			aircraftPath = screenshotPath + "_A.png";
+			aircraftJpgPath = screenshotPath + "_A.jpg";
+			filePictureScreenShot1 = screenshotPath + "_SC1.png";
+			filePictureScreenShot5 = screenshotPath + "_SC5.png";
+            filePictureScreenShot11 = screenshotPath + "_SC1.jpg";
+            filePictureScreenShot55 = screenshotPath + "_SC5.jpg";
         }
 		else
 		{
-			text2 = "temp\\aircraft.jpg";
+			aircraftPath = "temp\\aircraft.jpg";
 			filePictureScreenShot1 = "temp\\screenshot1.jpg";
 			filePictureScreenShot5 = "temp\\screenshot5.jpg";
 		}
 		// The .png aircraft picture wins over the .jpg, and either one is shrunk to the 100x50
 		// box.
-		if (File.Exists(text2))
+		if (File.Exists(aircraftPath))
 		{
 			new PictureBox();
-			Bitmap bitmap = new Bitmap(text2);
-			pbAircraft.Image = new Bitmap(bitmap, new Size(100, 50));
-			bitmap.Dispose();
+			Bitmap aircraftBitmap = new Bitmap(aircraftPath);
+			pbAircraft.Image = new Bitmap(aircraftBitmap, new Size(100, 50));
+			aircraftBitmap.Dispose();
 		}
-		else if (File.Exists(path2))
+		else if (File.Exists(aircraftJpgPath))
 		{
 			new PictureBox();
-			Bitmap bitmap2 = new Bitmap(path2);
-			pbAircraft.Image = new Bitmap(bitmap2, new Size(100, 50));
-			bitmap2.Dispose();
+			Bitmap aircraftJpgBitmap = new Bitmap(aircraftJpgPath);
+			pbAircraft.Image = new Bitmap(aircraftJpgBitmap, new Size(100, 50));
+			aircraftJpgBitmap.Dispose();
 		}
 		if (File.Exists(filePictureScreenShot1))
 		{
 			new PictureBox();
-			Bitmap bitmap3 = new Bitmap(filePictureScreenShot1);
-			double num4 = 0.0;
-			double num5 = 0.0;
-			num4 = bitmap3.Width;
-			num5 = bitmap3.Height;
+			Bitmap shotBitmap = new Bitmap(filePictureScreenShot1);
+			double widthScale = 0.0;
+			double shotHeight = 0.0;
+			widthScale = shotBitmap.Width;
+			shotHeight = shotBitmap.Height;
 			// Width becomes a shrink factor that fits the shot to 1360 px wide and keeps its
 			// aspect ratio; a 1920x1080 shot gives 1.41 and a height of 765.
-			num4 /= 1360.0;
-			num2 = Convert.ToInt32((double)num5 / num4);
-			ScaleImage(bitmap3, 1360, num2);
-			pB1.Image = new Bitmap(bitmap3, new Size(1360, num2));
-			bitmap3.Dispose();
+			widthScale /= 1360.0;
+			scaledHeight = Convert.ToInt32((double)shotHeight / widthScale);
+			ScaleImage(shotBitmap, 1360, scaledHeight);
+			pB1.Image = new Bitmap(shotBitmap, new Size(1360, scaledHeight));
+			shotBitmap.Dispose();
 			pB1.Width = 1360;
-			pB1.Height = num2;
-			Size = new Size(1430, num2 + 150);
+			pB1.Height = scaledHeight;
+			Size = new Size(1430, scaledHeight + 150);
 			CenterToScreen();
 		} else if (File.Exists(filePictureScreenShot11))
         {
             new PictureBox();
-            Bitmap bitmap3 = new Bitmap(filePictureScreenShot11);
-			double num4 = 0.0;
-            double num5 = 0.0;
-            num4 = bitmap3.Width;
-            num5 = bitmap3.Height;
-            num4 /= 1360.0;
-            num2 = Convert.ToInt32((double)num5 / num4);
-            ScaleImage(bitmap3, 1360, num2);
-            pB1.Image = new Bitmap(bitmap3, new Size(1360, num2));
-            bitmap3.Dispose();
+            Bitmap shotBitmap = new Bitmap(filePictureScreenShot11);
+			double widthScale = 0.0;
+            double shotHeight = 0.0;
+            widthScale = shotBitmap.Width;
+            shotHeight = shotBitmap.Height;
+            widthScale /= 1360.0;
+            scaledHeight = Convert.ToInt32((double)shotHeight / widthScale);
+            ScaleImage(shotBitmap, 1360, scaledHeight);
+            pB1.Image = new Bitmap(shotBitmap, new Size(1360, scaledHeight));
+            shotBitmap.Dispose();
             pB1.Width = 1360;
-            pB1.Height = num2;
-            Size = new Size(1430, num2 + 150);
+            pB1.Height = scaledHeight;
+            Size = new Size(1430, scaledHeight + 150);
             CenterToScreen();
         }
 			else
@@ -156,42 +156,42 @@ public class FormScreenShot : Form
 		if (File.Exists(filePictureScreenShot5))
 		{
 			new PictureBox();
-			Bitmap bitmap4 = new Bitmap(filePictureScreenShot5);
-			double num6 = 0.0;
-			double num7 = 0.0;
-			num6 = bitmap4.Width;
-			num7 = bitmap4.Height;
-			num6 /= 1360.0;
-			num2 = Convert.ToInt32((double)num7 / num6);
-			ScaleImage(bitmap4, 1360, num2);
-			pB2.Image = new Bitmap(bitmap4, new Size(1360, num2));
-			bitmap4.Dispose();
+			Bitmap shotBitmap = new Bitmap(filePictureScreenShot5);
+			double widthScale = 0.0;
+			double shotHeight = 0.0;
+			widthScale = shotBitmap.Width;
+			shotHeight = shotBitmap.Height;
+			widthScale /= 1360.0;
+			scaledHeight = Convert.ToInt32((double)shotHeight / widthScale);
+			ScaleImage(shotBitmap, 1360, scaledHeight);
+			pB2.Image = new Bitmap(shotBitmap, new Size(1360, scaledHeight));
+			shotBitmap.Dispose();
 			pB2.Width = 1360;
-			pB2.Height = num2;
+			pB2.Height = scaledHeight;
 			// The second row starts below the first and uses this shot's height for both rows;
 			// with 765 it starts at 860.
-			pB2.Location = new Point(26, num2 + 95);
+			pB2.Location = new Point(26, scaledHeight + 95);
 			// Asks for two rows of this height plus the header; with 765 that is 1675, which
 			// MaximumSize clamps to 900, and AutoScroll covers the rest.
-			Size = new Size(1430, num2 * 2 + 145);
+			Size = new Size(1430, scaledHeight * 2 + 145);
 			CenterToScreen();
 		}
 		else if( File.Exists(filePictureScreenShot55))
         {
             new PictureBox();
-            Bitmap bitmap4 = new Bitmap(filePictureScreenShot55);
-			double num6 = 0.0;
-            double num7 = 0.0;
-            num6 = bitmap4.Width;
-            num7 = bitmap4.Height;
-            num6 /= 1360.0;
-            num2 = Convert.ToInt32((double)num7 / num6);
-            ScaleImage(bitmap4, 1360, num2);
-            bitmap4 = (Bitmap)(pB2.Image = new Bitmap(bitmap4, new Size(1360, num2)));
+            Bitmap shotBitmap = new Bitmap(filePictureScreenShot55);
+			double widthScale = 0.0;
+            double shotHeight = 0.0;
+            widthScale = shotBitmap.Width;
+            shotHeight = shotBitmap.Height;
+            widthScale /= 1360.0;
+            scaledHeight = Convert.ToInt32((double)shotHeight / widthScale);
+            ScaleImage(shotBitmap, 1360, scaledHeight);
+            shotBitmap = (Bitmap)(pB2.Image = new Bitmap(shotBitmap, new Size(1360, scaledHeight)));
             pB2.Width = 1360;
-            pB2.Height = num2;
-            pB2.Location = new Point(26, num2 + 95);
-            Size = new Size(1430, num2 * 2 + 145);
+            pB2.Height = scaledHeight;
+            pB2.Location = new Point(26, scaledHeight + 95);
+            Size = new Size(1430, scaledHeight * 2 + 145);
             CenterToScreen();
         }
         else
