@@ -58,10 +58,10 @@ public partial class Visits : Form
         int number = 0;
 
         // This one connection serves every query below and is opened before the try block.
-        SQLiteConnection connection1 = new();
+        SQLiteConnection logConnection = new();
 
-        connection1.ConnectionString = connectionstring;
-        connection1.Open();
+        logConnection.ConnectionString = connectionstring;
+        logConnection.Open();
 
 
         try
@@ -69,11 +69,11 @@ public partial class Visits : Form
             // The highest Id in the log is used as the flight count in "number". If the table is
             // empty or the read throws, the empty catch leaves number at 0, and the guard at line
             // 71 then skips every statistic.
-            SQLiteCommand command1 = new($"SELECT ID From Log ORDER BY ID DESC LIMIT 1", connection1);
-            SQLiteDataReader reader1 =
-                command1.ExecuteReader();
-            reader1.Read();
-            number = Convert.ToInt16(reader1.GetValue(reader1.GetOrdinal("Id")));
+            SQLiteCommand lastIdCommand = new($"SELECT ID From Log ORDER BY ID DESC LIMIT 1", logConnection);
+            SQLiteDataReader lastIdReader =
+                lastIdCommand.ExecuteReader();
+            lastIdReader.Read();
+            number = Convert.ToInt16(lastIdReader.GetValue(lastIdReader.GetOrdinal("Id")));
         }
         catch
         {
@@ -83,7 +83,7 @@ public partial class Visits : Form
         // The guard also keeps the averages at lines 124, 133 and 141 from dividing by zero.
         if (number > 0)
         {
-            var command = new SQLiteCommand("SELECT COUNT(DISTINCT Departure) FROM Log", connection1);
+            var command = new SQLiteCommand("SELECT COUNT(DISTINCT Departure) FROM Log", logConnection);
             command.CommandType = CommandType.Text;
             int count = 0;
             double total = 0;
@@ -91,11 +91,11 @@ public partial class Visits : Form
             // later uses it to decide whether the airport list is headed "Top 1000" or "All".
             count = airportdep = Convert.ToInt32(command.ExecuteScalar());
             lblDepartA.Text = count + "";
-            command = new SQLiteCommand("SELECT COUNT(DISTINCT Arrivel) FROM Log", connection1);
+            command = new SQLiteCommand("SELECT COUNT(DISTINCT Arrivel) FROM Log", logConnection);
             command.CommandType = CommandType.Text;
             airportdes = count = Convert.ToInt32(command.ExecuteScalar());
             lblArrivelA.Text = count + "";
-            command = new SQLiteCommand("SELECT COUNT(DISTINCT Aircraft) FROM Log", connection1);
+            command = new SQLiteCommand("SELECT COUNT(DISTINCT Aircraft) FROM Log", logConnection);
             command.CommandType = CommandType.Text;
             count = Convert.ToInt32(command.ExecuteScalar());
             lblAircraft.Text = count + "";
@@ -105,28 +105,28 @@ public partial class Visits : Form
 
             // The Bouncing, Stall and Overspeed flags are stored as the text 'Yes'. Only exact
             // matches are counted.
-            command = new SQLiteCommand("SELECT COUNT(1) as COUNT FROM Log WHERE Bouncing = 'Yes'", connection1);
+            command = new SQLiteCommand("SELECT COUNT(1) as COUNT FROM Log WHERE Bouncing = 'Yes'", logConnection);
             command.CommandType = CommandType.Text;
             count = Convert.ToInt32(command.ExecuteScalar());
             lblBounce.Text = count + "";
 
-            command = new SQLiteCommand("SELECT COUNT(1) as COUNT FROM Log WHERE Stall = 'Yes'", connection1);
+            command = new SQLiteCommand("SELECT COUNT(1) as COUNT FROM Log WHERE Stall = 'Yes'", logConnection);
             command.CommandType = CommandType.Text;
             count = Convert.ToInt32(command.ExecuteScalar());
             lblStall.Text = count + "";
 
-            command = new SQLiteCommand("SELECT COUNT(1) as COUNT FROM Log WHERE Overspeed = 'Yes'", connection1);
+            command = new SQLiteCommand("SELECT COUNT(1) as COUNT FROM Log WHERE Overspeed = 'Yes'", logConnection);
             command.CommandType = CommandType.Text;
             count = Convert.ToInt32(command.ExecuteScalar());
             lblOverspeed.Text = (count + "");
 
             // The distance average only counts flights that logged a distance. If no flight logged
             // one, the distance labels are left unchanged.
-            command = new SQLiteCommand("SELECT COUNT(*) FROM Log WHERE Distance > 0", connection1);
+            command = new SQLiteCommand("SELECT COUNT(*) FROM Log WHERE Distance > 0", logConnection);
             count = Convert.ToInt32(command.ExecuteScalar());
             if (count > 0)
             {
-                command = new SQLiteCommand("SELECT SUM(Distance) FROM Log WHERE Distance > 0", connection1);
+                command = new SQLiteCommand("SELECT SUM(Distance) FROM Log WHERE Distance > 0", logConnection);
                 command.CommandType = CommandType.Text;
                 Dist = Convert.ToInt32(command.ExecuteScalar());
                 // For example, 1,234 Nm over 5 flights gives 246 Nm if Dist and count are whole
@@ -138,20 +138,20 @@ public partial class Visits : Form
 
             }
 
-            command = new SQLiteCommand("SELECT SUM(Payload) FROM Log", connection1);
+            command = new SQLiteCommand("SELECT SUM(Payload) FROM Log", logConnection);
             command.CommandType = CommandType.Text;
             count = Convert.ToInt32(command.ExecuteScalar());
             Payload = count;
             // Payload and fuel averages are divided by the number of logged flights, not by only
             // the flights that logged a value. For example, 10,000 Lbs over 8 flights gives 1,250
             // Lbs.
-            landing = Convert.ToInt32(new SQLiteCommand("SELECT Count(*) FROM Log", connection1).ExecuteScalar());
+            landing = Convert.ToInt32(new SQLiteCommand("SELECT Count(*) FROM Log", logConnection).ExecuteScalar());
             PayloadAv =  Payload / landing;
             lblPayload.Text = string.Format("{0:N0}", count) + " Lbs";
             lblPayloadAv.Text = string.Format("{0:N0}", PayloadAv) + " Lbs";
 
 
-            command = new SQLiteCommand("SELECT SUM(Fuelburn) FROM Log", connection1);
+            command = new SQLiteCommand("SELECT SUM(Fuelburn) FROM Log", logConnection);
             command.CommandType = CommandType.Text;
             count = Convert.ToInt32(command.ExecuteScalar());
             Fuel = count;
@@ -161,7 +161,7 @@ public partial class Visits : Form
 
             // 0.453592 is the number of kilograms in a pound, so this sum is in kilograms.
             // Convert.ToInt32 rounds the result to a whole number.
-            command = new SQLiteCommand("SELECT SUM(Fuelburn * Fuelweight * 0.453592) FROM Log", connection1);
+            command = new SQLiteCommand("SELECT SUM(Fuelburn * Fuelweight * 0.453592) FROM Log", logConnection);
             command.CommandType = CommandType.Text;
             count = Convert.ToInt32(command.ExecuteScalar());
             FuelKilo = count;
@@ -169,13 +169,13 @@ public partial class Visits : Form
 
             // The landing total is the actual row count, so it can differ from "number" when Ids
             // are not contiguous.
-            command = new SQLiteCommand("SELECT Count(*) FROM Log", connection1);
+            command = new SQLiteCommand("SELECT Count(*) FROM Log", logConnection);
             command.CommandType = CommandType.Text;
             count = Convert.ToInt32(command.ExecuteScalar());
             lblLand.Text = string.Format("{0:N0}", count) + "";
             landing = count;
 
-            command = new SQLiteCommand("SELECT SUM(Taxdurr) FROM Log", connection1);
+            command = new SQLiteCommand("SELECT SUM(Taxdurr) FROM Log", logConnection);
             command.CommandType = CommandType.Text;
             count = Convert.ToInt32(command.ExecuteScalar());
             total = count;
@@ -186,11 +186,11 @@ public partial class Visits : Form
             // Only flights with a positive Totdurr count toward the average. The sum at line 159
             // still covers all rows. For example, 600 minutes over 4 flights shows 10.0 hours in
             // total and 2.50 hours on average.
-            command = new SQLiteCommand("SELECT COUNT(*) FROM Log WHERE Totdurr > 0", connection1);
+            command = new SQLiteCommand("SELECT COUNT(*) FROM Log WHERE Totdurr > 0", logConnection);
             count = Convert.ToInt32(command.ExecuteScalar());
             if (count > 0)
             {
-                command = new SQLiteCommand("SELECT SUM(Totdurr) FROM Log", connection1);
+                command = new SQLiteCommand("SELECT SUM(Totdurr) FROM Log", logConnection);
                 command.CommandType = CommandType.Text;
                 total = Convert.ToInt32(command.ExecuteScalar());
                 lblHour.Text = string.Format("{0:N1}", (total / 60));
@@ -199,7 +199,7 @@ public partial class Visits : Form
                 lblHourAv.Text = string.Format("{0:N2}", tempo/ count);
             }
 
-            command = new SQLiteCommand("SELECT COUNT(DISTINCT Countrydep) FROM Log", connection1);
+            command = new SQLiteCommand("SELECT COUNT(DISTINCT Countrydep) FROM Log", logConnection);
             command.CommandType = CommandType.Text;
             count = Convert.ToInt32(command.ExecuteScalar());
             countCountryDep = count;
@@ -208,26 +208,26 @@ public partial class Visits : Form
             countryDepNotExist = (countries - count);
             lblCountryDep.Text = count + "";
 
-            command = new SQLiteCommand("SELECT COUNT(DISTINCT Countrydes) FROM Log", connection1);
+            command = new SQLiteCommand("SELECT COUNT(DISTINCT Countrydes) FROM Log", logConnection);
             command.CommandType = CommandType.Text;
             count = Convert.ToInt32(command.ExecuteScalar());
             countCountryDes = count;
             countryDesNotExist = (countries - count);
             lblCountryDes.Text = count + "";
 
-            command = new SQLiteCommand("SELECT COUNT(DISTINCT Citydep) FROM Log", connection1);
+            command = new SQLiteCommand("SELECT COUNT(DISTINCT Citydep) FROM Log", logConnection);
             command.CommandType = CommandType.Text;
             citydep = count = Convert.ToInt32(command.ExecuteScalar());
             lblCityDep.Text = count + "";
 
-            command = new SQLiteCommand("SELECT COUNT(DISTINCT Citydes) FROM Log", connection1);
+            command = new SQLiteCommand("SELECT COUNT(DISTINCT Citydes) FROM Log", logConnection);
             command.CommandType = CommandType.Text;
             citydes = count = Convert.ToInt32(command.ExecuteScalar());
             lblCityDes.Text = count + "";
 
 
             // Results of 45 or below are left out of both performance ratings.
-            command = new SQLiteCommand("SELECT COUNT(*) FROM Log WHERE Result > 45", connection1);
+            command = new SQLiteCommand("SELECT COUNT(*) FROM Log WHERE Result > 45", logConnection);
             count = Convert.ToInt32(command.ExecuteScalar());
             if (count > 0)
             {
@@ -249,7 +249,7 @@ public partial class Visits : Form
                     (98.0, "Excellent.", Color.Green),
                     (101.0, "Absolutely Fantastic.", Color.Green)
                 };
-                command = new SQLiteCommand("SELECT SUM(Result) FROM Log WHERE Result > 45", connection1);
+                command = new SQLiteCommand("SELECT SUM(Result) FROM Log WHERE Result > 45", logConnection);
                     command.CommandType = CommandType.Text;
                     // Convert.ToInt32 turns the sum into a whole number before the division, so
                     // the average is taken over a rounded total.
@@ -281,7 +281,7 @@ public partial class Visits : Form
 
             // The inner query takes the newest rated flights by Id, so the count can be below the
             // limit when the log holds fewer rated flights.
-            command = new SQLiteCommand("SELECT COUNT(*) FROM (SELECT 1 FROM Log WHERE Result > 45 ORDER BY Id DESC LIMIT @limit)", connection1);
+            command = new SQLiteCommand("SELECT COUNT(*) FROM (SELECT 1 FROM Log WHERE Result > 45 ORDER BY Id DESC LIMIT @limit)", logConnection);
             command.Parameters.AddWithValue("@limit", limit);
             count = Convert.ToInt32(command.ExecuteScalar());
             if (count > 0)
@@ -303,7 +303,7 @@ public partial class Visits : Form
                     (98.0, "Excellent.", Color.Green),
                     (101.0, "Absolutely Fantastic.", Color.Green)
                 };
-                command = new SQLiteCommand("SELECT SUM(Result) FROM (SELECT Result FROM Log WHERE Result > 45 ORDER BY Id DESC LIMIT @limit)", connection1);
+                command = new SQLiteCommand("SELECT SUM(Result) FROM (SELECT Result FROM Log WHERE Result > 45 ORDER BY Id DESC LIMIT @limit)", logConnection);
                 command.Parameters.AddWithValue("@limit", limit);
                 command.CommandType = CommandType.Text;
                 double sum = Convert.ToInt32(command.ExecuteScalar());
@@ -326,45 +326,45 @@ public partial class Visits : Form
             countryLists = MainForm.counttry.Distinct().ToArray();
             string[] countryNoLand = new string[countries + 1];
             x = 0;
-            int x2 = 1;
+            int notVisitedCount = 1;
             string tempa = "";
             string tempb = "";
             while (x < countries)
             {
                 // A non-zero count means at least one flight departed from that country. Countries
                 // with no departures are listed as not visited.
-                command = new SQLiteCommand("SELECT COUNT(*) FROM Log WHERE Countrydep = @country ORDER BY Id ASC LIMIT 1", connection1);
+                command = new SQLiteCommand("SELECT COUNT(*) FROM Log WHERE Countrydep = @country ORDER BY Id ASC LIMIT 1", logConnection);
                 command.Parameters.AddWithValue("@country", countryLists[x]);
                 count = Convert.ToInt32(command.ExecuteScalar());
                 if (count == 0)
                 {
-                    // Entries start at index 1, so x2 is both the array slot and the running count
+                    // Entries start at index 1, so notVisitedCount is both the array slot and the running count
                     // shown in the combo text.
-                    countryNoLand[x2] = countryLists[x];
-                    cbNotVisitDep.Items.Add(countryNoLand[x2]);
+                    countryNoLand[notVisitedCount] = countryLists[x];
+                    cbNotVisitDep.Items.Add(countryNoLand[notVisitedCount]);
                     // The combo text is rewritten on each hit and ends up showing the final count,
                     // for example "37 Not Visited".
-                    cbNotVisitDep.Text = (x2 + " Not Visited");
-                    x2++;
+                    cbNotVisitDep.Text = (notVisitedCount + " Not Visited");
+                    notVisitedCount++;
                 }
                 x++;
             }
             x = 0;
-            x2 = 1;
+            notVisitedCount = 1;
             // The array is recreated so that the destination pass does not show names left over
             // from the departure pass.
             countryNoLand = new string[countries + 1];
             while (x < countries)
             {
-                command = new SQLiteCommand("SELECT COUNT(*) FROM Log WHERE Countrydes = @country ORDER BY Id ASC LIMIT 1", connection1);
+                command = new SQLiteCommand("SELECT COUNT(*) FROM Log WHERE Countrydes = @country ORDER BY Id ASC LIMIT 1", logConnection);
                 command.Parameters.AddWithValue("@country", countryLists[x]);
                 count = Convert.ToInt32(command.ExecuteScalar());
                 if (count == 0)
                 {
-                    countryNoLand[x2] = countryLists[x];
-                    cbNotVisitDes.Items.Add(countryNoLand[x2]);
-                    cbNotVisitDes.Text = (x2 + " Not Visited");
-                    x2++;
+                    countryNoLand[notVisitedCount] = countryLists[x];
+                    cbNotVisitDes.Items.Add(countryNoLand[notVisitedCount]);
+                    cbNotVisitDes.Text = (notVisitedCount + " Not Visited");
+                    notVisitedCount++;
                 }
                 x++;
             }
@@ -378,8 +378,8 @@ public partial class Visits : Form
             {
                 // Index 0 of each array is never filled. Every list below ranks its rows from 1,
                 // and the top-five labels read slots 1 to 5.
-                string[] str1 = new string[number + 1], str2 = new string[number + 1], str3 = new string[number + 1], str4 = new string[number + 1], str5 = new string[number + 1];
-                int[] num1 = new int[number + 1];
+                string[] str1 = new string[number + 1], airportNames = new string[number + 1], countryNames = new string[number + 1], rankedNames = new string[number + 1], cityNames = new string[number + 1];
+                int[] visitCounts = new int[number + 1];
                 int[] num2 = new int[number + 1];
                 x = 1;
                 // The slots are reset to a blank or zero before each list. When fewer than five
@@ -388,11 +388,11 @@ public partial class Visits : Form
                 while (x < 7)
                 {
                     str1[x] = " ";
-                    str2[x] = " ";
-                    str3[x] = " ";
-                    str4[x] = " ";
-                    str5[x] = " ";
-                    num1[x] = 0;
+                    airportNames[x] = " ";
+                    countryNames[x] = " ";
+                    rankedNames[x] = " ";
+                    cityNames[x] = " ";
+                    visitCounts[x] = 0;
                     num2[x] = 0;
                     x++;
                 }
@@ -404,7 +404,7 @@ public partial class Visits : Form
                 SQLiteCommand
                     countryDepCommand = new SQLiteCommand(
                         "SELECT Countrydep, COUNT(*) as Distance FROM Log WHERE Countrydep IS NOT NULL GROUP BY  Countrydep ORDER BY COUNT(*) DESC LIMIT 250",
-                        connection1);
+                        logConnection);
                 // If a read fails partway, the empty catch ends the list quietly, and the rows
                 // already added to the combo box stay there.
                 try
@@ -413,8 +413,8 @@ public partial class Visits : Form
                     {
                         while (reader.Read())
                         {
-                            str4[x] = Convert.ToString(reader.GetValue(reader.GetOrdinal("Countrydep")));
-                            num1[x] = Convert.ToInt16(reader.GetValue(reader.GetOrdinal("Distance")));
+                            rankedNames[x] = Convert.ToString(reader.GetValue(reader.GetOrdinal("Countrydep")));
+                            visitCounts[x] = Convert.ToInt16(reader.GetValue(reader.GetOrdinal("Distance")));
 
                             // Rank padding keeps the list aligned. For example, 5 becomes "  5."
                             // and 42 becomes " 42.".
@@ -433,23 +433,23 @@ public partial class Visits : Form
 
                             // Count padding aligns visit counts up to three digits. For example, 7
                             // becomes "  7" and 85 becomes " 85".
-                            if (num1[x] < 10)
+                            if (visitCounts[x] < 10)
                             {
                                 tempb = "  ";
                             }
-                            else if (num1[x] < 100)
+                            else if (visitCounts[x] < 100)
                             {
                                 tempb = " ";
                             }
-                            else if (num1[x] < 1000)
+                            else if (visitCounts[x] < 1000)
                             {
                                 tempb = "";
                             }
 
                             // countryDep keeps the plain country name at the same index as its
                             // combo entry.
-                            countryDep[x] = str4[x];
-                            cbCountryDep.Items.Add(tempa + x + ". " + tempb + num1[x] + " " + str4[x]);
+                            countryDep[x] = rankedNames[x];
+                            cbCountryDep.Items.Add(tempa + x + ". " + tempb + visitCounts[x] + " " + rankedNames[x]);
                             x++;
                         }
 
@@ -466,16 +466,16 @@ public partial class Visits : Form
                 // unaffected.
                 try
                 {
-                    lblCdep1.Text = str4[1];
-                    lblCdep2.Text = str4[2];
-                    lblCdep3.Text = str4[3];
-                    lblCdep4.Text = str4[4];
-                    lblCdep5.Text = str4[5];
-                    lblCdepvisit1.Text = num1[1] + " ";
-                    lblCdepvisit2.Text = num1[2] + " ";
-                    lblCdepvisit3.Text = num1[3] + " ";
-                    lblCdepvisit4.Text = num1[4] + " ";
-                    lblCdepvisit5.Text = num1[5] + " ";
+                    lblCdep1.Text = rankedNames[1];
+                    lblCdep2.Text = rankedNames[2];
+                    lblCdep3.Text = rankedNames[3];
+                    lblCdep4.Text = rankedNames[4];
+                    lblCdep5.Text = rankedNames[5];
+                    lblCdepvisit1.Text = visitCounts[1] + " ";
+                    lblCdepvisit2.Text = visitCounts[2] + " ";
+                    lblCdepvisit3.Text = visitCounts[3] + " ";
+                    lblCdepvisit4.Text = visitCounts[4] + " ";
+                    lblCdepvisit5.Text = visitCounts[5] + " ";
                 }
                 catch
                 {
@@ -485,11 +485,11 @@ public partial class Visits : Form
                 while (x < 7)
                 {
                     str1[x] = " ";
-                    str2[x] = " ";
-                    str3[x] = " ";
-                    str4[x] = " ";
-                    str5[x] = " ";
-                    num1[x] = 0;
+                    airportNames[x] = " ";
+                    countryNames[x] = " ";
+                    rankedNames[x] = " ";
+                    cityNames[x] = " ";
+                    visitCounts[x] = 0;
                     num2[x] = 0;
                     x++;
                 }
@@ -498,19 +498,19 @@ public partial class Visits : Form
                 // Cities are grouped by name only, and the country shown is the one SQLite returns
                 // for that group.
                 SQLiteCommand
-                    command2 = new SQLiteCommand(
+                    topListCommand = new SQLiteCommand(
                         "SELECT Countrydep, Citydep, COUNT(*) as Distance FROM Log WHERE Citydep IS NOT NULL GROUP BY  Citydep ORDER BY COUNT(*) DESC LIMIT 30000",
-                        connection1);
+                        logConnection);
 
                 try
                 {
-                    using (SQLiteDataReader reader = command2.ExecuteReader())
+                    using (SQLiteDataReader reader = topListCommand.ExecuteReader())
                     {
                         while (reader.Read())
                         {
-                            str4[x] = Convert.ToString(reader.GetValue(reader.GetOrdinal("Citydep")));
-                            str3[x] = Convert.ToString(reader.GetValue(reader.GetOrdinal("Countrydep")));
-                            num1[x] = Convert.ToInt16(reader.GetValue(reader.GetOrdinal("Distance")));
+                            rankedNames[x] = Convert.ToString(reader.GetValue(reader.GetOrdinal("Citydep")));
+                            countryNames[x] = Convert.ToString(reader.GetValue(reader.GetOrdinal("Countrydep")));
+                            visitCounts[x] = Convert.ToInt16(reader.GetValue(reader.GetOrdinal("Distance")));
 
                             if (x < 10)
                             {
@@ -525,23 +525,23 @@ public partial class Visits : Form
                                 tempa = "";
                             }
 
-                            if (num1[x] < 10)
+                            if (visitCounts[x] < 10)
                             {
                                 tempb = "  ";
                             }
-                            else if (num1[x] < 100)
+                            else if (visitCounts[x] < 100)
                             {
                                 tempb = " ";
                             }
-                            else if (num1[x] < 1000)
+                            else if (visitCounts[x] < 1000)
                             {
                                 tempb = "";
                             }
 
                             // cityDep keeps the plain city name at the same index as its combo
                             // entry, separate from the formatted text.
-                            cityDep[x] = str4[x];
-                            cbCityDep.Items.Add(tempa + x + ". " + tempb + num1[x] + " " + str4[x] + ", " + str3[x]);
+                            cityDep[x] = rankedNames[x];
+                            cbCityDep.Items.Add(tempa + x + ". " + tempb + visitCounts[x] + " " + rankedNames[x] + ", " + countryNames[x]);
                             x++;
                         }
 
@@ -564,21 +564,21 @@ public partial class Visits : Form
 
                 try
                 {
-                    lblCydep1.Text = str4[1];
-                    lblCydep2.Text = str4[2];
-                    lblCydep3.Text = str4[3];
-                    lblCydep4.Text = str4[4];
-                    lblCydep5.Text = str4[5];
-                    lblCydepvisit1.Text = num1[1] + "";
-                    lblCydepvisit2.Text = num1[2] + "";
-                    lblCydepvisit3.Text = num1[3] + "";
-                    lblCydepvisit4.Text = num1[4] + "";
-                    lblCydepvisit5.Text = num1[5] + "";
-                    lblCydepvisit11.Text = str3[1] + "";
-                    lblCydepvisit22.Text = str3[2] + "";
-                    lblCydepvisit33.Text = str3[3] + "";
-                    lblCydepvisit44.Text = str3[4] + "";
-                    lblCydepvisit55.Text = str3[5] + "";
+                    lblCydep1.Text = rankedNames[1];
+                    lblCydep2.Text = rankedNames[2];
+                    lblCydep3.Text = rankedNames[3];
+                    lblCydep4.Text = rankedNames[4];
+                    lblCydep5.Text = rankedNames[5];
+                    lblCydepvisit1.Text = visitCounts[1] + "";
+                    lblCydepvisit2.Text = visitCounts[2] + "";
+                    lblCydepvisit3.Text = visitCounts[3] + "";
+                    lblCydepvisit4.Text = visitCounts[4] + "";
+                    lblCydepvisit5.Text = visitCounts[5] + "";
+                    lblCydepvisit11.Text = countryNames[1] + "";
+                    lblCydepvisit22.Text = countryNames[2] + "";
+                    lblCydepvisit33.Text = countryNames[3] + "";
+                    lblCydepvisit44.Text = countryNames[4] + "";
+                    lblCydepvisit55.Text = countryNames[5] + "";
                 }
                 catch
                 {
@@ -588,27 +588,27 @@ public partial class Visits : Form
                 while (x < 7)
                 {
                     str1[x] = " ";
-                    str2[x] = " ";
-                    str3[x] = " ";
-                    str4[x] = " ";
-                    str5[x] = " ";
-                    num1[x] = 0;
+                    airportNames[x] = " ";
+                    countryNames[x] = " ";
+                    rankedNames[x] = " ";
+                    cityNames[x] = " ";
+                    visitCounts[x] = 0;
                     num2[x] = 0;
                     x++;
                 }
                 x = 1;
                 SQLiteCommand
-                    command1 = new SQLiteCommand(
+                    countryDesCommand = new SQLiteCommand(
                         "SELECT Countrydes, COUNT(*) as Distance FROM Log WHERE Countrydes IS NOT NULL GROUP BY  Countrydes ORDER BY COUNT(*) DESC LIMIT 250",
-                        connection1);
+                        logConnection);
                 try
                 {
-                    using (SQLiteDataReader reader = command1.ExecuteReader())
+                    using (SQLiteDataReader reader = countryDesCommand.ExecuteReader())
                     {
                         while (reader.Read())
                         {
-                            str4[x] = Convert.ToString(reader.GetValue(reader.GetOrdinal("Countrydes")));
-                            num1[x] = Convert.ToInt16(reader.GetValue(reader.GetOrdinal("Distance")));
+                            rankedNames[x] = Convert.ToString(reader.GetValue(reader.GetOrdinal("Countrydes")));
+                            visitCounts[x] = Convert.ToInt16(reader.GetValue(reader.GetOrdinal("Distance")));
 
                             if (x < 10)
                             {
@@ -623,21 +623,21 @@ public partial class Visits : Form
                                 tempa = "";
                             }
 
-                            if (num1[x] < 10)
+                            if (visitCounts[x] < 10)
                             {
                                 tempb = "  ";
                             }
-                            else if (num1[x] < 100)
+                            else if (visitCounts[x] < 100)
                             {
                                 tempb = " ";
                             }
-                            else if (num1[x] < 1000)
+                            else if (visitCounts[x] < 1000)
                             {
                                 tempb = "";
                             }
 
-                            countryDes[x] = str4[x];
-                            cbCountryDes.Items.Add(tempa + x + ". " + tempb + num1[x] + " " + str4[x]);
+                            countryDes[x] = rankedNames[x];
+                            cbCountryDes.Items.Add(tempa + x + ". " + tempb + visitCounts[x] + " " + rankedNames[x]);
                             x++;
                         }
 
@@ -651,16 +651,16 @@ public partial class Visits : Form
 
                 try
                 {
-                    lblCdes1.Text = str4[1];
-                    lblCdes2.Text = str4[2];
-                    lblCdes3.Text = str4[3];
-                    lblCdes4.Text = str4[4];
-                    lblCdes5.Text = str4[5];
-                    lblCdesvisit1.Text = num1[1] + "";
-                    lblCdesvisit2.Text = num1[2] + "";
-                    lblCdesvisit3.Text = num1[3] + "";
-                    lblCdesvisit4.Text = num1[4] + "";
-                    lblCdesvisit5.Text = num1[5] + "";
+                    lblCdes1.Text = rankedNames[1];
+                    lblCdes2.Text = rankedNames[2];
+                    lblCdes3.Text = rankedNames[3];
+                    lblCdes4.Text = rankedNames[4];
+                    lblCdes5.Text = rankedNames[5];
+                    lblCdesvisit1.Text = visitCounts[1] + "";
+                    lblCdesvisit2.Text = visitCounts[2] + "";
+                    lblCdesvisit3.Text = visitCounts[3] + "";
+                    lblCdesvisit4.Text = visitCounts[4] + "";
+                    lblCdesvisit5.Text = visitCounts[5] + "";
                 }
                 catch
                 {
@@ -670,26 +670,26 @@ public partial class Visits : Form
                 while (x < 7)
                 {
                     str1[x] = " ";
-                    str2[x] = " ";
-                    str3[x] = " ";
-                    str4[x] = " ";
-                    str5[x] = " ";
-                    num1[x] = 0;
+                    airportNames[x] = " ";
+                    countryNames[x] = " ";
+                    rankedNames[x] = " ";
+                    cityNames[x] = " ";
+                    visitCounts[x] = 0;
                     num2[x] = 0;
                     x++;
                 }
                 x = 1;
                 // The limit of 1000 matches the "Top 1000" header at line 646.
-                command2 = new SQLiteCommand("SELECT Countrydes, Citydes, COUNT(*) as Distance FROM Log WHERE Citydes NOT NULL GROUP BY Citydes ORDER BY COUNT(*) DESC LIMIT 1000", connection1);
+                topListCommand = new SQLiteCommand("SELECT Countrydes, Citydes, COUNT(*) as Distance FROM Log WHERE Citydes NOT NULL GROUP BY Citydes ORDER BY COUNT(*) DESC LIMIT 1000", logConnection);
                 try
                 {
-                    using (SQLiteDataReader reader = command2.ExecuteReader())
+                    using (SQLiteDataReader reader = topListCommand.ExecuteReader())
                     {
                         while (reader.Read())
                         {
-                            str4[x] = Convert.ToString(reader.GetValue(reader.GetOrdinal("Citydes")));
-                            str3[x] = Convert.ToString(reader.GetValue(reader.GetOrdinal("Countrydes")));
-                            num1[x] = Convert.ToInt16(reader.GetValue(reader.GetOrdinal("Distance")));
+                            rankedNames[x] = Convert.ToString(reader.GetValue(reader.GetOrdinal("Citydes")));
+                            countryNames[x] = Convert.ToString(reader.GetValue(reader.GetOrdinal("Countrydes")));
+                            visitCounts[x] = Convert.ToInt16(reader.GetValue(reader.GetOrdinal("Distance")));
 
                             if (x < 10)
                             {
@@ -704,23 +704,23 @@ public partial class Visits : Form
                                 tempa = "";
                             }
 
-                            if (num1[x] < 10)
+                            if (visitCounts[x] < 10)
                             {
                                 tempb = "  ";
                             }
-                            else if (num1[x] < 100)
+                            else if (visitCounts[x] < 100)
                             {
                                 tempb = " ";
                             }
-                            else if (num1[x] < 1000)
+                            else if (visitCounts[x] < 1000)
                             {
                                 tempb = "";
                             }
 
                             // cityDes keeps the plain city name at the same index as its combo
                             // entry.
-                            cityDes[x] = str4[x];
-                            cbCityDes.Items.Add(tempa + x + ". " + tempb + num1[x] + " " + str4[x] + ", " + str3[x]);
+                            cityDes[x] = rankedNames[x];
+                            cbCityDes.Items.Add(tempa + x + ". " + tempb + visitCounts[x] + " " + rankedNames[x] + ", " + countryNames[x]);
                             x++;
                         }
 
@@ -741,21 +741,21 @@ public partial class Visits : Form
 
                 try
                 {
-                    lblCydes1.Text = str4[1];
-                    lblCydes2.Text = str4[2];
-                    lblCydes3.Text = str4[3];
-                    lblCydes4.Text = str4[4];
-                    lblCydes5.Text = str4[5];
-                    lblCydesvisit1.Text = num1[1] + "";
-                    lblCydesvisit2.Text = num1[2] + "";
-                    lblCydesvisit3.Text = num1[3] + "";
-                    lblCydesvisit4.Text = num1[4] + "";
-                    lblCydesvisit5.Text = num1[5] + "";
-                    lblCydesvisit11.Text = str3[1] + "";
-                    lblCydesvisit22.Text = str3[2] + "";
-                    lblCydesvisit33.Text = str3[3] + "";
-                    lblCydesvisit44.Text = str3[4] + "";
-                    lblCydesvisit55.Text = str3[5] + "";
+                    lblCydes1.Text = rankedNames[1];
+                    lblCydes2.Text = rankedNames[2];
+                    lblCydes3.Text = rankedNames[3];
+                    lblCydes4.Text = rankedNames[4];
+                    lblCydes5.Text = rankedNames[5];
+                    lblCydesvisit1.Text = visitCounts[1] + "";
+                    lblCydesvisit2.Text = visitCounts[2] + "";
+                    lblCydesvisit3.Text = visitCounts[3] + "";
+                    lblCydesvisit4.Text = visitCounts[4] + "";
+                    lblCydesvisit5.Text = visitCounts[5] + "";
+                    lblCydesvisit11.Text = countryNames[1] + "";
+                    lblCydesvisit22.Text = countryNames[2] + "";
+                    lblCydesvisit33.Text = countryNames[3] + "";
+                    lblCydesvisit44.Text = countryNames[4] + "";
+                    lblCydesvisit55.Text = countryNames[5] + "";
                 }
                 catch
                 {
@@ -765,11 +765,11 @@ public partial class Visits : Form
                 while (x < 7)
                 {
                     str1[x] = " ";
-                    str2[x] = " ";
-                    str3[x] = " ";
-                    str4[x] = " ";
-                    str5[x] = " ";
-                    num1[x] = 0;
+                    airportNames[x] = " ";
+                    countryNames[x] = " ";
+                    rankedNames[x] = " ";
+                    cityNames[x] = " ";
+                    visitCounts[x] = 0;
                     num2[x] = 0;
                     x++;
                 }
@@ -777,18 +777,18 @@ public partial class Visits : Form
                 x = 1;
                 // Airports are grouped by the Departure column. The name, city and country shown
                 // for each come from SQLite's pick of a row in that group.
-                command2 = new SQLiteCommand("SELECT Countrydep, Citydep, Airportdep, Departure, COUNT(*) as Distance FROM Log WHERE Departure NOT NULL GROUP BY Departure ORDER BY COUNT(*) DESC LIMIT 1000", connection1);
+                topListCommand = new SQLiteCommand("SELECT Countrydep, Citydep, Airportdep, Departure, COUNT(*) as Distance FROM Log WHERE Departure NOT NULL GROUP BY Departure ORDER BY COUNT(*) DESC LIMIT 1000", logConnection);
                 try
                 {
-                    using (SQLiteDataReader read = command2.ExecuteReader())
+                    using (SQLiteDataReader read = topListCommand.ExecuteReader())
                     {
                         while (read.Read())
                         {
-                            str4[x] = Convert.ToString(read.GetValue(read.GetOrdinal("Departure")));
-                            str2[x] = Convert.ToString(read.GetValue(read.GetOrdinal("Airportdep")));
-                            str3[x] = Convert.ToString(read.GetValue(read.GetOrdinal("Countrydep")));
-                            str5[x] = Convert.ToString(read.GetValue(read.GetOrdinal("Citydep")));
-                            num1[x] = Convert.ToInt16(read.GetValue(read.GetOrdinal("Distance")));
+                            rankedNames[x] = Convert.ToString(read.GetValue(read.GetOrdinal("Departure")));
+                            airportNames[x] = Convert.ToString(read.GetValue(read.GetOrdinal("Airportdep")));
+                            countryNames[x] = Convert.ToString(read.GetValue(read.GetOrdinal("Countrydep")));
+                            cityNames[x] = Convert.ToString(read.GetValue(read.GetOrdinal("Citydep")));
+                            visitCounts[x] = Convert.ToInt16(read.GetValue(read.GetOrdinal("Distance")));
 
                             if (x < 10)
                             {
@@ -803,23 +803,23 @@ public partial class Visits : Form
                                 tempa = "";
                             }
 
-                            if (num1[x] < 10)
+                            if (visitCounts[x] < 10)
                             {
                                 tempb = "  ";
                             }
-                            else if (num1[x] < 100)
+                            else if (visitCounts[x] < 100)
                             {
                                 tempb = " ";
                             }
-                            else if (num1[x] < 1000)
+                            else if (visitCounts[x] < 1000)
                             {
                                 tempb = "";
                             }
 
-                            airportDep[x] = str4[x];
+                            airportDep[x] = rankedNames[x];
                             // In airport entries the airport code comes before the count. For
                             // example, a line reads " 12. CODE  45 Name,  Country".
-                            cbAirportDep.Items.Add(tempa + x + ". " + str4[x] + " " + tempb + num1[x] + " " + str2[x] + ",  " + str3[x]);
+                            cbAirportDep.Items.Add(tempa + x + ". " + rankedNames[x] + " " + tempb + visitCounts[x] + " " + airportNames[x] + ",  " + countryNames[x]);
                             x++;
                         }
                     }
@@ -840,40 +840,40 @@ public partial class Visits : Form
                 }
                 try
                 {
-                    lblAdep1.Text = str4[1];
-                    lblAdep2.Text = str4[2];
-                    lblAdep3.Text = str4[3];
-                    lblAdep4.Text = str4[4];
-                    lblAdep5.Text = str4[5];
+                    lblAdep1.Text = rankedNames[1];
+                    lblAdep2.Text = rankedNames[2];
+                    lblAdep3.Text = rankedNames[3];
+                    lblAdep4.Text = rankedNames[4];
+                    lblAdep5.Text = rankedNames[5];
                     //1
-                    lblAdepvisit1.Text = num1[1] + " ";
+                    lblAdepvisit1.Text = visitCounts[1] + " ";
                     //2
-                    lblAdepvisit2.Text = num1[2] + " ";
+                    lblAdepvisit2.Text = visitCounts[2] + " ";
                     //3
-                    lblAdepvisit3.Text = num1[3] + " ";
+                    lblAdepvisit3.Text = visitCounts[3] + " ";
                     //4
-                    lblAdepvisit4.Text = num1[4] + " ";
+                    lblAdepvisit4.Text = visitCounts[4] + " ";
                     //5
-                    lblAdepvisit5.Text = num1[5] + " ";
+                    lblAdepvisit5.Text = visitCounts[5] + " ";
                     //*****************NAME*******************
-                    lblAdepN1.Text = str2[1];
-                    lblAdepN2.Text = str2[2];
-                    lblAdepN3.Text = str2[3];
-                    lblAdepN4.Text = str2[4];
-                    lblAdepN5.Text = str2[5];
+                    lblAdepN1.Text = airportNames[1];
+                    lblAdepN2.Text = airportNames[2];
+                    lblAdepN3.Text = airportNames[3];
+                    lblAdepN4.Text = airportNames[4];
+                    lblAdepN5.Text = airportNames[5];
                     //*****************COUNTRY****************
-                    lblAdepC1.Text = str3[1];
-                    lblAdepC2.Text = str3[2];
-                    lblAdepC3.Text = str3[3];
-                    lblAdepC4.Text = str3[4];
-                    lblAdepC5.Text = str3[5];
+                    lblAdepC1.Text = countryNames[1];
+                    lblAdepC2.Text = countryNames[2];
+                    lblAdepC3.Text = countryNames[3];
+                    lblAdepC4.Text = countryNames[4];
+                    lblAdepC5.Text = countryNames[5];
                     // The tooltip on each airport name shows the city of that airport.
-                    string str6 = "Location Airport: ";
-                    toolTip1.SetToolTip(lblAdepN1, str6 + str5[1]);
-                    toolTip1.SetToolTip(lblAdepN2, str6 + str5[2]);
-                    toolTip1.SetToolTip(lblAdepN3, str6 + str5[3]);
-                    toolTip1.SetToolTip(lblAdepN4, str6 + str5[4]);
-                    toolTip1.SetToolTip(lblAdepN5, str6 + str5[5]);
+                    string departureTooltipPrefix = "Location Airport: ";
+                    toolTip1.SetToolTip(lblAdepN1, departureTooltipPrefix + cityNames[1]);
+                    toolTip1.SetToolTip(lblAdepN2, departureTooltipPrefix + cityNames[2]);
+                    toolTip1.SetToolTip(lblAdepN3, departureTooltipPrefix + cityNames[3]);
+                    toolTip1.SetToolTip(lblAdepN4, departureTooltipPrefix + cityNames[4]);
+                    toolTip1.SetToolTip(lblAdepN5, departureTooltipPrefix + cityNames[5]);
                 }
                 catch
                 {
@@ -883,29 +883,29 @@ public partial class Visits : Form
                 while (x < 7)
                 {
                     str1[x] = " ";
-                    str2[x] = " ";
-                    str3[x] = " ";
-                    str4[x] = " ";
-                    str5[x] = " ";
-                    num1[x] = 0;
+                    airportNames[x] = " ";
+                    countryNames[x] = " ";
+                    rankedNames[x] = " ";
+                    cityNames[x] = " ";
+                    visitCounts[x] = 0;
                     num2[x] = 0;
                     x++;
                 }
                 x = 1;
                 // Arrivals use the same layout as departures, grouped by the Arrivel column.
-                command2 = new SQLiteCommand("SELECT Countrydes, Citydes, Airportdes, Arrivel, COUNT(*) as Distance FROM Log WHERE Arrivel NOT NULL GROUP BY Arrivel ORDER BY COUNT(*) DESC LIMIT 1000", connection1);
+                topListCommand = new SQLiteCommand("SELECT Countrydes, Citydes, Airportdes, Arrivel, COUNT(*) as Distance FROM Log WHERE Arrivel NOT NULL GROUP BY Arrivel ORDER BY COUNT(*) DESC LIMIT 1000", logConnection);
                 try
                 {
-                    using (SQLiteDataReader read = command2.ExecuteReader())
+                    using (SQLiteDataReader read = topListCommand.ExecuteReader())
                     {
                         while (read.Read())
                         {
 
-                            str4[x] = Convert.ToString(read.GetValue(read.GetOrdinal("Arrivel")));
-                            str2[x] = Convert.ToString(read.GetValue(read.GetOrdinal("Airportdes")));
-                            str3[x] = Convert.ToString(read.GetValue(read.GetOrdinal("Countrydes")));
-                            str5[x] = Convert.ToString(read.GetValue(read.GetOrdinal("Citydes")));
-                            num1[x] = Convert.ToInt16(read.GetValue(read.GetOrdinal("Distance")));
+                            rankedNames[x] = Convert.ToString(read.GetValue(read.GetOrdinal("Arrivel")));
+                            airportNames[x] = Convert.ToString(read.GetValue(read.GetOrdinal("Airportdes")));
+                            countryNames[x] = Convert.ToString(read.GetValue(read.GetOrdinal("Countrydes")));
+                            cityNames[x] = Convert.ToString(read.GetValue(read.GetOrdinal("Citydes")));
+                            visitCounts[x] = Convert.ToInt16(read.GetValue(read.GetOrdinal("Distance")));
                             if (x < 10)
                             {
                                 tempa = "  ";
@@ -919,23 +919,23 @@ public partial class Visits : Form
                                 tempa = "";
                             }
 
-                            if (num1[x] < 10)
+                            if (visitCounts[x] < 10)
                             {
                                 tempb = "  ";
                             }
-                            else if (num1[x] < 100)
+                            else if (visitCounts[x] < 100)
                             {
                                 tempb = " ";
                             }
-                            else if (num1[x] < 1000)
+                            else if (visitCounts[x] < 1000)
                             {
                                 tempb = "";
                             }
 
                             // airportDes keeps the plain airport code at the same index as its
                             // combo entry.
-                            airportDes[x] = str4[x];
-                            cbAirportDes.Items.Add(tempa + x + ". " + str4[x] + " " + tempb + num1[x] + " " + str2[x] + ",  " + str3[x]);
+                            airportDes[x] = rankedNames[x];
+                            cbAirportDes.Items.Add(tempa + x + ". " + rankedNames[x] + " " + tempb + visitCounts[x] + " " + airportNames[x] + ",  " + countryNames[x]);
                             x++;
                         }
                     }
@@ -956,48 +956,48 @@ public partial class Visits : Form
 
                 try
                 {
-                    lblAdes1.Text = str4[1];
-                    lblAdes2.Text = str4[2];
-                    lblAdes3.Text = str4[3];
-                    lblAdes4.Text = str4[4];
-                    lblAdes5.Text = str4[5];
-                    lblAdesvisit1.Text = num1[1] + " ";
-                    lblAdesvisit2.Text = num1[2] + " ";
-                    lblAdesvisit3.Text = num1[3] + " ";
-                    lblAdesvisit4.Text = num1[4] + " ";
-                    lblAdesvisit5.Text = num1[5] + " ";
+                    lblAdes1.Text = rankedNames[1];
+                    lblAdes2.Text = rankedNames[2];
+                    lblAdes3.Text = rankedNames[3];
+                    lblAdes4.Text = rankedNames[4];
+                    lblAdes5.Text = rankedNames[5];
+                    lblAdesvisit1.Text = visitCounts[1] + " ";
+                    lblAdesvisit2.Text = visitCounts[2] + " ";
+                    lblAdesvisit3.Text = visitCounts[3] + " ";
+                    lblAdesvisit4.Text = visitCounts[4] + " ";
+                    lblAdesvisit5.Text = visitCounts[5] + " ";
                     //*****************NAME**********************
-                    lblAdesN1.Text = str2[1];
-                    lblAdesN2.Text = str2[2];
-                    lblAdesN3.Text = str2[3];
-                    lblAdesN4.Text = str2[4];
-                    lblAdesN5.Text = str2[5];
+                    lblAdesN1.Text = airportNames[1];
+                    lblAdesN2.Text = airportNames[2];
+                    lblAdesN3.Text = airportNames[3];
+                    lblAdesN4.Text = airportNames[4];
+                    lblAdesN5.Text = airportNames[5];
                     //*****************COUNTRY*******************
-                    lblAdesC1.Text = str3[1];
-                    lblAdesC2.Text = str3[2];
-                    lblAdesC3.Text = str3[3];
-                    lblAdesC4.Text = str3[4];
-                    lblAdesC5.Text = str3[5];
+                    lblAdesC1.Text = countryNames[1];
+                    lblAdesC2.Text = countryNames[2];
+                    lblAdesC3.Text = countryNames[3];
+                    lblAdesC4.Text = countryNames[4];
+                    lblAdesC5.Text = countryNames[5];
                     // As with departures, the tooltip on each destination name shows its city.
-                    string str7 = "Location Airport: ";
-                    toolTip1.SetToolTip(lblAdesN1, str7 + str5[1]);
-                    toolTip1.SetToolTip(lblAdesN2, str7 + str5[2]);
-                    toolTip1.SetToolTip(lblAdesN3, str7 + str5[3]);
-                    toolTip1.SetToolTip(lblAdesN4, str7 + str5[4]);
-                    toolTip1.SetToolTip(lblAdesN5, str7 + str5[5]);
+                    string arrivalTooltipPrefix = "Location Airport: ";
+                    toolTip1.SetToolTip(lblAdesN1, arrivalTooltipPrefix + cityNames[1]);
+                    toolTip1.SetToolTip(lblAdesN2, arrivalTooltipPrefix + cityNames[2]);
+                    toolTip1.SetToolTip(lblAdesN3, arrivalTooltipPrefix + cityNames[3]);
+                    toolTip1.SetToolTip(lblAdesN4, arrivalTooltipPrefix + cityNames[4]);
+                    toolTip1.SetToolTip(lblAdesN5, arrivalTooltipPrefix + cityNames[5]);
                 }
                 catch
                 {
                 }
             }
-            catch (Exception ex1)
+            catch (Exception topFiveException)
             {
                 // TopMost is set so the message box is not hidden behind other windows.
                 TopMost = true;
                 // Any exception in the top-five section ends up here. The message says the
                 // statistics need five flights and includes the exception text.
                 MessageBox.Show("The top 5 Statistics will be available after 5 flights. \n\n" +
-                                ex1, "NorlaNix", MessageBoxButtons.OK, MessageBoxIcon.Asterisk,
+                                topFiveException, "NorlaNix", MessageBoxButtons.OK, MessageBoxIcon.Asterisk,
                     MessageBoxDefaultButton.Button1);
             }
         }
