@@ -26,33 +26,33 @@ namespace NorlaNix
 			string text3 = "";
 			string text4 = "";
 			string text5 = "";
-			string text6 = "";
+			string lookupIcao = "";
 			string p = "";
 			string q = "";
 			string r = "";
-			double num2 = 0.0;
-			double num3 = 0.0;
+			double departureDistanceNm = 0.0;
+			double destinationDistanceNm = 0.0;
 			this.lon = (double)MainForm.longitudeAircraft.Value;
 			this.lat = (double)MainForm.lattitudeAircraft.Value;
-			num3 = this.Distance(this.lat, this.lon, this.latitDes, this.longiDes);
-			num2 = this.Distance(this.lat, this.lon, this.latitDep, this.longiDep);
-			this.textBox1.Text = "lon " + this.lon.ToString() + "   lat " + this.lat.ToString() + " dist  " + num2.ToString();
-			text6 = (MainForm.icaoDe = this.lblDeparticao.Text);
+			destinationDistanceNm = this.Distance(this.lat, this.lon, this.latitDes, this.longiDes);
+			departureDistanceNm = this.Distance(this.lat, this.lon, this.latitDep, this.longiDep);
+			this.textBox1.Text = "lon " + this.lon.ToString() + "   lat " + this.lat.ToString() + " dist  " + departureDistanceNm.ToString();
+			lookupIcao = (MainForm.icaoDe = this.lblDeparticao.Text);
 			// When airborne and more than 25 Nm from departure, the destination drives the runway
 			// lookup. Otherwise whichever of the two is closer is used.
-			if (num2 > 25.0 & MainForm.Ground.Value == 0)
+			if (departureDistanceNm > 25.0 & MainForm.Ground.Value == 0)
 			{
-				text6 = (MainForm.icaoDe = this.lblDestAirport.Text);
-				this.lblicao.Text = this.lblDestAirport.Text + " " + Math.Round(num3).ToString() + " Nm.";
+				lookupIcao = (MainForm.icaoDe = this.lblDestAirport.Text);
+				this.lblicao.Text = this.lblDestAirport.Text + " " + Math.Round(destinationDistanceNm).ToString() + " Nm.";
 			}
-			else if (num2 < num3)
+			else if (departureDistanceNm < destinationDistanceNm)
 			{
-				text6 = (MainForm.icaoDe = this.lblDeparticao.Text);
-				this.lblicao.Text = this.lblDeparticao.Text + " " + Math.Round(num2).ToString() + " Nm.";
+				lookupIcao = (MainForm.icaoDe = this.lblDeparticao.Text);
+				this.lblicao.Text = this.lblDeparticao.Text + " " + Math.Round(departureDistanceNm).ToString() + " Nm.";
 			}
 			else
 			{
-				text6 = (this.lblicao.Text = (MainForm.icaoDe = this.lblDestAirport.Text));
+				lookupIcao = (this.lblicao.Text = (MainForm.icaoDe = this.lblDestAirport.Text));
 			}
 			try
 			{
@@ -75,19 +75,19 @@ namespace NorlaNix
 				Array.Sort<double, string>(this.distance.ToArray<double>(), this.cIcao);
 				Array.Sort<double, string>(this.distance.ToArray<double>(), this.cCity);
 				Array.Sort<double>(this.distance);
-				int num5 = Array.FindIndex<double>(this.distance, (double row) => row.Equals(0.0));
+				int zeroDistanceIndex = Array.FindIndex<double>(this.distance, (double row) => row.Equals(0.0));
 				// A runways.xml in the working folder takes priority over the simulator folder and
 				// over pathfsexe.
-				string str = MainForm.pathfsexe;
-				if (!File.Exists(str))
+				string runwaysXmlPath = MainForm.pathfsexe;
+				if (!File.Exists(runwaysXmlPath))
 				{
-					str = MainForm.Pathexe.Value + "runways.xml";
+					runwaysXmlPath = MainForm.Pathexe.Value + "runways.xml";
 				}
 				if (File.Exists("runways.xml"))
 				{
-					str = "runways.xml";
+					runwaysXmlPath = "runways.xml";
 				}
-				if (File.Exists(str))
+				if (File.Exists(runwaysXmlPath))
 				{
 					// cCity[0] is "City NA" only when every entry lacks a city, since those
 					// entries are sorted last.
@@ -139,38 +139,38 @@ namespace NorlaNix
 			}
 			AITrafficServices aitrafficServices = FSUIPCConnection.AITrafficServices;
 			aitrafficServices.RefreshAITrafficInformation();
-			string[] array = new string[2];
-			int num6 = 0;
-			array[0] = "....";
-			array[1] = "....";
+			string[] runwaySlots = new string[2];
+			int runwaySlotIndex = 0;
+			runwaySlots[0] = "....";
+			runwaySlots[1] = "....";
 			// Only the first two runways are kept. "...." stays in a slot when fewer are in use.
-			foreach (FsRunwayID fsRunwayID in aitrafficServices.GetArrivalRunwaysInUse(text6))
+			foreach (FsRunwayID arrivalRunwayId in aitrafficServices.GetArrivalRunwaysInUse(lookupIcao))
 			{
-				array[num6] = fsRunwayID.ToString();
-				num6++;
-				if (num6 == 2)
+				runwaySlots[runwaySlotIndex] = arrivalRunwayId.ToString();
+				runwaySlotIndex++;
+				if (runwaySlotIndex == 2)
 				{
 					break;
 				}
 			}
-			this.lblrwa1.Text = array[0];
-			this.lblrwa2.Text = array[1];
+			this.lblrwa1.Text = runwaySlots[0];
+			this.lblrwa2.Text = runwaySlots[1];
 			// The same two-slot buffer is reset before departures, so arrival values never leak
 			// into the departure labels.
-			num6 = 0;
-			array[0] = "....";
-			array[1] = "....";
-			foreach (FsRunwayID fsRunwayID2 in aitrafficServices.GetDepartureRunwaysInUse(text6))
+			runwaySlotIndex = 0;
+			runwaySlots[0] = "....";
+			runwaySlots[1] = "....";
+			foreach (FsRunwayID departureRunwayId in aitrafficServices.GetDepartureRunwaysInUse(lookupIcao))
 			{
-				array[num6] = fsRunwayID2.ToString();
-				num6++;
-				if (num6 == 2)
+				runwaySlots[runwaySlotIndex] = departureRunwayId.ToString();
+				runwaySlotIndex++;
+				if (runwaySlotIndex == 2)
 				{
 					break;
 				}
 			}
-			this.lblrwd1.Text = array[0];
-			this.lblrwd2.Text = array[1];
+			this.lblrwd1.Text = runwaySlots[0];
+			this.lblrwd2.Text = runwaySlots[1];
 		}
 		/// <summary>
 		/// Busy-waits while pumping messages, so the UI stays responsive. Other event handlers can
@@ -192,13 +192,13 @@ namespace NorlaNix
 		{
 			// fsLocalDateTime layout as used here: bytes 0-2 hold hour, minute and second, bytes
 			// 6-7 the day of the year, and bytes 8-9 the year.
-			short num = BitConverter.ToInt16(MainForm.fsLocalDateTime.Value, 8);
-			DateTime dateTime = new DateTime((int)num, 1, 1, (int)MainForm.fsLocalDateTime.Value[0], (int)MainForm.fsLocalDateTime.Value[1], (int)MainForm.fsLocalDateTime.Value[2]);
-			short value = BitConverter.ToInt16(MainForm.fsLocalDateTime.Value, 6);
+			short simYear = BitConverter.ToInt16(MainForm.fsLocalDateTime.Value, 8);
+			DateTime dateTime = new DateTime((int)simYear, 1, 1, (int)MainForm.fsLocalDateTime.Value[0], (int)MainForm.fsLocalDateTime.Value[1], (int)MainForm.fsLocalDateTime.Value[2]);
+			short dayOfYear = BitConverter.ToInt16(MainForm.fsLocalDateTime.Value, 6);
 			// The day of the year starts at 1, so 1 is subtracted. Day 1 adds nothing and stays on
 			// 1 January.
-			TimeSpan value2 = new TimeSpan((int)(value - 1), 0, 0, 0);
-			dateTime = dateTime.Add(value2);
+			TimeSpan dayOffset = new TimeSpan((int)(dayOfYear - 1), 0, 0, 0);
+			dateTime = dateTime.Add(dayOffset);
 			// A fixed en-GB culture keeps day and month names the same whatever the machine's
 			// locale.
 			CultureInfo provider = new CultureInfo("en-GB");
@@ -206,17 +206,17 @@ namespace NorlaNix
 			this.label57.Text = dateTime.ToString("HH : mm : ss");
 			this.timefs = dateTime.ToString("HH : mm");
 			this.currenttimesec = this.label57.Text;
-			string text = MainForm.nameAircraft;
+			string aircraftDisplayName = MainForm.nameAircraft;
 
 			try { 
 				// Substring throws when the name is shorter than 30 characters. The empty catch
 				// then keeps the full name without "...".
-				text = text.Substring(0, 30);
-				text += "...";
+				aircraftDisplayName = aircraftDisplayName.Substring(0, 30);
+				aircraftDisplayName += "...";
 			}
 			catch { }
 
-			this.lblAircraft.Text = text;
+			this.lblAircraft.Text = aircraftDisplayName;
 			this.lblAircraftFlightNumber.Text = MainForm.nameAircraftFligh.Value;
 			this.lblAirline.Text = MainForm.airlineName.Value;
 
@@ -268,45 +268,45 @@ namespace NorlaNix
 			{
 				MainForm.simMem = (int)MainForm.Fsversion.Value;
 			}
-			string text = Convert.ToString(MainForm.Fsuipcversion.Value);
+			string fsuipcVersionText = Convert.ToString(MainForm.Fsuipcversion.Value);
 			// The decimal value is rewritten as hex digits and read back as a decimal number. For
 			// example, 20820 becomes "5154", then 5154, then 5.154.
-			string text2 = int.Parse(text).ToString("X");
-			double num = Convert.ToDouble(text2);
-			num = Math.Round(num / 1000.0, 3);
+			string hexText = int.Parse(fsuipcVersionText).ToString("X");
+			double versionNumber = Convert.ToDouble(hexText);
+			versionNumber = Math.Round(versionNumber / 1000.0, 3);
 			// Each multiplication shifts a result below 1 up one place. For example, 0.05 becomes
 			// 0.5 and then 5.
-			if (num < 1.0)
+			if (versionNumber < 1.0)
 			{
-				num *= 10.0;
+				versionNumber *= 10.0;
 			}
-			if (num < 1.0)
+			if (versionNumber < 1.0)
 			{
-				num *= 10.0;
+				versionNumber *= 10.0;
 			}
-			if (num == 0.0)
+			if (versionNumber == 0.0)
 			{
 				MainForm.fsuipc = "FSUIPC Error";
 			}
 			else
 			{
-				MainForm.fsuipc = num.ToString(CultureInfo.CreateSpecificCulture("en-GB"));
-				string text3 = "";
+				MainForm.fsuipc = versionNumber.ToString(CultureInfo.CreateSpecificCulture("en-GB"));
+				string versionLetter = "";
 				if ((int)MainForm.FsuipcversionLetter.Value > 0)
 				{
 					// The letter value 1 maps to 'a', 2 to 'b', and so on, because 96 + 1 is the
 					// code of 'a'.
-					text3 = ((char)((int)MainForm.FsuipcversionLetter.Value + 96)).ToString();
+					versionLetter = ((char)((int)MainForm.FsuipcversionLetter.Value + 96)).ToString();
 				}
-				MainForm.fsuipc += text3;
+				MainForm.fsuipc += versionLetter;
 			}
 			MainForm.widefs = Convert.ToString(MainForm.Wideserverversion.Value);
 			// Only zero versus non-zero matters for the WideFS server; the hex step does not
 			// change that.
-			text2 = int.Parse(MainForm.widefs).ToString("X");
-			num = Convert.ToDouble(text2);
-			num = Math.Round(num / 1000.0, 3);
-			if (num == 0.0)
+			hexText = int.Parse(MainForm.widefs).ToString("X");
+			versionNumber = Convert.ToDouble(hexText);
+			versionNumber = Math.Round(versionNumber / 1000.0, 3);
+			if (versionNumber == 0.0)
 			{
 				MainForm.widefs = "NO";
 			}
@@ -314,45 +314,45 @@ namespace NorlaNix
 			{
 				MainForm.widefs = "YES";
 			}
-			double num2 = 0.0;
-			num2 = (double)MainForm.FSversionNumber.Value;
+			double simVersionValue = 0.0;
+			simVersionValue = (double)MainForm.FSversionNumber.Value;
 			// Values above 100 are shown as an SE build number offset by a fixed constant.
-			if (num2 > 100.0)
+			if (simVersionValue > 100.0)
 			{
-				num2 = 62506.0 + num2;
-				MainForm.vn = "-SE build " + num2.ToString();
+				simVersionValue = 62506.0 + simVersionValue;
+				MainForm.vn = "-SE build " + simVersionValue.ToString();
 			}
-			else if (num2 == 1.0)
+			else if (simVersionValue == 1.0)
 			{
 				MainForm.vn = " RTM";
 			}
-			else if (num2 == 2.0)
+			else if (simVersionValue == 2.0)
 			{
 				MainForm.vn = " SP1";
 			}
-			else if (num2 == 3.0)
+			else if (simVersionValue == 3.0)
 			{
 				MainForm.vn = " SP2";
 			}
-			else if (num2 == 4.0)
+			else if (simVersionValue == 4.0)
 			{
 				MainForm.vn = " Acceleration";
 			}
 			// Values from 10 to 99 are read as a version in tenths. For example, 45 gives "v4.5",
 			// and 40 gives "v4.0" because Convert yields "4" and ".0" is appended. This range also
 			// forces simversion to P3D.
-			if (num2 >= 10.0 & num2 < 100.0)
+			if (simVersionValue >= 10.0 & simVersionValue < 100.0)
 			{
-				if (num2 % 10.0 == 0.0)
+				if (simVersionValue % 10.0 == 0.0)
 				{
-					num2 = Math.Round(num2 / 10.0, 1);
-					MainForm.VN = Convert.ToString(num2);
+					simVersionValue = Math.Round(simVersionValue / 10.0, 1);
+					MainForm.VN = Convert.ToString(simVersionValue);
 					MainForm.VN += ".0";
 				}
 				else
 				{
-					num2 = Math.Round(num2 / 10.0, 1);
-					MainForm.VN = num2.ToString(CultureInfo.CreateSpecificCulture("en-GB"));
+					simVersionValue = Math.Round(simVersionValue / 10.0, 1);
+					MainForm.VN = simVersionValue.ToString(CultureInfo.CreateSpecificCulture("en-GB"));
 				}
 				MainForm.VN = "v" + MainForm.VN;
 				MainForm.simversion = "P3D";
@@ -366,7 +366,7 @@ namespace NorlaNix
 			{
 				MainForm.vn = "";
 				MainForm.VN = "";
-				num2 = (double)MainForm.FSversionNumber.Value;
+				simVersionValue = (double)MainForm.FSversionNumber.Value;
 				MainForm.simversionfull = "MS" + MainForm.simversion;
 				// Code 14 is the only way "FS2020" becomes "MSFS2024".
 				if (MainForm.simversion == "FS2020" & MainForm.Fsversion.Value == 14)
@@ -399,16 +399,16 @@ namespace NorlaNix
 					{
 						this.MakeLog();
 					}
-					string text = DateTime.Now.ToString("HH:mm:ss.fff");
-					File.AppendAllText("temp\\Log.txt", text + " **************************" + Environment.NewLine);
-					File.AppendAllText("temp\\Log.txt", text + " NorlaNix Starting " + Environment.NewLine);
-					File.AppendAllText("temp\\Log.txt", text + " Connected to FSUIPC and " + MainForm.simversion + Environment.NewLine);
+					string logTime = DateTime.Now.ToString("HH:mm:ss.fff");
+					File.AppendAllText("temp\\Log.txt", logTime + " **************************" + Environment.NewLine);
+					File.AppendAllText("temp\\Log.txt", logTime + " NorlaNix Starting " + Environment.NewLine);
+					File.AppendAllText("temp\\Log.txt", logTime + " Connected to FSUIPC and " + MainForm.simversion + Environment.NewLine);
 					// A non-zero elapsed time means an earlier connect attempt failed. Restart
 					// followed by Stop resets the stopwatch to zero, so this branch is skipped
 					// until the stopwatch runs again.
 					if (this.swConnectFail.ElapsedMilliseconds > 0L)
 					{
-						File.AppendAllText("temp\\Log.txt", text + " (Re)Connected after: " + this.swConnectFail.ElapsedMilliseconds.ToString() + " ms." + Environment.NewLine);
+						File.AppendAllText("temp\\Log.txt", logTime + " (Re)Connected after: " + this.swConnectFail.ElapsedMilliseconds.ToString() + " ms." + Environment.NewLine);
 						MainForm.wasInMenu = false;
 						this.swConnectFail.Restart();
 						this.swConnectFail.Stop();
@@ -513,9 +513,9 @@ namespace NorlaNix
 					// The settings dialog is shown once, and the flag is cleared before the modal
 					// ShowDialog call.
 					this.settingsform = false;
-					Form2 form = new Form2();
-					form.TopMost = true;
-					form.ShowDialog();
+					Form2 fsSettingsDialog = new Form2();
+					fsSettingsDialog.TopMost = true;
+					fsSettingsDialog.ShowDialog();
 				}
 				this.reload = 0;
 				MainForm.connectToFSUIPC = true;
@@ -542,17 +542,17 @@ namespace NorlaNix
 					{
 					}
 				}
-				string str = "";
+				string exceptionText = "";
 				this.lblProgres.ForeColor = Color.Red;
 				this.lblProgres.Text = "Not Connected to FS, trying to connect";
-				string str2 = Convert.ToString(ex);
-				str = Convert.ToString(ex);
+				string exceptionDetails = Convert.ToString(ex);
+				exceptionText = Convert.ToString(ex);
 				// Exceptions from a busy BackgroundWorker are not logged and do not set
 				// erroroccur.
-				if (!str.Contains("This BackgroundWorker"))
+				if (!exceptionText.Contains("This BackgroundWorker"))
 				{
 					this.LogMessage(" NorlaNixStart Connecting fail ");
-					this.LogMessage(" " + str2);
+					this.LogMessage(" " + exceptionDetails);
 					MainForm.erroroccur = true;
 				}
 			}
@@ -610,7 +610,7 @@ namespace NorlaNix
 					this.LogMessage(" Show dialog box thanks ");
 
 					this.DialogResult = System.Windows.Forms.MessageBox.Show(new Form { TopMost = true }, "Thank you for trying NorlaNix.\n\nIf you have questions look at www.simhelp.example/faq.php\n\nLook in the menu 'Activation' for free activation.", "NorlaNix", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
-					string text2 = MainForm.Pathexe.Value + "f4.csv";
+					string csvPath = MainForm.Pathexe.Value + "f4.csv";
 					// Files are copied only when runways.xml is present. File.Copy throws if the
 					// target already exists, and each copy has its own catch, so one failure never
 					// stops the others.
@@ -633,39 +633,39 @@ namespace NorlaNix
 							// FS2020 uses the "x" variants of the f5 and f4 files.
 							if (MainForm.simversion != "FS2020")
 							{
-								text2 = MainForm.Pathexe.Value + "f5.csv";
-								File.Copy(text2, "f5.csv");
-								this.LogMessage(" copy files " + text2);
+								csvPath = MainForm.Pathexe.Value + "f5.csv";
+								File.Copy(csvPath, "f5.csv");
+								this.LogMessage(" copy files " + csvPath);
 							}
 							else
 							{
-								text2 = MainForm.Pathexe.Value + "f5x.csv";
-								File.Copy(text2, "f5x.csv");
-								this.LogMessage(" copy files " + text2);
+								csvPath = MainForm.Pathexe.Value + "f5x.csv";
+								File.Copy(csvPath, "f5x.csv");
+								this.LogMessage(" copy files " + csvPath);
 							}
 						}
 						catch
 						{
-							this.LogMessage(" copy error " + text2);
+							this.LogMessage(" copy error " + csvPath);
 						}
 						try
 						{
 							if (MainForm.simversion != "FS2020")
 							{
-								text2 = MainForm.Pathexe.Value + "f4.csv";
-								File.Copy(text2, "f4.csv");
-								this.LogMessage(" copy files " + text2);
+								csvPath = MainForm.Pathexe.Value + "f4.csv";
+								File.Copy(csvPath, "f4.csv");
+								this.LogMessage(" copy files " + csvPath);
 							}
 							else
 							{
-								text2 = MainForm.Pathexe.Value + "f4x.csv";
-								File.Copy(text2, "f4x.csv");
-								this.LogMessage(" copy files " + text2);
+								csvPath = MainForm.Pathexe.Value + "f4x.csv";
+								File.Copy(csvPath, "f4x.csv");
+								this.LogMessage(" copy files " + csvPath);
 							}
 						}
 						catch
 						{
-							this.LogMessage(" copy error " + text2);
+							this.LogMessage(" copy error " + csvPath);
 						}
 						try
 						{
@@ -724,8 +724,8 @@ namespace NorlaNix
 				if (!MainForm.firstStart & this.permissiontostart)
 				{
 					MainForm.firstStart = true;
-					Form4 form2 = new Form4();
-					form2.Show();
+					Form4 analyzerForm = new Form4();
+					analyzerForm.Show();
 				}
 			}
 			catch (Exception ex2)
