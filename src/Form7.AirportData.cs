@@ -40,56 +40,56 @@ namespace NorlaNix
                     str = "f4x.csv";
             }
 
-            string str2 = "";
-            int num2 = 0;
-            int num3 = 0;
+            string lineIcao = "";
+            int lineLength = 0;
+            int commaCount = 0;
             string str2v2 = "";
             bool flag = false;
-            bool flag5 = false;
-            string str10 = "";
-            int[] numArray = new int[10];
+            bool stopReading = false;
+            string line = "";
+            int[] commaPositions = new int[10];
             if (File.Exists(str))
             {
                 using (StreamReader reader = new StreamReader(str))
                 {
-                    while (!reader.EndOfStream && !flag5)
+                    while (!reader.EndOfStream && !stopReading)
                     {
-                        str10 = reader.ReadLine();
+                        line = reader.ReadLine();
                         // A line matches only if it contains the code followed by a comma and its
                         // first four characters after trimming equal the code. This assumes
                         // four-character codes at the start of the line and rejects lines where
                         // the code appears in a later field.
-                        if (str10.Contains(icao + ",") && !flag)
+                        if (line.Contains(icao + ",") && !flag)
                         {
-                            str10 = str10.Trim();
+                            line = line.Trim();
                             // Substring(0, 4) throws on a trimmed line shorter than four
                             // characters. Nothing inside this method catches that.
-                            str2 = str10.Substring(0, 4);
-                            if (str2 == icao)
+                            lineIcao = line.Substring(0, 4);
+                            if (lineIcao == icao)
                             {
                                 flag = true;
-                                flag5 = true;
+                                stopReading = true;
                             }
                         }
                     }
                 }
             }
-            // If no line matched, str10 still holds the last line read, or is empty when the file
+            // If no line matched, line still holds the last line read, or is empty when the file
             // is missing. The comma scan below still runs, but the labels stay "-" because flag is
             // false.
-            num2 = str10.Length;
+            lineLength = line.Length;
             // count is a form field, not a local. It must be 0 on entry, which is why it is reset
             // at the end of this method and of findAirportData.
-            while (count < num2)
+            while (count < lineLength)
             {
-                str2v2 = str10.Substring(count, 1);
+                str2v2 = line.Substring(count, 1);
                 if (str2v2 == ",")
                 {
-                    // numArray[k] holds the index of the (k+1)-th comma. For example, with commas
+                    // commaPositions[k] holds the index of the (k+1)-th comma. For example, with commas
                     // at 4, 10 and 17, the second field starts at 11 and is 17 - 11 = 6 characters
                     // long.
-                    numArray[num3] = count;
-                    num3++;
+                    commaPositions[commaCount] = count;
+                    commaCount++;
                 }
                 count++;
             }
@@ -97,27 +97,27 @@ namespace NorlaNix
             {
                 // Field layout by comma position: ATIS is field 2, ground is field 4, tower is
                 // field 5, approach is field 8, and departure is everything after the ninth comma.
-                lblAtis.Text = str10.Substring(numArray[1] + 1, numArray[2] - (numArray[1] + 1));
+                lblAtis.Text = line.Substring(commaPositions[1] + 1, commaPositions[2] - (commaPositions[1] + 1));
                 // A zero in the file means no frequency, shown as "-" to match the reset values
                 // above.
                 if (lblAtis.Text == "0")
                     lblAtis.Text = "-";
 
-                lblGround.Text = str10.Substring(numArray[3] + 1, numArray[4] - (numArray[3] + 1));
+                lblGround.Text = line.Substring(commaPositions[3] + 1, commaPositions[4] - (commaPositions[3] + 1));
                 if (lblGround.Text == "0")
                     lblGround.Text = "-";
 
-                lblTower.Text = str10.Substring(numArray[4] + 1, numArray[5] - (numArray[4] + 1));
+                lblTower.Text = line.Substring(commaPositions[4] + 1, commaPositions[5] - (commaPositions[4] + 1));
                 if (lblTower.Text == "0")
                     lblTower.Text = "-";
 
-                lblApproach.Text = str10.Substring(numArray[7] + 1, numArray[8] - (numArray[7] + 1));
+                lblApproach.Text = line.Substring(commaPositions[7] + 1, commaPositions[8] - (commaPositions[7] + 1));
                 if (lblApproach.Text == "0")
                     lblApproach.Text = "-";
 
                 // The last field has no closing comma, so its length runs to the end of the line:
-                // num2 - numArray[8] - 1.
-                lblDeparture.Text = str10.Substring(numArray[8] + 1, (num2 - numArray[8]) - 1);
+                // lineLength - commaPositions[8] - 1.
+                lblDeparture.Text = line.Substring(commaPositions[8] + 1, (lineLength - commaPositions[8]) - 1);
                 if (lblDeparture.Text == "0")
                     lblDeparture.Text = "-";
             }
@@ -129,15 +129,15 @@ namespace NorlaNix
         public void findAirportData(string icao)
         {
             string str = "";
-            string str2 = "";
-            string str3 = "";
-            int num32 = 0;
-            string str4 = "";
-            string str5 = "";
-            string str6 = "";
+            string runwayIdent = "";
+            string surfaceText = "";
+            int runwayLengthFt = 0;
+            string ilsIdText = "";
+            string ilsFreqText = "";
+            string ilsSlopeText = "";
             bool flag = false;
-            bool flag2 = false;
-            bool flag4 = false;
+            bool headerDone = false;
+            bool airportEndReached = false;
             icaofind = false;
             double result = 0;
             int num = 0;
@@ -156,9 +156,9 @@ namespace NorlaNix
                 i = 0;
             }
 
-            string str7 = "";
-            string str8 = DateTime.Now.ToString("HH:mm:ss");
-            string str9 = "";
+            string line = "";
+            string leftVasiSuffix = DateTime.Now.ToString("HH:mm:ss");
+            string rightVasiSuffix = "";
 
             // find runways.xml path
             string pathXml = MainForm.pathfsexe + "\\runways.xml";
@@ -176,29 +176,29 @@ namespace NorlaNix
                 {
                     using (StreamReader reader = new StreamReader(pathXml))
                     {
-                        while (!reader.EndOfStream && !flag4)
+                        while (!reader.EndOfStream && !airportEndReached)
                         {
-                            str7 = reader.ReadLine();
+                            line = reader.ReadLine();
                             // Matching starts at the first line that contains the code in double
                             // quotes. Everything up to the next </ICAO> is treated as belonging to
                             // this airport.
-                            if (str7.Contains("\"" + icao + "\"") && !icaofind)
+                            if (line.Contains("\"" + icao + "\"") && !icaofind)
                             {
                                 icaofind = true;
                             }
                             // Header tags are read only until MagVar is found. MagVar must
                             // therefore come after the name, country, city, position and altitude
                             // tags, or those later tags are skipped.
-                            if (icaofind && !flag2)
+                            if (icaofind && !headerDone)
                             {
-                                if (str7.Contains("<ICAOName>"))
+                                if (line.Contains("<ICAOName>"))
                                 {
-                                    str7 = str7.Trim();
+                                    line = line.Trim();
                                     // 10 is the length of "<ICAOName>" and 11 is the length of
                                     // "</ICAOName>". Every tag below strips its open and close tag
                                     // the same way.
-                                    str7 = str7.Remove(0, 10);
-                                    Name = str7.Remove(str7.Length - 11);
+                                    line = line.Remove(0, 10);
+                                    Name = line.Remove(line.Length - 11);
                                     // The name from the file is replaced by the entry from the
                                     // MainForm tables. Array.BinarySearch needs countIcao sorted.
                                     // A code not in the array gives a negative index, which throws
@@ -207,11 +207,11 @@ namespace NorlaNix
                                     Name = MainForm.countName[num];
                                 }
 
-                                if (str7.Contains("<Country>"))
+                                if (line.Contains("<Country>"))
                                 {
-                                    str7 = str7.Trim();
-                                    str7 = str7.Remove(0, 9);
-                                    country = str7.Remove(str7.Length - 10);
+                                    line = line.Trim();
+                                    line = line.Remove(0, 9);
+                                    country = line.Remove(line.Length - 10);
                                     // An empty Country or City in the file falls back to the
                                     // MainForm tables through the same binary search.
                                     if (country == "")
@@ -220,11 +220,11 @@ namespace NorlaNix
                                         country = MainForm.countCtry[num];
                                     }
                                 }
-                                if (str7.Contains("<City>"))
+                                if (line.Contains("<City>"))
                                 {
-                                    str7 = str7.Trim();
-                                    str7 = str7.Remove(0, 6);
-                                    city = str7.Remove(str7.Length - 7);
+                                    line = line.Trim();
+                                    line = line.Remove(0, 6);
+                                    city = line.Remove(line.Length - 7);
                                     if (city == "")
                                     {
                                         num = Array.BinarySearch(MainForm.countIcao, icao);
@@ -232,22 +232,22 @@ namespace NorlaNix
                                     }
                                 }
 
-                                if (str7.Contains("<Longitude>"))
+                                if (line.Contains("<Longitude>"))
                                 {
-                                    str7 = str7.Trim();
-                                    str7 = str7.Remove(0, 11);
-                                    str7 = str7.Remove(str7.Length - 12);
+                                    line = line.Trim();
+                                    line = line.Remove(0, 11);
+                                    line = line.Remove(line.Length - 12);
                                     // en-GB parses the dot as the decimal separator whatever the
                                     // user's regional settings are.
-                                    lonAirport = Convert.ToDouble(str7, CultureInfo.CreateSpecificCulture("en-GB"));
+                                    lonAirport = Convert.ToDouble(line, CultureInfo.CreateSpecificCulture("en-GB"));
                                 }
 
-                                if (str7.Contains("<Latitude>"))
+                                if (line.Contains("<Latitude>"))
                                 {
-                                    str7 = str7.Trim();
-                                    str7 = str7.Remove(0, 10);
-                                    str7 = str7.Remove(str7.Length - 11);
-                                    latAirport = Convert.ToDouble(str7, CultureInfo.CreateSpecificCulture("en-GB"));
+                                    line = line.Trim();
+                                    line = line.Remove(0, 10);
+                                    line = line.Remove(line.Length - 11);
+                                    latAirport = Convert.ToDouble(line, CultureInfo.CreateSpecificCulture("en-GB"));
                                 }
 
 
@@ -280,12 +280,12 @@ namespace NorlaNix
                                 }
 
 
-                                if (str7.Contains("<Altitude>"))
+                                if (line.Contains("<Altitude>"))
                                 {
-                                    str7 = str7.Trim();
-                                    str7 = str7.Remove(0, 10);
-                                    str7 = str7.Remove(str7.Length - 11);
-                                    result = Convert.ToDouble(str7, CultureInfo.CreateSpecificCulture("en-GB"));
+                                    line = line.Trim();
+                                    line = line.Remove(0, 10);
+                                    line = line.Remove(line.Length - 11);
+                                    result = Convert.ToDouble(line, CultureInfo.CreateSpecificCulture("en-GB"));
                                     // Convert.ToInt16 rounds to the nearest whole foot and throws
                                     // outside -32768 to 32767.
                                     elev = Convert.ToInt16(result);
@@ -293,221 +293,221 @@ namespace NorlaNix
                                     elevTeleport = elev;
                                 }
 
-                                if (str7.Contains("<MagVar>"))
+                                if (line.Contains("<MagVar>"))
                                 {
-                                    str7 = str7.Trim();
-                                    str7 = str7.Remove(0, 8);
-                                    str7 = str7.Remove(str7.Length - 9);
-                                    result = Convert.ToDouble(str7, CultureInfo.CreateSpecificCulture("en-GB"));
+                                    line = line.Trim();
+                                    line = line.Remove(0, 8);
+                                    line = line.Remove(line.Length - 9);
+                                    result = Convert.ToDouble(line, CultureInfo.CreateSpecificCulture("en-GB"));
                                     magvar = result;
                                     lblMagVar.Text = magvar.ToString() + "°";
-                                    // Setting flag2 closes header parsing for this airport.
-                                    flag2 = true;
+                                    // Setting headerDone closes header parsing for this airport.
+                                    headerDone = true;
                                 }
                             }
                             if (icaofind && !flag)
                             {
                                 // Each runway opening tag adds one row. count starts at 0, so the
                                 // first runway is row 1, and only rows 1 to 16 are shown.
-                                if (str7.Contains("<Runway"))
+                                if (line.Contains("<Runway"))
                                 {
                                     flag = true;
-                                    str7 = str7.Trim();
+                                    line = line.Trim();
                                     // 12 characters are cut from the front of the opening tag and
                                     // 2 from the end, leaving the runway identifier.
-                                    str7 = str7.Remove(0, 12);
-                                    str2 = str7.Remove(str7.Length - 2);
+                                    line = line.Remove(0, 12);
+                                    runwayIdent = line.Remove(line.Length - 2);
                                     count++;
-                                    info[count, 1] = str2;
+                                    info[count, 1] = runwayIdent;
                                 }
                             }
                             // Runway fields are captured only between an opening runway tag and
                             // </Runway>. Tags outside that span are ignored.
                             if (flag)
                             {
-                                if (str7.Contains("<Len>"))
+                                if (line.Contains("<Len>"))
                                 {
-                                    str7 = str7.Trim();
-                                    str7 = str7.Remove(0, 5);
-                                    str7 = str7.Remove(str7.Length - 6);
-                                    // num32 is parsed as an integer, so the length must be whole
+                                    line = line.Trim();
+                                    line = line.Remove(0, 5);
+                                    line = line.Remove(line.Length - 6);
+                                    // runwayLengthFt is parsed as an integer, so the length must be whole
                                     // feet. A decimal value throws here.
-                                    num32 = Convert.ToInt32(str7);
-                                    info[count, 2] = SetPoint(str7) + " Ft";
+                                    runwayLengthFt = Convert.ToInt32(line);
+                                    info[count, 2] = SetPoint(line) + " Ft";
                                 }
-                                if (str7.Contains("<Def>"))
+                                if (line.Contains("<Def>"))
                                 {
-                                    str7 = str7.Trim();
-                                    str7 = str7.Remove(0, 5);
-                                    str7 = str7.Remove(str7.Length - 6);
-                                    str3 = str7;
-                                    info[count, 3] = str7;
+                                    line = line.Trim();
+                                    line = line.Remove(0, 5);
+                                    line = line.Remove(line.Length - 6);
+                                    surfaceText = line;
+                                    info[count, 3] = line;
                                 }
 
                                 // "<Hdg" without the closing bracket still assumes a 5-character
                                 // "<Hdg>" opening tag.
-                                if (str7.Contains("<Hdg"))
+                                if (line.Contains("<Hdg"))
                                 {
-                                    str7 = str7.Trim();
-                                    str7 = str7.Remove(0, 5);
-                                    str7 = str7.Remove(str7.Length - 6);
-                                    hdg[count, 4] = Convert.ToDouble(str7, CultureInfo.CreateSpecificCulture("en-GB"));
+                                    line = line.Trim();
+                                    line = line.Remove(0, 5);
+                                    line = line.Remove(line.Length - 6);
+                                    hdg[count, 4] = Convert.ToDouble(line, CultureInfo.CreateSpecificCulture("en-GB"));
                                     // The "000" format pads the heading to three digits. For
                                     // example, 45.0 shows as "045°".
                                     info[count, 4] = string.Format("{0:000}", hdg[count, 4]) + "°";
                                 }
 
-                                if (str7.Contains("<ILSFreq>"))
+                                if (line.Contains("<ILSFreq>"))
                                 {
-                                    str7 = str7.Trim();
-                                    str7 = str7.Remove(0, 9);
-                                    str7 = str7.Remove(str7.Length - 10);
-                                    str5 = str7;
-                                    info[count, 5] = str7;
+                                    line = line.Trim();
+                                    line = line.Remove(0, 9);
+                                    line = line.Remove(line.Length - 10);
+                                    ilsFreqText = line;
+                                    info[count, 5] = line;
                                 }
-                                if (str7.Contains("<ILSid>"))
+                                if (line.Contains("<ILSid>"))
                                 {
-                                    str7 = str7.Trim();
-                                    str7 = str7.Remove(0, 7);
-                                    str7 = str7.Remove(str7.Length - 8);
-                                    str4 = str7;
-                                    info[count, 6] = str7;
+                                    line = line.Trim();
+                                    line = line.Remove(0, 7);
+                                    line = line.Remove(line.Length - 8);
+                                    ilsIdText = line;
+                                    info[count, 6] = line;
                                 }
-                                if (str7.Contains("<ILSslope>"))
+                                if (line.Contains("<ILSslope>"))
                                 {
-                                    str7 = str7.Trim();
-                                    str7 = str7.Remove(0, 10);
-                                    str7 = str7.Remove(str7.Length - 11);
-                                    str6 = str7;
+                                    line = line.Trim();
+                                    line = line.Remove(0, 10);
+                                    line = line.Remove(line.Length - 11);
+                                    ilsSlopeText = line;
                                     // A slope of "0.00" leaves column 7 as the blank space set at
                                     // the start.
-                                    if (str7 == "0.00")
+                                    if (line == "0.00")
                                     {
-                                        str7 = "";
+                                        line = "";
                                     }
                                     else
                                     {
-                                        info[count, 7] = str7 + "°";
+                                        info[count, 7] = line + "°";
                                     }
                                 }
 
-                                if (str7.Contains("<FSStartLat>"))
+                                if (line.Contains("<FSStartLat>"))
                                 {
-                                    str7 = str7.Trim();
-                                    str7 = str7.Remove(0, 12);
-                                    str7 = str7.Remove(str7.Length - 13);
-                                    result = Convert.ToDouble(str7, CultureInfo.CreateSpecificCulture("en-GB"));
+                                    line = line.Trim();
+                                    line = line.Remove(0, 12);
+                                    line = line.Remove(line.Length - 13);
+                                    result = Convert.ToDouble(line, CultureInfo.CreateSpecificCulture("en-GB"));
                                     // Runway start coordinates go into columns 15 and 16 of the
                                     // separate rwlat and rwlon tables, not into info.
                                     rwlat[count, 15] = result;
                                 }
 
-                                if (str7.Contains("<FSStartLon>"))
+                                if (line.Contains("<FSStartLon>"))
                                 {
-                                    str7 = str7.Trim();
-                                    str7 = str7.Remove(0, 12);
-                                    str7 = str7.Remove(str7.Length - 13);
-                                    result = Convert.ToDouble(str7, CultureInfo.CreateSpecificCulture("en-GB"));
+                                    line = line.Trim();
+                                    line = line.Remove(0, 12);
+                                    line = line.Remove(line.Length - 13);
+                                    result = Convert.ToDouble(line, CultureInfo.CreateSpecificCulture("en-GB"));
                                     rwlon[count, 16] = result;
                                 }
 
-                                if (str7.Contains("<Strobes>"))
+                                if (line.Contains("<Strobes>"))
                                 {
-                                    str7 = str7.Trim();
-                                    str7 = str7.Remove(0, 9);
-                                    str7 = str7.Remove(str7.Length - 10);
+                                    line = line.Trim();
+                                    line = line.Remove(0, 9);
+                                    line = line.Remove(line.Length - 10);
                                     // Any non-zero strobe value shows as "Yes". Zero leaves the
                                     // cell blank.
-                                    if (str7 != "0")
+                                    if (line != "0")
                                     {
                                         info[count, 19] = "Yes";
                                     }
                                 }
 
-                                if (str7.Contains("<LeftVASI>"))
+                                if (line.Contains("<LeftVASI>"))
                                 {
-                                    str7 = str7.Trim();
-                                    str7 = str7.Remove(0, 10);
-                                    str8 = str7 = str7.Remove(str7.Length - 11);
+                                    line = line.Trim();
+                                    line = line.Remove(0, 10);
+                                    leftVasiSuffix = line = line.Remove(line.Length - 11);
                                     // PVASI is checked before VASI because "PVASI" also contains
                                     // "VASI". The type name is split from its suffix with a
                                     // hyphen. For example, "PVASI2" becomes "PVASI-2".
-                                    if (str7.Contains("PVASI"))
+                                    if (line.Contains("PVASI"))
                                     {
-                                        str7 = str7.Substring(0, 5) + "-";
-                                        str8 = str8.Substring(5, str8.Length - 5);
-                                        str7 += str8;
+                                        line = line.Substring(0, 5) + "-";
+                                        leftVasiSuffix = leftVasiSuffix.Substring(5, leftVasiSuffix.Length - 5);
+                                        line += leftVasiSuffix;
                                     }
-                                    else if (str7.Contains("VASI"))
+                                    else if (line.Contains("VASI"))
                                     {
-                                        str7 = str7.Substring(0, 4) + "-";
-                                        str8 = str8.Substring(4, str8.Length - 4);
+                                        line = line.Substring(0, 4) + "-";
+                                        leftVasiSuffix = leftVasiSuffix.Substring(4, leftVasiSuffix.Length - 4);
                                         // VASI suffixes are box layouts: "VASI22" shows as
                                         // "VASI-2x2", "32" as "3x2" and "23" as "3+2". Other
                                         // suffixes pass through unchanged.
-                                        if (str8 == "22")
+                                        if (leftVasiSuffix == "22")
                                         {
-                                            str8 = "2x2";
+                                            leftVasiSuffix = "2x2";
                                         }
-                                        else if (str8 == "32")
+                                        else if (leftVasiSuffix == "32")
                                         {
-                                            str8 = "3x2";
+                                            leftVasiSuffix = "3x2";
                                         }
-                                        else if (str8 == "23")
+                                        else if (leftVasiSuffix == "23")
                                         {
-                                            str8 = "3+2";
+                                            leftVasiSuffix = "3+2";
                                         }
-                                        str7 += str8;
+                                        line += leftVasiSuffix;
                                     }
-                                    else if (str7 != "NONE")
+                                    else if (line != "NONE")
                                     {
-                                        str7 = str7.Substring(0, 4) + "-";
-                                        str8 = str8.Substring(4, str8.Length - 4);
-                                        str7 += str8;
+                                        line = line.Substring(0, 4) + "-";
+                                        leftVasiSuffix = leftVasiSuffix.Substring(4, leftVasiSuffix.Length - 4);
+                                        line += leftVasiSuffix;
                                     }
                                     // Column 17 holds the left side for now. The combined
                                     // left/right text is written into it once the right side is
                                     // parsed.
-                                    info[count, 17] = str7;
+                                    info[count, 17] = line;
                                 }
                                 // The RightVASI tag must follow LeftVASI, because the combination
                                 // below reads column 17 as already filled.
-                                if (str7.Contains("<RightVASI>"))
+                                if (line.Contains("<RightVASI>"))
                                 {
-                                    str7 = str7.Trim();
-                                    str7 = str7.Remove(0, 11);
-                                    str9 = str7 = str7.Remove(str7.Length - 12);
-                                    if (str7.Contains("PVASI"))
+                                    line = line.Trim();
+                                    line = line.Remove(0, 11);
+                                    rightVasiSuffix = line = line.Remove(line.Length - 12);
+                                    if (line.Contains("PVASI"))
                                     {
-                                        str7 = str7.Substring(0, 5) + "-";
-                                        str9 = str9.Substring(5, str9.Length - 5);
-                                        str7 += str9;
+                                        line = line.Substring(0, 5) + "-";
+                                        rightVasiSuffix = rightVasiSuffix.Substring(5, rightVasiSuffix.Length - 5);
+                                        line += rightVasiSuffix;
                                     }
-                                    else if (str7.Contains("VASI"))
+                                    else if (line.Contains("VASI"))
                                     {
-                                        str7 = str7.Substring(0, 4) + "-";
-                                        str9 = str9.Substring(4, str9.Length - 4);
-                                        if (str9 == "22")
+                                        line = line.Substring(0, 4) + "-";
+                                        rightVasiSuffix = rightVasiSuffix.Substring(4, rightVasiSuffix.Length - 4);
+                                        if (rightVasiSuffix == "22")
                                         {
-                                            str9 = "2x2";
+                                            rightVasiSuffix = "2x2";
                                         }
-                                        else if (str9 == "32")
+                                        else if (rightVasiSuffix == "32")
                                         {
-                                            str9 = "3x2";
+                                            rightVasiSuffix = "3x2";
                                         }
-                                        else if (str9 == "23")
+                                        else if (rightVasiSuffix == "23")
                                         {
-                                            str9 = "3+2";
+                                            rightVasiSuffix = "3+2";
                                         }
-                                        str7 += str9;
+                                        line += rightVasiSuffix;
                                     }
-                                    else if (str7 != "NONE")
+                                    else if (line != "NONE")
                                     {
-                                        str7 = str7.Substring(0, 4) + "-";
-                                        str9 = str9.Substring(4, str9.Length - 4);
-                                        str7 += str9;
+                                        line = line.Substring(0, 4) + "-";
+                                        rightVasiSuffix = rightVasiSuffix.Substring(4, rightVasiSuffix.Length - 4);
+                                        line += rightVasiSuffix;
                                     }
-                                    info[count, 18] = str7;
+                                    info[count, 18] = line;
                                     // Both sides NONE gives an empty cell. Both present gives the
                                     // left text plus " L+R". If only the right side is present,
                                     // its text with " R" replaces column 17.
@@ -529,16 +529,16 @@ namespace NorlaNix
                                     }
                                 }
 
-                                if (str7.Contains("</Runway>"))
+                                if (line.Contains("</Runway>"))
                                 {
                                     flag = false;
                                 }
                             }
                             // The closing tag of the matched airport stops the read. Later
                             // airports in the file are never scanned.
-                            if (str7.Contains("</ICAO>") && icaofind)
+                            if (line.Contains("</ICAO>") && icaofind)
                             {
-                                flag4 = true;
+                                airportEndReached = true;
                                 break;
                             }
                         }
