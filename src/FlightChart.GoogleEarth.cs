@@ -183,8 +183,8 @@ namespace NorlaNix
                         if (System.IO.File.Exists(fullPath))
                         {
                             PictureBox pb0 = new System.Windows.Forms.PictureBox();
-                            Bitmap bitmap0 = new Bitmap(fullPath);                            
-                            Bitmap bm0 = new Bitmap(bitmap0, new System.Drawing.Size(1250, 129));
+                            Bitmap landingPathBitmap = new Bitmap(fullPath);                            
+                            Bitmap bm0 = new Bitmap(landingPathBitmap, new System.Drawing.Size(1250, 129));
                             Form6.landingPath = bm0;
                         }
                         else

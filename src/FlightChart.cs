@@ -472,15 +472,15 @@ namespace NorlaNix
     {
       // Earth radius in kilometres. The result is in km until the division by 1.852, which turns
       // it into nautical miles.
-      double num1 = 6376.5;
+      double earthRadiusKm = 6376.5;
       double val = this.toRadian(Latitude2 - Latitude1);
-      double num2 = this.toRadian(Longitude2 - Longitude1);
-      double num3 = Math.Sin(val / 2.0) * Math.Sin(val / 2.0) + Math.Cos(this.toRadian(Latitude1)) * Math.Cos(this.toRadian(Latitude2)) * Math.Sin(num2 / 2.0) * Math.Sin(num2 / 2.0);
+      double deltaLonRad = this.toRadian(Longitude2 - Longitude1);
+      double haversineTerm = Math.Sin(val / 2.0) * Math.Sin(val / 2.0) + Math.Cos(this.toRadian(Latitude1)) * Math.Cos(this.toRadian(Latitude2)) * Math.Sin(deltaLonRad / 2.0) * Math.Sin(deltaLonRad / 2.0);
       // Math.Min clamps the haversine term at 1.0. Rounding can push it just above 1 for points
       // that are nearly opposite each other on the globe, and Asin would then return NaN.
-      double num4 = 2.0 * Math.Asin(Math.Min(1.0, Math.Sqrt(num3)));
-      double num5 = num1 * num4;
-      return num5 / 1.852;
+      double centralAngle = 2.0 * Math.Asin(Math.Min(1.0, Math.Sqrt(haversineTerm)));
+      double distanceKm = earthRadiusKm * centralAngle;
+      return distanceKm / 1.852;
     }
 
     private double toRadian(double val)

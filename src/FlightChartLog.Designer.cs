@@ -567,42 +567,42 @@ namespace NorlaNix
             redOn = pbRedOn.Image;
             int num = 0;
             string text = "";
-            string text2 = "Flight Reports\\Pictures\\" + Form6.aircraftfile;
-            text = text2;
+            string aircraftFilePath = "Flight Reports\\Pictures\\" + Form6.aircraftfile;
+            text = aircraftFilePath;
             num = text.Length;
             text = text.Remove(text.Length - 4);
             lblAircraft.Text = Form6.aircraft;
-            string text3 = text + "_A.png";
-            string text4 = text + "_A.jpg";
-            string text5 = "AircraftPic\\" + MainForm.simversion + "\\" + Form6.aircraft + "\\thumbnail.jpg";
-            if (File.Exists(text5))
+            string pngPicturePath = text + "_A.png";
+            string jpgPicturePath = text + "_A.jpg";
+            string thumbnailPath = "AircraftPic\\" + MainForm.simversion + "\\" + Form6.aircraft + "\\thumbnail.jpg";
+            if (File.Exists(thumbnailPath))
             {
                 if (MainForm.simversion == "FS2020")
                 {
                     pbAircraft.Size = new Size(140, 60);
                 }
                 pbAircraft.SizeMode = PictureBoxSizeMode.StretchImage;
-                pbAircraft.Image = Image.FromFile(text5);
+                pbAircraft.Image = Image.FromFile(thumbnailPath);
             }
-            else if (File.Exists(text3))
+            else if (File.Exists(pngPicturePath))
             {
                 PictureBox pictureBox = new PictureBox();
                 Bitmap bitmap;
-                using (Bitmap sourceBitmap = new Bitmap(text3))
+                using (Bitmap sourceBitmap = new Bitmap(pngPicturePath))
                 {
                     bitmap = new Bitmap(sourceBitmap, new Size(100, 50));
                 }
                 pbAircraft.Image = (Image)bitmap;
             }
-            else if (File.Exists(text4))
+            else if (File.Exists(jpgPicturePath))
             {
                 PictureBox pictureBox2 = new PictureBox();
-                Bitmap bitmap2;
-                using (Bitmap sourceBitmap2 = new Bitmap(text4))
+                Bitmap scaledJpgBitmap;
+                using (Bitmap sourceBitmap2 = new Bitmap(jpgPicturePath))
                 {
-                    bitmap2 = new Bitmap(sourceBitmap2, new Size(100, 50));
+                    scaledJpgBitmap = new Bitmap(sourceBitmap2, new Size(100, 50));
                 }
-                pbAircraft.Image = (Image)bitmap2;
+                pbAircraft.Image = (Image)scaledJpgBitmap;
             }
             else
             {

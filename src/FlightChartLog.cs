@@ -157,15 +157,15 @@ namespace NorlaNix
                     // The side-view plane is rotated by 13 minus the pitch in degrees, so a pitch
                     // of 13 leaves the image unrotated.
                     imgl2 = RotateImage(PBplaneL.Image, 13 - System.Convert.ToInt16(pit1 * 1));
-                    Image bitmap1 = new Bitmap(151, 151);
-                    Graphics flag2 = Graphics.FromImage(bitmap1);
-                    flag2.DrawImage(imgl, new Point(0, 0));
-                    flag2.DrawImage(imgl2, new System.Drawing.Point(0, 0));
+                    Image landingPlaneImage = new Bitmap(151, 151);
+                    Graphics landingPlaneGraphics = Graphics.FromImage(landingPlaneImage);
+                    landingPlaneGraphics.DrawImage(imgl, new Point(0, 0));
+                    landingPlaneGraphics.DrawImage(imgl2, new System.Drawing.Point(0, 0));
                     border2 = new Pen(Color.LightGray, 4);
-                    flag2.DrawEllipse(border2, 1, 1, 147, 146);
-                    flag2.Dispose();
+                    landingPlaneGraphics.DrawEllipse(border2, 1, 1, 147, 146);
+                    landingPlaneGraphics.Dispose();
                     border2.Dispose();
-                    using (Graphics quality2 = Graphics.FromImage(bitmap1))
+                    using (Graphics quality2 = Graphics.FromImage(landingPlaneImage))
                     {
                         quality2.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceCopy;
                         quality2.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
@@ -173,7 +173,7 @@ namespace NorlaNix
                         quality2.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
                         quality2.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
                     }
-                    PBlandingplane.Image = bitmap1;
+                    PBlandingplane.Image = landingPlaneImage;
                     lblpit.Text = String.Format("{0:0.0}", pit1) + "°";
 
                     vsp = data[tbv, 6];

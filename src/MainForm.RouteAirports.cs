@@ -531,7 +531,7 @@ namespace NorlaNix {
                 using (StreamReader sr2 = new StreamReader(file))
                 {
                     bool flag = false;
-                    bool flag2 = false;
+                    bool departureFound = false;
                     
                     while (!sr2.EndOfStream)
                     {
@@ -571,7 +571,7 @@ namespace NorlaNix {
                                 icaoDep = line.Trim();
                                 icaoDep = icaoDep.Remove(0, 13);
                                 icaoDep = icaoDep.Remove(icaoDep.Length - 14);
-                                flag2 = true;
+                                departureFound = true;
                             }
                         }
 						sterren = -1;
@@ -656,7 +656,7 @@ namespace NorlaNix {
                                 elevDes = Convert.ToDouble(teksten1, CultureInfo.CreateSpecificCulture("en-GB"));
                             }
                         }
-                        if (flag2)
+                        if (departureFound)
                         {
                             lblDeparticao.Text = icaoDep;
                             lblDestAirport.Text = icaoDes;

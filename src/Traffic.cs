@@ -408,16 +408,16 @@ namespace NorlaNix
         public double DistanceTo(double Latitude1, double Longitude1, double Latitude2, double Longitude2)
         {
             double num = 6376.5;
-            double num2 = toRadian(Latitude2 - Latitude1);
-            double num3 = toRadian(Longitude2 - Longitude1);
-            double d = Math.Sin(num2 / 2.0) * Math.Sin(num2 / 2.0) + Math.Cos(toRadian(Latitude1)) * Math.Cos(toRadian(Latitude2)) * Math.Sin(num3 / 2.0) * Math.Sin(num3 / 2.0);
+            double deltaLatRad = toRadian(Latitude2 - Latitude1);
+            double deltaLonRad = toRadian(Longitude2 - Longitude1);
+            double d = Math.Sin(deltaLatRad / 2.0) * Math.Sin(deltaLatRad / 2.0) + Math.Cos(toRadian(Latitude1)) * Math.Cos(toRadian(Latitude2)) * Math.Sin(deltaLonRad / 2.0) * Math.Sin(deltaLonRad / 2.0);
             // Rounding can push sqrt(d) slightly above 1; clamping keeps Asin from returning NaN
             // near antipodal points.
-            double num4 = 2.0 * Math.Asin(Math.Min(1.0, Math.Sqrt(d)));
-            double num5 = num * num4;
+            double centralAngle = 2.0 * Math.Asin(Math.Min(1.0, Math.Sqrt(d)));
+            double distanceKm = num * centralAngle;
             // 1.852 km per nautical mile. Every distance threshold in this class (5, 10, 25, 35,
             // 40, 75, 100) is in these units.
-            return num5 /= 1.852;
+            return distanceKm /= 1.852;
         }
 
         /// <summary>
