@@ -596,7 +596,6 @@ namespace NorlaNix
             // 57.2957795 is 180/π, so Heading.Value is converted from radians to whole degrees.
             // ToInt16 rounds to the nearest integer.
             double d = System.Convert.ToInt16((MainForm.Heading.Value * 57.2957795));
-            bool lastPosValid = true;
             string filename = @"GE\AircraftH.kml";
             // Both files are fully rewritten on every tick. Google Earth can reload one while it
             // is partly written.

@@ -135,10 +135,8 @@ namespace NorlaNix
             string lat = "";
             string lon = "";
             string alt = "";
-            int speed = 0;
             int altMax = 0;
             bool top = false;
-            int countMax = 0;
             int cruise = 0;
 
             count = 0;

@@ -397,7 +397,6 @@ public partial class Form4 : Form
 
 
 			var runw = 112;
-			var runw2 = 35;
 			var runw3 = MainForm.Surface.Value;
 			var mea1000 = Convert.ToInt32(Math.Round(MainForm.AltChart.Value * 3.2808339));
 

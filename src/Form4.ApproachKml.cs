@@ -71,16 +71,6 @@ namespace NorlaNix
 
         private void simconnect_OnRecvSimobjectDataBytype(SimConnect sender, SIMCONNECT_RECV_SIMOBJECT_DATA_BYTYPE data)
         {
-            string tempBytes = "";
-            string bytesSpoiler = "";
-            string bytesRunway = "";
-            string bytesATCtxt = "";
-            string bytesApproachType = "";
-            string icaoOnApproach = "";
-            double desiredHeading = 0;
-            double coursePOName = 0;
-            double courseNAV = 0;
-            double radialError = 0;
 
             if (data.dwRequestID == 0)
             {

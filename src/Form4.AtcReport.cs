@@ -170,15 +170,12 @@ namespace NorlaNix
             pathfsfl = ((MainForm)this.f).pathfsfl;
             string ctrAtcFlt = pathfsfl + @"\" + fileATC;
             string sstring = "";
-            string sstring2 = "";
-            string sstring3 = "";
             string sLine = "";
 
             int index = 0;
             int numOfLine = 0;
             int index9 = 0;
             int index10 = 0;
-            int len1 = 0;
             int len2 = 0;
 
             // Reports are written relative to the working directory, not to the flight file

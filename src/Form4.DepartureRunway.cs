@@ -41,23 +41,12 @@ namespace NorlaNix
             double airportAltitude = 0.0;
             double runwayHeadingMagnetic = 0.0;
             double candidateHeading = 0.0;
-            double num4 = 0.0;
-            double num5 = 0.0;
             double magVar = 0.0;
-            string value = "";
-            double num7 = 0.0;
-            // Starts at 9999 so that any real value compared against it is smaller.
-            double num8 = 9999.0;
-            string value2 = "";
-            string text = "";
             string runwaySurface = "";
             string latText = "";
             string lonText = "";
             string altitudeText = "";
-            string text6 = "";
             bool inRunwayRecord = false;
-            bool flag2 = false;
-            bool flag3 = false;
             bool inAirportBlock = false;
             bool altitudeRead = false;
             double courseFromThreshold = 0.0;
@@ -382,8 +371,6 @@ namespace NorlaNix
             LogMessage(" Magnetic Var runways.xml file: " + magVar + "  FSUIPC Offset: " +
                        (MainForm.Mheading.Value * 360 / 65536));
             bool runwayFound = false;
-            int num15 = 0;
-            int num16 = 0;
             runwayIndex = 0;
             double num17 = 0.0;
             // Tries runways in file order and stops at the first one that matches. Row 0 is

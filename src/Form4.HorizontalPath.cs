@@ -32,7 +32,6 @@ namespace NorlaNix
                 {
                     // The previous pixel deviation is kept before dev2 is recomputed below.
                     dev2Old = dev2;
-                    double tr = 0;
 
                     if (takeoffchart | landingchart)
                     {
@@ -410,7 +409,6 @@ namespace NorlaNix
                                     if (!startpointrw)
                                     {
                                         double distRw = 0;
-                                        double distRw2 = 0;
                                         distStartLat = LAT[counterTakeoffChart];
                                         distStartLon = LON[counterTakeoffChart];
 

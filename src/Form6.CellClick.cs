@@ -687,10 +687,6 @@ namespace NorlaNix
 
         private void button5_Click(object sender, EventArgs e)
         {
-            int landings = 0;
-            int hours = 0;
-            double burn = 0;
-            double distance = 0;
             SQLiteConnection c = new SQLiteConnection(connectionstring);
             String sqlline = "select * from Pilot WHERE Id = 1";
             SQLiteCommand mycommand = new SQLiteCommand(sqlline, c);

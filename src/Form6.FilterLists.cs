@@ -603,7 +603,6 @@ namespace NorlaNix
             int[] Dstc = new int[num];
             int[] Dst = new int[num];
             string ident = "";
-            string distdig = "";
             string distdissdigit = "";
             // ab picks the mode. In sorted mode the items read "name, count". In unsorted mode
             // they read "rank. count name" and keep the query order, which the index mapping

@@ -128,7 +128,6 @@ namespace NorlaNix
         // Find Airport in runways.xml file
         public void findAirportData(string icao)
         {
-            string str = "";
             string runwayIdent = "";
             string surfaceText = "";
             int runwayLengthFt = 0;

@@ -28,12 +28,9 @@ namespace NorlaNix
             file = "r5.csv";
             string airportKml = "temp\\NorlaNix-Airport " + icao + ".kml";
             string airport = "";
-            int i = 0;
-            string ch = "";
             int rows = 0;
             int k = 0;
 
-            bool chk = false;
             bool end = false;
             string ts = DateTime.Now.ToString(("HH:mm:ss"));
             // Lookup order for r5.csv: the sim folder, then the program path, then the working
@@ -278,10 +275,7 @@ namespace NorlaNix
         {
             string tsm = DateTime.Now.ToString(("HH:mm:ss"));
             string METAR = "";
-            string contents = "";
             bool connectMetar = true;
-            string apikey = "YOUR_API_KEY";
-            string url = "https://aviationweather.gov/data/metar/?id=EHRD&hours=0&decoded=yes";
 
             if (icao != "")
             {
@@ -637,13 +631,9 @@ namespace NorlaNix
             string airportKml = "temp\\NorlaNix-Airport " + icao + ".kml";
             string file = "g5.csv";        // gate / parking spot
             string lines = "";
-            int i = 0;
-            int rows = 0;
-            string ch = "";
 
             int rows1 = 0;
             int k = 0;
-            bool chk = false;
 
             bool end = false;
             string ts = DateTime.Now.ToString(("HH:mm:ss"));

@@ -136,7 +136,6 @@ namespace NorlaNix
 
             string compareString = "";
            
-            string skipname = "";
             int i = -1;
             id = 1;
 

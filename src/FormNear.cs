@@ -310,7 +310,6 @@ namespace NorlaNix
             lblCd1.Text = ""; lblCd2.Text = ""; lblCd3.Text = ""; lblCd4.Text = ""; lblCd5.Text = ""; lblCd6.Text = "";
             string de = "";
             string dw = "";
-            string hx = "";
             string st = "";
             int q1 = 40;
             int q2 = 20;

@@ -337,8 +337,6 @@ namespace NorlaNix
             string actualLandings = Form6.landings;
             string dirPathReports = "Flight Reports\\";
             string actualLine = "";
-            int VS = 0;
-            int AlgImp = 0;
             string nombre = "", device = "";
 
             actualLandings = dirPathReports + actualLandings;

@@ -63,10 +63,8 @@ public class FormScreenShot : Form
 		date = DateTime.Now.ToString("HH:mm:ss");
 		File.AppendAllText("temp\\Log.txt", date + " Open Screenshots " + Environment.NewLine);
 		string screenshotPath = Form6.screenshotfile;
-		string picturesFolder = "Flight Reports\\Pictures\\";
 		string aircraftPath = "";
         string aircraftJpgPath = "";
-        int num = 0;
 		int scaledHeight = 0;
 		int screenshotPathLength = 0;
 		screenshotPath = Form6.screenshotfile;

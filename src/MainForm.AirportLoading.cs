@@ -194,7 +194,6 @@ namespace NorlaNix
             {
                 int i = 0;
                 bool b = false;
-                bool r = false; 
                 string l = ""; string l2 = ""; 
                 string icaoCode = "";
                 int ii = 0;

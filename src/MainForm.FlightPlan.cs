@@ -60,8 +60,6 @@ namespace NorlaNix
             Thread.CurrentThread.CurrentCulture = culture;
             Thread.CurrentThread.CurrentUICulture = culture;
             gateFlightPlan = "";
-            bool FSXP3Dflight = false;
-            bool MSFSflight = false;
             bool newProfileP3D = false;
             int breakline = 0;
             int read = 0;
@@ -71,16 +69,11 @@ namespace NorlaNix
 
             int memLengthLine = -1;
             int LengthLine = -2;
-            int LengthDegree = -2;
             int LengthMinute = -2;
-            int LengthMinute1 = -2;
             int LengthSpaceLast = -2;
-            int LengthSpaceFirst = -2;
-            int LengthMaxConfigFiles = -2;
             int LengthSpace = -2;
             double longiDegree = 0;
             double longiMinute = 1;
-            double longiWestEast = 1;
             double degrees = 0.0;
             double minutes = 0.0;
             double seconds = 0.0;
@@ -91,7 +84,6 @@ namespace NorlaNix
             string lonDegreeCF = "";
             string lonMinuteCF = "";
             string charRead = "";
-            string line5 = "";
             LogMessage(" FlightPlan: " + file);
 
             try
@@ -566,27 +558,20 @@ namespace NorlaNix
             string charReadlon = "";
             string lonDegree = "";
             string lonMinute = "";
-            string latDegree = "";
-            string fileName = "";
             int memLengthLine = -1;
             double longiDegree = 1;
             double longiMinute = 1;
             double latiDegree = 1;
             double latiMinute = 1;
             int LengthLine = -2;
-            int LengthDegree = -2;
             int LengthMinute = -2;
-            int LengthMinute1 = -2;
             int LengthSpaceLast = -2;
-            int LengthSpaceFirst = -2;
-            int LengthMaxConfigFiles = -2;
             int LengthSpace = -2;
             double degrees = 0.0;
             double minutes = 0.0;
             double seconds = 0.0;
             double latiMinuteD = 0.0;
             string charRead = "";
-            int read = 0;
 
 
 

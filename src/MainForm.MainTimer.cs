@@ -45,8 +45,6 @@ namespace NorlaNix
             bool codeRw = false;
             bool codeRwInUse = false;
             bool failRwInuse = false;
-            double latitudeAirportCalc = 0;
-            double longitudeAirportCalc = 0;
             double latitudeRwCalc = 0;
             double longitudeRwCalc = 0;
             double courseto = 0;

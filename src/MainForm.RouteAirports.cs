@@ -66,8 +66,6 @@ namespace NorlaNix {
 			string lon = "";
 			string latafstand = "";
 			string lonafstand = "";
-			string latdegree = "";
-			string lonafstand1 = "";
 			int teller = -1;
 			double sggLat = 1;
 			double sggLon = 1;
@@ -76,11 +74,6 @@ namespace NorlaNix {
 			int sterren = -2;
 			int dot = -2;
 			int seconden = -2;
-			int graden = -2;
-			int waarde = -2;
-			int lonsterren = -2;
-			int lonpunt = -2;
-			int lonseconden = -2;
 			double latcalc = 0;
 			double latcalcmin = 0;
 			double latcalcsec = 0;
@@ -89,7 +82,6 @@ namespace NorlaNix {
 			double loncalcsec = 0;
 			string verzamel = "";
 			double total = 0;
-			int calc = 0;
 
 			if (File.Exists(file))
 			{
@@ -395,9 +387,7 @@ namespace NorlaNix {
 
 		public string FindCurrentCity(string icao)
         {
-            string name = "";
             bool switching = false;
-            bool flag = false;
             string dep = "";
             
 
@@ -784,8 +774,6 @@ namespace NorlaNix {
             double emptyW = 0;
             double payKilo = 0;
 
-            int abc = 0;
-            short abc2 = 0;
 
             fuelWpG = FuelWpG.Value;
             // The raw value is pounds per gallon times 256. Example: 1715 / 256 = 6.70 after
@@ -889,9 +877,6 @@ namespace NorlaNix {
                 lblTotaalLiter.Text = SetPoint(Convert.ToString(Math.Round(FuelGal * 3.785411)));
 
 
-                int col1 = 0;
-                int col2 = 0;
-                int col3 = 0;
 
                 if (Math.Round(fuelL) < 100)
                 {

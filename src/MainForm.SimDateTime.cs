@@ -219,8 +219,6 @@ namespace NorlaNix
         public void callTimerDate()
         {
             int year;
-            int month;
-            int day;
             int doy;
             doy = DayYear.Value;
 
@@ -255,8 +253,6 @@ namespace NorlaNix
         {
             int hour;
             int min;
-            string ck = "";
-            string startertij = "";
 
             try {
                 hour = LocalHour.Value;
@@ -275,8 +271,6 @@ namespace NorlaNix
         public void callDate()
         {
             int year;
-            int month;
-            int day;
             int doy;
 
             doy = DayYear.Value;
@@ -295,8 +289,6 @@ namespace NorlaNix
         public void call_fs9_Date()
         {
             int year;
-            int month;
-            int day;
             int doy;
 
             doy = DayYear.Value;

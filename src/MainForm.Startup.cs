@@ -20,16 +20,7 @@ namespace NorlaNix
     {
         public void callRunways()
 		{
-			int num = 0;
-			string text = "";
-			string text2 = "";
-			string text3 = "";
-			string text4 = "";
-			string text5 = "";
 			string lookupIcao = "";
-			string p = "";
-			string q = "";
-			string r = "";
 			double departureDistanceNm = 0.0;
 			double destinationDistanceNm = 0.0;
 			this.lon = (double)MainForm.longitudeAircraft.Value;
@@ -56,7 +47,6 @@ namespace NorlaNix
 			}
 			try
 			{
-				int num4 = 0;
 				for (int i = 0; i < MainForm.allAirports; i++)
 				{
 					this.cIcao[i] = MainForm.countIcao[i];

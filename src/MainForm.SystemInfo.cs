@@ -813,7 +813,6 @@ namespace NorlaNix
             double air1 = 0;
             double gen1 = 0;
             double ship1 = 0;
-            int linewritten = 4;
             string fout = "";
 
             if (txtAirline.Text == "" || txtGeneral.Text == "" || txtShip.Text == "")
