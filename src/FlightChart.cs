@@ -155,16 +155,16 @@ namespace NorlaNix
     /// All full-chart images start at the same 1400 × 825 size; FlightChart_Load then gives
     /// imagechart its full width (65000 px), one column per frame.
     /// </summary>
-    private Image textchart = (Image) new System.Drawing.Bitmap(1400, 825);
-    private Image FChart = (Image) new System.Drawing.Bitmap(1400, 825);
-    private Image FChart2 = (Image) new System.Drawing.Bitmap(1400, 825);
-    private Image imagechart = (Image) new System.Drawing.Bitmap(1400, 825);
-    private Image imagechartlife = (Image) new System.Drawing.Bitmap(1400, 825);
-    private Image imgArrow = (Image) new System.Drawing.Bitmap(15, 15);
-    private Image imgArrowHdg = (Image) new System.Drawing.Bitmap(15, 15);
-    private Image imgArrowCrs = (Image) new System.Drawing.Bitmap(31, 31);
-    private Image imgLine = (Image) new System.Drawing.Bitmap(10, 825);
-    private Image imgInfo = (Image) new System.Drawing.Bitmap(100, 38);
+    private Image textchart = new System.Drawing.Bitmap(1400, 825);
+    private Image FChart = new System.Drawing.Bitmap(1400, 825);
+    private Image FChart2 = new System.Drawing.Bitmap(1400, 825);
+    private Image imagechart = new System.Drawing.Bitmap(1400, 825);
+    private Image imagechartlife = new System.Drawing.Bitmap(1400, 825);
+    private Image imgArrow = new System.Drawing.Bitmap(15, 15);
+    private Image imgArrowHdg = new System.Drawing.Bitmap(15, 15);
+    private Image imgArrowCrs = new System.Drawing.Bitmap(31, 31);
+    private Image imgLine = new System.Drawing.Bitmap(10, 825);
+    private Image imgInfo = new System.Drawing.Bitmap(100, 38);
     public Pen vspPen = new Pen(Color.Green, 2f);
     public Pen thrustPen = new Pen(Color.Black, 2f);
     public Pen pitchPen = new Pen(Color.Magenta, 2f);
@@ -341,21 +341,21 @@ namespace NorlaNix
     /// </summary>
     public FlightChart() {
       this.InitializeComponent();
-      this.PBFlightChart.Controls.Add((Control) this.pbRain1);
-      this.PBFlightChart.Controls.Add((Control) this.pbRain2);
-      this.PBFlightChart.Controls.Add((Control) this.pbRain3);
-      this.PBFlightChart.Controls.Add((Control) this.pbRain6);
-      this.PBFlightChart.Controls.Add((Control) this.pbRain9);
-      this.PBFlightChart.Controls.Add((Control) this.pbSnow1);
-      this.PBFlightChart.Controls.Add((Control) this.pbSnow2);
-      this.PBFlightChart.Controls.Add((Control) this.pbSnow3);
-      this.PBFlightChart.Controls.Add((Control) this.pbSnow6);
-      this.PBFlightChart.Controls.Add((Control) this.pbSnow13);
-      this.PBFlightChart.Controls.Add((Control) this.PBarrow);
-      this.PBFlightChart.Controls.Add((Control) this.PBarrowHdg);
-      this.PBFlightChart.Controls.Add((Control) this.PBarrowCrs);
-      this.PBFlightChart.Controls.Add((Control) this.PBinfo);
-      this.PBFlightChart.Controls.Add((Control) this.PBline);
+      this.PBFlightChart.Controls.Add(this.pbRain1);
+      this.PBFlightChart.Controls.Add(this.pbRain2);
+      this.PBFlightChart.Controls.Add(this.pbRain3);
+      this.PBFlightChart.Controls.Add(this.pbRain6);
+      this.PBFlightChart.Controls.Add(this.pbRain9);
+      this.PBFlightChart.Controls.Add(this.pbSnow1);
+      this.PBFlightChart.Controls.Add(this.pbSnow2);
+      this.PBFlightChart.Controls.Add(this.pbSnow3);
+      this.PBFlightChart.Controls.Add(this.pbSnow6);
+      this.PBFlightChart.Controls.Add(this.pbSnow13);
+      this.PBFlightChart.Controls.Add(this.PBarrow);
+      this.PBFlightChart.Controls.Add(this.PBarrowHdg);
+      this.PBFlightChart.Controls.Add(this.PBarrowCrs);
+      this.PBFlightChart.Controls.Add(this.PBinfo);
+      this.PBFlightChart.Controls.Add(this.PBline);
       // Overlays are parked at negative coordinates so they exist but cannot be seen until they
       // are positioned.
       this.pbRain1.Location = new Point(-100, -100);
@@ -405,8 +405,8 @@ namespace NorlaNix
     {
       using (System.IO.FileStream fileStream = new System.IO.FileStream(s_Path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
       {
-        using (System.Drawing.Bitmap source = new System.Drawing.Bitmap((System.IO.Stream) fileStream))
-          return new System.Drawing.Bitmap((Image) source);
+        using (System.Drawing.Bitmap source = new System.Drawing.Bitmap(fileStream))
+          return new System.Drawing.Bitmap(source);
       }
     }
 
@@ -420,7 +420,7 @@ namespace NorlaNix
       Rectangle r = new Rectangle(0, 0, width, height);
       System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(width, height);
       bitmap.SetResolution(image.HorizontalResolution, image.VerticalResolution);
-      using (Graphics graphics = Graphics.FromImage((Image) bitmap))
+      using (Graphics graphics = Graphics.FromImage(bitmap))
       {
         // SourceCopy writes pixels straight over the destination instead of blending them, so
         // alpha from the source is kept as it is.
@@ -446,7 +446,7 @@ namespace NorlaNix
     public static Image RotateImage(Image img, float rotationAngle)
     {
       System.Drawing.Bitmap asBitmap = new System.Drawing.Bitmap(img.Width, img.Height);
-      Graphics graphics = Graphics.FromImage((Image) asBitmap);
+      Graphics graphics = Graphics.FromImage(asBitmap);
       // The translate, rotate, translate-back sequence moves the pivot from the top-left origin to
       // the bitmap centre. If the order changes, the image swings around its corner instead of its
       // centre.
@@ -456,7 +456,7 @@ namespace NorlaNix
       graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
       graphics.DrawImage(img, new System.Drawing.Point(0, 0));
       graphics.Dispose();
-      return (Image) asBitmap;
+      return asBitmap;
     }
 
     /// <summary>
@@ -606,13 +606,13 @@ namespace NorlaNix
         this.imgInfo.Dispose();
       // The images are nulled after disposal so that the null checks above skip them on a second
       // call.
-      this.imagechart = (Image) null;
-      this.imagechartlife = (Image) null;
-      this.imgArrow = (Image) null;
-      this.imgArrowHdg = (Image) null;
-      this.imgArrowCrs = (Image) null;
-      this.imgLine = (Image) null;
-      this.imgInfo = (Image) null;
+      this.imagechart = null;
+      this.imagechartlife = null;
+      this.imgArrow = null;
+      this.imgArrowHdg = null;
+      this.imgArrowCrs = null;
+      this.imgLine = null;
+      this.imgInfo = null;
     }
 
     /// <summary>
@@ -629,7 +629,7 @@ namespace NorlaNix
         // The box is given a temporary TopMost owner so the message appears above the simulator
         // and other windows.
         using (System.Windows.Forms.Form owner = new System.Windows.Forms.Form() { TopMost= true })
-          System.Windows.Forms.MessageBox.Show((IWin32Window) owner, 
+          System.Windows.Forms.MessageBox.Show(owner, 
             "You can't close this Window.\n\nIt's essential for generating the Flight Chart.", "NorlaNix", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         e.Cancel = true;
         this.timerFormOpen.Start();

@@ -592,7 +592,7 @@ namespace NorlaNix
                 {
                     bitmap = new Bitmap(sourceBitmap, new Size(100, 50));
                 }
-                pbAircraft.Image = (Image)bitmap;
+                pbAircraft.Image = bitmap;
             }
             else if (File.Exists(jpgPicturePath))
             {
@@ -602,7 +602,7 @@ namespace NorlaNix
                 {
                     scaledJpgBitmap = new Bitmap(sourceBitmap2, new Size(100, 50));
                 }
-                pbAircraft.Image = (Image)scaledJpgBitmap;
+                pbAircraft.Image = scaledJpgBitmap;
             }
             else
             {

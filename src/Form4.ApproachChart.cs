@@ -1034,7 +1034,7 @@ public partial class Form4 : Form
 									}
 
 									grText.DrawString(name3 + name2, myFont, Brushes.Black, r - 11, 132);
-									gr.DrawImage((Image)original, new Point(r - 25, altcalc - 45));
+									gr.DrawImage(original, new Point(r - 25, altcalc - 45));
 
 									var valor = 0.0d;
 									z = 0;
@@ -1148,7 +1148,7 @@ public partial class Form4 : Form
 									}
 
 									grText.DrawString(name3 + name2, myFont, Brushes.Black, r - 15, 132);
-									gr.DrawImage((Image)original, new Point(r - 25, altcalc - 45));
+									gr.DrawImage(original, new Point(r - 25, altcalc - 45));
 
 									if (simversion != "FS9")
 									{
@@ -1237,8 +1237,8 @@ public partial class Form4 : Form
 
 
 									// For nm & knots
-									gr.DrawImage((Image)original, new Point(s - 25, altcalc - 45));
-									gr.DrawImage((Image)runway2, new Point(1100, 15));
+									gr.DrawImage(original, new Point(s - 25, altcalc - 45));
+									gr.DrawImage(runway2, new Point(1100, 15));
 
 									z = 1;
 									if (distnav2 < 0)
