@@ -5462,7 +5462,7 @@ namespace NorlaNix
 					{
 						try
 						{
-							my_simconnect = new SimConnect("Managed Data Request", base.Handle, 1026u, null, 0u);
+							my_simconnect = new SimConnect("Managed Data Request", base.Handle, WM_USER_SIMCONNECT, null, 0u);
 							initDataRequest();
 							LogMessage(" Simconnect connected in Analysis ");
 							simconnectError = false;
