@@ -309,17 +309,9 @@ namespace NorlaNix
 
                 ilshdg = myString[yy, 4];
                 rwHdg = Convert.ToDouble(ilshdg, System.Globalization.CultureInfo.CreateSpecificCulture("en-GB"));
-                // The difference is wrapped into -180 to 180, so 355 against 5 gives -10 and falls
+                // calcDif gives the difference across north, so 355 against 5 gives 10 and falls
                 // inside the window.
-                deviationcrs = rwHdg - courseplane;
-                if (deviationcrs > 180)
-                {
-                    deviationcrs -= 360;
-                }
-                if (deviationcrs < -180)
-                {
-                    deviationcrs += 360;
-                }
+                deviationcrs = calcDif(rwHdg, courseplane);
                 if (deviationcrs <= search & deviationcrs >= search1)
                 {
                     idx = 1;
@@ -366,15 +358,7 @@ namespace NorlaNix
                     }
                     // The runway heading is checked against the course from the aircraft to the
                     // runway start point, not only against the aircraft track.
-                    deviationcrs = rwHdg - crsRw;
-                    if (deviationcrs > 180)
-                    {
-                        deviationcrs -= 360;
-                    }
-                    if (deviationcrs < -180)
-                    {
-                        deviationcrs += 360;
-                    }
+                    deviationcrs = calcDif(rwHdg, crsRw);
                     if (deviationcrs <= search & deviationcrs >= search1)
                     {
                         ilsFreq = myString[yy, 5];
