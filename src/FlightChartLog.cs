@@ -217,11 +217,8 @@ namespace NorlaNix
                     ias = System.Convert.ToInt32(val);
                     val = System.Convert.ToInt32(data[tbv, 4]) / 2.5;
                     terr = System.Convert.ToInt32(val);
-                    FontFamily fontFamily = new FontFamily("Calibri");
-                    Font font1 = new Font(fontFamily, 12, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel);
+                    Font font1;
                     lblFrame.Text = trackBar1.Value.ToString();
-                    font1.Dispose();
-                    fontFamily.Dispose();
 
                     // The overlay gets a new bitmap here, which is drawn into below before the
                     // control repaints, so the readout matches the current position.
