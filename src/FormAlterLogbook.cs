@@ -1374,6 +1374,7 @@ namespace NorlaNix
                     }
                     catch
                     {
+                        backup = false;
                     }
                     if (File.Exists(fs2020) & backup)
                     {
@@ -1756,6 +1757,7 @@ namespace NorlaNix
                     }
                     catch
                     {
+                        backup = false;
                     }
                     if (File.Exists(fs2020) & backup)
                     {
@@ -2298,6 +2300,7 @@ namespace NorlaNix
                     }
                     catch
                     {
+                        backup = false;
                     }
                     if (File.Exists(P3D) & backup)
                     {
