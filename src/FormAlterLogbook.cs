@@ -206,7 +206,8 @@ namespace NorlaNix
                 connection.Close();
             }
 
-            return isLocked;
+            // An import still running holds the logbook too.
+            return isLocked | bgwData.IsBusy | bgwDataFSX.IsBusy | bgwDataP3D.IsBusy;
         }
         /// <summary>
         /// BinarySearch on MainForm.countIcao assumes the array is sorted with the default string
@@ -1395,8 +1396,8 @@ namespace NorlaNix
                             vacuum.ExecuteNonQuery();
                             con.Close();
                         }
-                        // RunWorkerAsync throws InvalidOperationException while the worker is
-                        // still busy.
+                        // IsDatabaseLocked answers locked while the worker is busy, so it is
+                        // not started twice.
                         bgwData.RunWorkerAsync();
                     }
                     else                   

@@ -336,23 +336,23 @@ namespace NorlaNix.Tests
         public void LogbookImportsAnFsxLogbookAndKeepsTheOldFlights()
         {
             Flights(AthensHeraklion);
-            File.WriteAllLines("logbookFSX.csv", new[]
-            {
-                "a;b;c;d;e;f;g;h;i;j;k;l;m;n;o;p;q;r;s;t",
-                "1;x;2-1-2026 10:15;LGTS;x;x;x;x;LGAV;x;x;x;x;298 NM;x;1:05;x;x;x;Airbus A320",
-            });
+            File.WriteAllLines("logbookFSX.csv", new[] { "a;b;c;d;e;f;g;h;i;j;k;l;m;n;o;p;q;r;s;t" }
+                .Concat(Enumerable.Repeat("1;x;2-1-2026 10:15;LGTS;x;x;x;x;LGAV;x;x;x;x;298 NM;x;1:05;x;x;x;Airbus A320", 100)));
             try
             {
                 FormAlterLogbook f = OpenLogbookCheck();
                 List<string> seen = Dialogs(() =>
                 {
                     Click(f, "btnFSX_Click");
-                    Assert.True(Pump(() => f.IsDisposed || !Get<System.ComponentModel.BackgroundWorker>(f, "bgwDataFSX").IsBusy, 20000));
+                    Click(f, "btnFSX_Click");                                                    // again while it runs
+                    Assert.True(Pump(() => f.IsDisposed || !Get<System.ComponentModel.BackgroundWorker>(f, "bgwDataFSX").IsBusy, 60000));
                     Pump(500);
                 }, "No");
+                Assert.Contains("Database locked, please try again later.", seen);
                 Assert.Contains(seen, m => m.StartsWith("Operation Successful."));
-                Assert.Equal(new[] { "LGTS", "LGAV" }, Logbook("Departure"));                     // the import, then the old flights
-                Assert.Equal(new[] { "Airbus A320", "B738" }, Logbook("Aircraft"));
+                Assert.Equal(101, Logbook("Departure").Count);
+                Assert.Equal(new[] { "LGTS", "LGAV" }, Logbook("Departure").Skip(99));          // the import, then the old flights
+                Assert.Equal(new[] { "Airbus A320", "B738" }, Logbook("Aircraft").Skip(99));
                 Assert.True(File.Exists("logbookfsqc.db"));
             }
             finally
