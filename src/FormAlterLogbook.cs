@@ -1706,6 +1706,19 @@ namespace NorlaNix
             }
         }
 
+        /// <summary>
+        /// An import that stopped on an error before its merge puts back the logbook that was
+        /// copied to logbookfsqc.db before Log was emptied.
+        /// </summary>
+        private void bgwData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null & !success)
+            {
+                File.Copy("logbookfsqc.db", "pilotlogbook.db", true);
+                MessageBox.Show(new Form() { TopMost = true }, "An error occurred, your import was not completed.\n" + e.Error.Message, "NorlaNix", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
         private void btnInfoFSX_Click(object sender, EventArgs e)
         {
             DialogResult dlgrslt = MessageBox.Show(new Form() { TopMost = true }, "To transfer FSX logbook you need an additional file." +
@@ -2965,6 +2978,7 @@ namespace NorlaNix
             // bgwData
             // 
             this.bgwData.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwData_DoWork);
+            this.bgwData.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwData_RunWorkerCompleted);
             // 
             // lblProcess
             // 
@@ -3029,10 +3043,12 @@ namespace NorlaNix
             // bgwDataFSX
             // 
             this.bgwDataFSX.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwDataFSX_DoWork);
+            this.bgwDataFSX.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwData_RunWorkerCompleted);
             // 
             // bgwDataP3D
             // 
             this.bgwDataP3D.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwDataP3D_DoWork);
+            this.bgwDataP3D.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwData_RunWorkerCompleted);
             // 
             // btnEmptyLogbook
             // 
