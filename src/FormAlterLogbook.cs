@@ -946,9 +946,10 @@ namespace NorlaNix
                                     catch (Exception)
                                     {
                                         success = false;
+                                        // Log is already empty here, so the copy is put back.
+                                        conn.Close();
+                                        File.Copy(logBookPath, "pilotlogbook.db", true);
                                         MessageBox.Show("An error occurred, your import was not completed.");
-                                        // Log is already empty here; its rows then exist only in
-                                        // logbookfsqc.db and in any backup taken by Load.
                                         return;
                                     }
                                 }
