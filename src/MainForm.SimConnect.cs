@@ -212,6 +212,7 @@ namespace NorlaNix
                     // decides what to send by reading that caption. Both the captions here and the
                     // one compared in that handler must therefore match exactly.
                     ribbonOn = s1.ribbon;
+                    cameraState = s1.camera;
                     if (ribbonOn == 1)
                     {
                         btnTaxRib.Text = "Set Taxi Ribbons Off";
@@ -492,9 +493,10 @@ namespace NorlaNix
                 w_simconnect.RegisterDataDefineStruct<Struct2>(DEFINITIONS.Struct2);
 
                 Struct2 start;
-                // Every field of Struct2 starts at zero, so the camera state field is written as 0
-                // along with the ribbon value.
+                // The camera state is written back as the simulator last sent it, so only the
+                // ribbons change.
                 start = default(Struct2);
+                start.camera = cameraState;
                 // The value to write is chosen from the button caption rather than from ribbonOn.
                 // The next data sample then resets the caption from the simulator's reply.
                 if (btnTaxRib.Text == "Set Taxi Ribbons On")

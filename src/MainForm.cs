@@ -247,6 +247,7 @@ namespace NorlaNix
         bool nocity = false;
         bool simconnecterror = false;
         double ribbonOn = 0;
+        double cameraState = 0;
         int countdir = 0;
         string payloadName = "";
         private bool connectionFSUIPC = false;

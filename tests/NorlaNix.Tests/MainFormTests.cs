@@ -167,7 +167,7 @@ namespace NorlaNix.Tests
         }
 
         // The SimConnect link fills the aircraft title, G-force, payload station names and the taxi-ribbon
-        // caption (through DefWndProc), and the ribbon button sends the toggle.
+        // caption (through DefWndProc), and the ribbon button sends the toggle and leaves the camera as it is.
         [Fact]
         public void SimConnectLinkShowsItsDataAndTogglesTheTaxiRibbons()
         {
@@ -184,6 +184,7 @@ namespace NorlaNix.Tests
 
             Click(mf, "button1_Click_1");
             Assert.True(Wrote("S:FLY ASSISTANT RIBBONS ACTIVE=0"));
+            Assert.True(Wrote("S:CAMERA STATE=2"));
             Assert.Equal("Set Taxi Ribbons On", Text(mf, "btnTaxRib"));
         }
 
