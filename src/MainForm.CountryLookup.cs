@@ -24,8 +24,7 @@ namespace NorlaNix
 			string c = icao.Substring(0, 1);
 			// The three-character prefix is used only by the early exceptions. These have to sit
 			// ahead of their two-character parents: "FMLx" gives Comoros rather than FM
-			// Madagascar, "UAFx" gives Kyrgyzstan rather than UA Kazakhstan, and "LGEx" gives
-			// Australia rather than LG Greece.
+			// Madagascar, and "UAFx" gives Kyrgyzstan rather than UA Kazakhstan.
 			string cc = icao.Substring(0, 3);
 			
 			// Exceptions
@@ -63,7 +62,7 @@ namespace NorlaNix
 			}
 			else if (cc == "LGE")
 			{
-				countCtry[airportsLoaded] = "Australia";
+				countCtry[airportsLoaded] = "Greece";
 			}
 			else if (icao=="UT")
 			{

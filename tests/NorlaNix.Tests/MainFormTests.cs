@@ -164,6 +164,16 @@ namespace NorlaNix.Tests
             Assert.Equal(new[] { "LGAV", "LGIR", "LGKR", "LGRP", "LGSR", "LGTS" }, MainForm.countIcao.Take(6));
             Assert.Equal("Heraklion", MainForm.countCity[1]);
             Assert.Equal(35.339719, MainForm.countLat[1], 6);
+
+            // Version 13 takes each country from the ident: LGEx is Greek too.
+            File.WriteAllText("runways.xml", File.ReadAllText(Path.Combine(TestSupport.Home, "sim", "runways.xml")).Replace("LGTS", "LGEL"));
+            TestSupport.Set("0x3308 short 13");
+            FSUIPCConnection.Process();
+            MainForm.airportsLoaded = 0;
+            MainForm.runwaysLoaded = false;
+            Call(mf, "bgwFindAirports_DoWork", null, null);
+            File.Delete("runways.xml");
+            Assert.Equal("Greece", MainForm.countCtry[Array.IndexOf(MainForm.countIcao, "LGEL")]);
         }
 
         // The SimConnect link fills the aircraft title, G-force, payload station names and the taxi-ribbon
