@@ -326,9 +326,11 @@ namespace NorlaNix
             // exist. So gaps in the IDs are visited too.
             SQLiteCommand sqlCmd1 = new SQLiteCommand("SELECT ID From Log ORDER BY ID DESC LIMIT 1", m_dbConn);
             SQLiteDataReader sqReadd1 = sqlCmd1.ExecuteReader();
-            sqReadd1.Read();
-            // The highest ID is read with Convert.ToInt16, so it has to fit in a short.
-            n = Convert.ToInt16(sqReadd1.GetValue(sqReadd1.GetOrdinal("Id")));
+            // An empty Log has no row, and n stays 0.
+            if (sqReadd1.Read())
+            {
+                n = Convert.ToInt32(sqReadd1.GetValue(sqReadd1.GetOrdinal("Id")));
+            }
 
             SQLiteCommand cmd = new SQLiteCommand("SELECT COUNT(DISTINCT ID) FROM Log", m_dbConn);
             cmd.CommandType = CommandType.Text;

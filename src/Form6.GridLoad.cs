@@ -43,7 +43,7 @@ namespace NorlaNix
 						{
 							if (sqlite_datareader.Read())
 							{
-								num = Convert.ToInt16(sqlite_datareader.GetValue(sqlite_datareader.GetOrdinal("Id")));
+								num = Convert.ToInt32(sqlite_datareader.GetValue(sqlite_datareader.GetOrdinal("Id")));
 							}
 						}
 					}

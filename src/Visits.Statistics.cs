@@ -73,7 +73,7 @@ public partial class Visits : Form
             SQLiteDataReader lastIdReader =
                 lastIdCommand.ExecuteReader();
             lastIdReader.Read();
-            number = Convert.ToInt16(lastIdReader.GetValue(lastIdReader.GetOrdinal("Id")));
+            number = Convert.ToInt32(lastIdReader.GetValue(lastIdReader.GetOrdinal("Id")));
         }
         catch
         {

@@ -649,6 +649,10 @@ namespace NorlaNix.Tests
             Assert.Equal("Greece|Heraklion|Nikos Kazantzakis|Greece", Book.Scalar("SELECT Countrydep||'|'||Citydep||'|'||Airportdep||'|'||Countrydes FROM Log WHERE ID=4"));
             Assert.Equal("3", Text(f, "lblSkip"));                      // the three that had their names already
             Assert.Equal("0", Text(f, "lblTogo"));
+
+            TestSupport.FreshLogbook();
+            Book.Click(f, "button7_Click");                              // an empty logbook has nothing to fill
+            Assert.Equal("0", Text(f, "lblToFlights"));
         }
 
         // With the copy the dialog promises (Form6.CellClick.cs tested the backup flag the wrong way)
