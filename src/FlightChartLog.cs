@@ -139,6 +139,9 @@ namespace NorlaNix
                     flagW.DrawEllipse(border2, 1, 1, 146, 146);
                     flagW.Dispose();
                     border2.Dispose();
+                    imgWind.Dispose();
+                    imgHdg.Dispose();
+                    imgCrs.Dispose();
                     // These quality settings go on a second Graphics object that is disposed right
                     // away with nothing drawn through it. They do not affect the images already
                     // drawn through flagW.
@@ -150,7 +153,9 @@ namespace NorlaNix
                         quality.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
                         quality.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
                     }
+                    Image oldPlane = pbPlane.Image;
                     pbPlane.Image = bitW;
+                    oldPlane?.Dispose();
 
 
                     imgl = RotateImage(PB3.Image, 90);
@@ -165,6 +170,8 @@ namespace NorlaNix
                     landingPlaneGraphics.DrawEllipse(border2, 1, 1, 147, 146);
                     landingPlaneGraphics.Dispose();
                     border2.Dispose();
+                    imgl.Dispose();
+                    imgl2.Dispose();
                     using (Graphics quality2 = Graphics.FromImage(landingPlaneImage))
                     {
                         quality2.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceCopy;
@@ -173,7 +180,9 @@ namespace NorlaNix
                         quality2.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
                         quality2.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
                     }
+                    Image oldLandingPlane = PBlandingplane.Image;
                     PBlandingplane.Image = landingPlaneImage;
+                    oldLandingPlane?.Dispose();
                     lblpit.Text = String.Format("{0:0.0}", pit1) + "°";
 
                     vsp = data[tbv, 6];
@@ -222,6 +231,7 @@ namespace NorlaNix
 
                     // The overlay gets a new bitmap here, which is drawn into below before the
                     // control repaints, so the readout matches the current position.
+                    Image oldLine = imgLine;
                     imgLine = new Bitmap(400, 825, PixelFormat.Format32bppPArgb);
                     PBline.Image = imgLine;
                     // The 32100 to 32900 range matches where PBline2 is shown further down, which
@@ -229,6 +239,11 @@ namespace NorlaNix
                     if (trackBar1.Value >= 32100 & trackBar1.Value < 32900)
                     {
                         PBline2.Image = imgLine;
+                    }
+                    // The old overlay is released unless PBline2 still shows it.
+                    if (oldLine != PBline2.Image)
+                    {
+                        oldLine.Dispose();
                     }
 
 

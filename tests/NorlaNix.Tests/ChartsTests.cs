@@ -196,8 +196,10 @@ namespace NorlaNix.Tests
             Assert.Equal(new Point(100, 0), Get<PictureBox>(f, "PBline").Location);         // the readout centred on the cursor
             Assert.True(FlightChartLog.playy);
 
+            Image[] shown = { Get<PictureBox>(f, "pbPlane").Image, Get<PictureBox>(f, "PBlandingplane").Image, Get<PictureBox>(f, "PBline").Image };
             bar.Value = 20;
             Click(f, "trackBar1_Scroll");
+            Assert.All(shown, image => Assert.Throws<ArgumentException>(() => image.Width));   // the last frame's pictures are released
             Assert.Same(Get<Image>(f, "greenOff"), Get<PictureBox>(f, "pbAp").Image);
             Assert.Same(Get<Image>(f, "greenOn"), Get<PictureBox>(f, "pbQnh").Image);
         }
