@@ -783,6 +783,16 @@ namespace NorlaNix
                 // February.
                 fsLocalDate = fsLocalDate.Add(new TimeSpan(day - 1, 0, 0, 0));  // Remove Day 1 for thus CurDate value.
                 globalDate = globalDate.Add(new TimeSpan(day - 1, 0, 0, 0));
+                // The block holds the local day only. UTC is at most 14 hours behind and 12 hours
+                // ahead of local time, so a wider gap means that UTC is on the day before or after.
+                if ((globalDate - fsLocalDate).TotalHours > 12)
+                {
+                    globalDate = globalDate.AddDays(-1);
+                }
+                else if ((globalDate - fsLocalDate).TotalHours < -14)
+                {
+                    globalDate = globalDate.AddDays(1);
+                }
 
                 fsdate = fsLocalDate.ToString("yyyy-MM-dd - HH:mm");
                 fsdateP = fsLocalDate.ToString("yyyy-MM-dd - HH:mm");

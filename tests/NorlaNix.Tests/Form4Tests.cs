@@ -717,6 +717,11 @@ namespace NorlaNix.Tests
             FSUIPCConnection.Process();
             Call(form, "fsDate");
             Assert.EndsWith("T07:45:05Z", Get<string>(form, "gpxdate"));
+
+            TestSupport.Set("0x0238 byte 1", "0x023B byte 22", "0x023C byte 30");    // 01:30 local on 15 June is 22:30 UTC on the 14th
+            FSUIPCConnection.Process();
+            Call(form, "fsDate");
+            Assert.Equal("2024-06-14T22:30:05Z", Get<string>(form, "gpxdate"));
         }
 
         // Waypoints named as user waypoints get the custom icon in the approach file.
