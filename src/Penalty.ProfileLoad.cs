@@ -570,7 +570,8 @@ namespace NorlaNix
             if (result == DialogResult.OK && !string.IsNullOrEmpty(openFileDialog1.FileName))
             {
                 Form4.LogMessage(" Selected file: " + openFileDialog1.FileName);
-                string baseFolder = "AircraftPic\\" + MainForm.simversion + "\\" + MainForm.nameAircraft;
+                // Version 14 saves into the FS2024 folder that the loads read.
+                string baseFolder = "AircraftPic\\" + (MainForm.Fsversion.Value == 14 ? "FS2024" : MainForm.simversion) + "\\" + MainForm.nameAircraft;
 
                 try
                 {
