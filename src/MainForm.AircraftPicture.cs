@@ -808,9 +808,16 @@ namespace NorlaNix
 
                 if (Directory.Exists(uncPathroaming))
                 {
-                    // This copy does not overwrite. It throws if the backup already exists, or if
+                    // As in LocalCache, the backup is made only once. The copy throws if
                     // SimConnect.xml is missing.
-                    File.Copy(uncPathroaming + @"\SimConnect.xml", uncPathroaming + @"\SimConnect-NorlaNix-copy.xml");
+                    if (!File.Exists(uncPathroaming + @"\SimConnect-NorlaNix-copy.xml"))
+                    {
+                        File.Copy(uncPathroaming + @"\SimConnect.xml", uncPathroaming + @"\SimConnect-NorlaNix-copy.xml");
+                    }
+                    else
+                    {
+                        MessageBox.Show("Copy already Exsist");
+                    }
 
                     System.Diagnostics.Process.Start("explorer.exe", uncPathroaming);
 
